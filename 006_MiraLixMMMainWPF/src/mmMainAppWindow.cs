@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+using MiraLix.MM.Main.WPF;
+using MiraLix.MM.Main.Business.Settings;
+
+namespace MiraLix.MM.Main.WPF
+{
+    public class mmMainAppWindow : mmBaseWindow
+    {
+        /// <summary>
+        /// The window registers itself as the main application window only while the application is
+        /// running.
+        /// </summary>
+        public mmMainAppWindow() : base()
+        {
+            if (mmAppBase.IsRunning)
+            {
+                mmAppWPF.WindowManager.RegisterMainAppWindow(this);
+            }
+        }
+    }
+}
