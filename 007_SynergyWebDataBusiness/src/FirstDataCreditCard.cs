@@ -5,7 +5,6 @@ using Synergy.Services.FirstData;
 
 namespace Synergy.WebData.Business
 {
-	using PRIVALIN.TransVault.BasicTypes;
 
 	public class FirstDataCreditCardBase
 	{

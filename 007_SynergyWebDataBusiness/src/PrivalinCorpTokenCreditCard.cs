@@ -6,15 +6,7 @@ namespace Synergy.WebData.Business
 	using System.Linq;
 	using System.Threading;
 	using System.Threading.Tasks;
-	using PRIVALIN.TransVault.BasicTypes;
 	using PRIVALIN.TransVault.Controllers;
-	using PRIVALIN.TransVault.Crypto;
-	using PRIVALIN.TransVault.Data;
-	using PRIVALIN.TransVault.Utilities;
-	using PRIVALIN.Util;
-	using Synergy.Services.PRIVALINService;
-	using TransVaultApi;
-	using TransVaultApi.ErrorHandling;
 
 	/// <summary>
 	/// Sends card operations through one TransVault controller that keeps its state between calls;

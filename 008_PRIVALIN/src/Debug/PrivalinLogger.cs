@@ -838,7 +838,7 @@ namespace PRIVALIN.Debug
             {
                 String[] fileNames = System.IO.Directory.GetFiles(_logFilePath);
                 foreach (String f in fileNames)
-                    Utils.ClearFile(f);
+                    Utils.ClearFile(f, 0, "");
                 // Fails if anything remains in the folder, and the catch absorbs that.
                 System.IO.Directory.Delete(_logFilePath);
             }

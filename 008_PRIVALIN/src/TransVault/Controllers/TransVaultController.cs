@@ -493,7 +493,7 @@ namespace PRIVALIN.TransVault.Controllers
                                     {
                                         WriteGLS = Convert.ToBoolean(cmd[1]);
                                         if (!WriteGLS)
-                                            Utils.ClearFile(String.Format("{0}GLS.dat", DefaultDir));
+                                            Utils.ClearFile(String.Format("{0}GLS.dat", DefaultDir), 0, "");
                                     }
                                     else if (cmd[0].ToUpper().Equals("WRITE_LOGS"))
                                     {
@@ -650,7 +650,7 @@ namespace PRIVALIN.TransVault.Controllers
             try
             {
                 if (String.IsNullOrEmpty(property))
-                    returnCode = (int)OperationResultType.InvalidPropertyNull;
+                    returnCode = (int)OperationResultType.PropertyNotDefined;
                 else
                 {
                     property = property.ToLower();
@@ -673,9 +673,9 @@ namespace PRIVALIN.TransVault.Controllers
             {
                 property = IsProperty(property);
                 if (String.IsNullOrEmpty(property))
-                    returnCode = (int)OperationResultType.InvalidPropertyNotFound;
+                    returnCode = (int)OperationResultType.PropertyNotDefined;
                 else if (IsReadOnly(property))
-                    returnCode = (int)OperationResultType.InvalidPropertyReadOnly;
+                    returnCode = (int)OperationResultType.PropertyIsReadOnly;
                 else
                 {
                     if (String.IsNullOrEmpty(value))
@@ -690,7 +690,7 @@ namespace PRIVALIN.TransVault.Controllers
                         value = IsValidCommand(value);
                         if (String.IsNullOrEmpty(value))
                         {
-                            returnCode = (int)OperationResultType.InvalidCommandNotFound;
+                            returnCode = (int)OperationResultType.InvalidCommandType;
                             return;
                         }
                     }
@@ -701,7 +701,7 @@ namespace PRIVALIN.TransVault.Controllers
                         string region = "";
                         if (PrivalinNetwork.GLSSupportedRegions.TryGetValue(value, out region))// US or CA
                         {
-                            Region = value;
+                            Region = region;
                             PrivalinNetwork.LoadDefaultGlsGateways(Region);
                         }
                     }
@@ -1179,7 +1179,7 @@ namespace PRIVALIN.TransVault.Controllers
                 result = true;
             else
             {
-                returnCode = (int)OperationResultType.InvalidCoreFailedToDownloadCore;
+                returnCode = (int)OperationResultType.UnableToInitializeTransVault;
                 result = false;
             }
             return result;

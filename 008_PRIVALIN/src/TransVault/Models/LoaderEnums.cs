@@ -33,6 +33,18 @@ namespace PRIVALIN.TransVault.Models
         /// TransVault is unable to write to the TransVault property because it is a read-only property.
         /// </summary>
         PropertyIsReadOnly = 6,
+        /// <summary>
+        /// TransVault is unable to write to the TransVault property because the value is null or empty.
+        /// </summary>
+        InvalidValueNullOrEmpty = 7,
+        /// <summary>
+        /// TransVault is unable to send the XML property because it is not three base64 parts with a known gateway.
+        /// </summary>
+        InvalidXmlFormat = 8,
+        /// <summary>
+        /// TransVault is unable to send the XML property because its data could not be decoded or sent.
+        /// </summary>
+        InvalidXmlData = 9,
     }
 
     enum GatewayType
