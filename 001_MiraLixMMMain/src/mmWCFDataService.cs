@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.ServiceModel;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Configuration;
 
 namespace MiraLix.MM.Main
 {

@@ -162,13 +162,13 @@ namespace MiraLix.MM.Main
             }
         }
 
-        private static mmSecurityAccessLevel _defaultSecurityAccessLevel = mmSecurityAccessLevel.ModuleView;
+        private static mmSecurityAccessLevel _defaultSecurityAccessLevel = mmSecurityAccessLevel.ReadOnly;
         /// <summary>
         /// Gets or sets Default Security Access Level
         /// </summary>
         [Browsable(true)]
         [Description("Default access level for secure controls.")]
-        [DefaultValue(mmSecurityAccessLevel.ModuleView)]
+        [DefaultValue(mmSecurityAccessLevel.ReadOnly)]
         [Category("Security")]
         public static mmSecurityAccessLevel DefaultSecurityAccessLevel
         {

@@ -333,6 +333,20 @@ namespace MiraLix.MM.Main
             return camelString;
         }
 
+        /// <summary>
+        /// Upper-cases the first letter of each word, a word starting the text or following one of
+        /// the separators; the other letters are left as they are.
+        /// </summary>
+        public static string Proper(string text, char[] separators)
+        {
+            char[] chars = text.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                if (i == 0 || Array.IndexOf(separators, chars[i - 1]) >= 0) chars[i] = char.ToUpper(chars[i]);
+            }
+            return new string(chars);
+        }
+
         public static string Proper(string text, char separator)
         {
             return Proper(text, new char[] { separator });

@@ -1,8 +1,6 @@
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Reporting;
 using MiraLix.MM.Main.WPF.Localization;
 using MiraLix.MM.Main.Exceptions;
-using MiraLix.MM.Main.Logging;
 using System.Windows;
 
 namespace MiraLix.MM.Main.WPF

@@ -63,7 +63,7 @@ namespace MiraLix.MM.Main.WPF
         else
         {
           // link can be determined so we can check access level
-          if (controlID == Guid.Empty || accessLevel == mmSecurityAccessLevel.Unspecified)
+          if (controlID == Guid.Empty || accessLevel == mmSecurityAccessLevel.Unknown)
           {
             // link isn't there or unspecified
             mmUIHelper.SetAccessFull(element);

@@ -280,6 +280,14 @@ namespace MiraLix.MM.Main.WPF
         #region Methods
 
         /// <summary>
+        /// Prompts the user to save changes made to the given business object
+        /// </summary>
+        public virtual MessageBoxResult AskSaveChanges(mmBusinessObject businessObject)
+        {
+            return BusinessUIHelper.AskSaveChanges(this, businessObject);
+        }
+
+        /// <summary>
         /// Prompts the user to save changes made to the primary business object entity
         /// </summary>
         /// <returns>Three state result, Yes, No and Cancel</returns>

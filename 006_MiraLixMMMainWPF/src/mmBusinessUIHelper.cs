@@ -36,15 +36,15 @@ namespace MiraLix.MM.Main.WPF
             MessageBoxResult result = container.DisplaySaveChangesDialog();
             if (businessObject != null)
             {
-                mmSaveDataResult saveResult = mmSaveDataResult.NOCHANGES;
+                mmSaveDataResult saveResult = mmSaveDataResult.RulesPassed;
                 switch (result)
                 {
                     case MessageBoxResult.Yes:
                         saveResult = container.SaveEntityList(businessObject);
-                        // Any save outcome other than NOCHANGES turns the returned answer into
-                        // Cancel. Callers such as NewEntity test only for Cancel, so this stops
-                        // the action that prompted the question.
-                        if (saveResult != mmSaveDataResult.NOCHANGES)
+                        // A save that does not pass (broken rules, warnings, an exception or a
+                        // cancel) turns the returned answer into Cancel. Callers such as NewEntity
+                        // test only for Cancel, so this stops the action that prompted the question.
+                        if (saveResult != mmSaveDataResult.RulesPassed)
                             result = MessageBoxResult.Cancel;
                         break;
                     case MessageBoxResult.No:
@@ -161,9 +161,9 @@ namespace MiraLix.MM.Main.WPF
                     else if (businessObject.Exception is DBConcurrencyException || businessObject.Exception is System.Data.Entity.Core.OptimisticConcurrencyException)
                     {
                         MessageBoxResult concurrencyResult = MessageBoxResult.Yes;
-                        // A NO_CHANGE conflict skips the dialog and keeps concurrencyResult at
+                        // A delete-on-delete conflict skips the dialog and keeps concurrencyResult at
                         // Yes, so the delete is retried without asking.
-                        if (businessObject.ConcurrencyExceptionMsg.ExceptionType != mmConcurrencyExceptionType.NO_CHANGE)
+                        if (businessObject.ConcurrencyExceptionMsg.ExceptionType != mmConcurrencyExceptionType.DeleteOnDeleteConflict)
                         {
                             concurrencyResult = container.DisplayConcurrencyException(businessObject.ConcurrencyExceptionMsg);
                             businessObject.ResolveConcurrency();
@@ -532,14 +532,14 @@ namespace MiraLix.MM.Main.WPF
         {
             switch (result)
             {
-                case mmSaveDataResult.ERROR:
-                case mmSaveDataResult.WARNING:
+                case mmSaveDataResult.RulesBroken:
+                case mmSaveDataResult.RuleWarnings:
                     container.DisplayBrokenRules(businessObject.GetBusinessRuleObject());
                     break;
 
                 // If the conflict is resolved, SaveEntityList is called again and runs this method
                 // again. A conflict that repeats therefore shows the dialog again on each pass.
-                case mmSaveDataResult.CONCURRENCY_ERROR:
+                case mmSaveDataResult.Exception:
                     if (businessObject.Exception is DBConcurrencyException || businessObject.Exception is System.Data.Entity.Core.OptimisticConcurrencyException)
                     {
                         MessageBoxResult concurrencyResult = container.DisplayConcurrencyException(businessObject.ConcurrencyExceptionMsg);
@@ -563,8 +563,8 @@ namespace MiraLix.MM.Main.WPF
                         container.DisplayException(businessObject.Exception);
                     }
                     break;
-                // SUCCESS, NOCHANGES and any other result reach HookPostSave. That includes a save
-                // that the pre-save hook vetoed, since result then stays SUCCESS.
+                // RulesPassed (a save or no changes) and any other result reach HookPostSave. That
+                // includes a save that the pre-save hook vetoed, since result then stays RulesPassed.
                 default:
                     container.HookPostSave(businessObject);
                     break;
@@ -627,9 +627,9 @@ namespace MiraLix.MM.Main.WPF
 
         public virtual mmSaveDataResult SaveEntity(ImmBusinessContainer container, mmBusinessObject businessObject, mmBusinessEntity entity)
         {
-            mmSaveDataResult result = mmSaveDataResult.SUCCESS;
-            // A vetoing pre-save hook leaves result SUCCESS. Post-processing still runs, but the
-            // auto-new and focus step below is skipped.
+            mmSaveDataResult result = mmSaveDataResult.RulesPassed;
+            // A vetoing pre-save hook leaves result RulesPassed, as does a business object with no
+            // changes.
             if (container.HookPreSaveEntity(entity))
             {
                 if (businessObject.IsChanged())
@@ -641,14 +641,13 @@ namespace MiraLix.MM.Main.WPF
                 }
                 else
                 {
-                    result = mmSaveDataResult.NOCHANGES;
+                    result = mmSaveDataResult.RulesPassed;
                 }
             }
             PostSaveProcessing(container, businessObject, result);
 
-            // Auto-new or save focus follows only a NOCHANGES result for the primary object, not a
-            // successful save.
-            if (result == mmSaveDataResult.NOCHANGES && businessObject == container.PrimaryBizObj)
+            // Auto-new or save focus follows a RulesPassed result for the primary object.
+            if (result == mmSaveDataResult.RulesPassed && businessObject == container.PrimaryBizObj)
             {
                 if (container.AutoNewOnSave)
                     container.NewEntity(businessObject);
@@ -660,7 +659,7 @@ namespace MiraLix.MM.Main.WPF
 
         public virtual mmSaveDataResult SaveEntityList(ImmBusinessContainer container, mmBusinessObject businessObject)
         {
-            mmSaveDataResult result = mmSaveDataResult.SUCCESS;
+            mmSaveDataResult result = mmSaveDataResult.RulesPassed;
 
             // Same flow as SaveEntity, applied to the whole entity list.
             if (container.HookPreSaveEntityList(businessObject))
@@ -674,12 +673,12 @@ namespace MiraLix.MM.Main.WPF
                 }
                 else
                 {
-                    result = mmSaveDataResult.NOCHANGES;
+                    result = mmSaveDataResult.RulesPassed;
                 }
             }
             PostSaveProcessing(container, businessObject, result);
 
-            if (result == mmSaveDataResult.NOCHANGES && businessObject == container.PrimaryBizObj)
+            if (result == mmSaveDataResult.RulesPassed && businessObject == container.PrimaryBizObj)
             {
                 if (container.AutoNewOnSave)
                     container.NewEntity(businessObject);

@@ -68,10 +68,10 @@ namespace MiraLix.MM.Main.WPF
                     // so IsChanged below sees the latest keystrokes.
                     f.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
                 }
-                if (mmAppBase.IsRunning && mmAppBase.State != mmApplicationState.Canceling)
+                if (mmAppBase.IsRunning && mmAppBase.State != mmApplicationState.ShutdownCanceled)
                 {
                     // ignore if call was made from Exit() so we don't ask twice
-                    if (mmAppBase.State != mmApplicationState.Exiting)
+                    if (mmAppBase.State != mmApplicationState.ShutdownForced)
                     {
                         if (IsChanged())
                         {
@@ -95,18 +95,18 @@ namespace MiraLix.MM.Main.WPF
                         }
                     }
                 }
-                // While the application is Exiting, every window cancels its own close. The exit
+                // During a forced shutdown, every window cancels its own close. The exit
                 // path, which has already asked about saving, takes care of shutdown.
                 if (cancelClosing  ||
-                    (mmAppBase.State == mmApplicationState.Exiting))
+                    (mmAppBase.State == mmApplicationState.ShutdownForced))
                 {
                     e.Cancel = true;
-                    // One window refusing to close turns an application-wide Closing into
-                    // Canceling. The check above then stops the remaining windows from asking
+                    // One window refusing to close turns an application-wide Shutdown into
+                    // ShutdownCanceled. The check above then stops the remaining windows from asking
                     // again.
-                    if (mmAppBase.State == mmApplicationState.Closing)
+                    if (mmAppBase.State == mmApplicationState.Shutdown)
                     {
-                        mmAppBase.State = mmApplicationState.Canceling;
+                        mmAppBase.State = mmApplicationState.ShutdownCanceled;
                     }
                 }
             }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Input;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Reflection;
-using MiraLix.MM.Main.Support;
 using System.Data;
 
 namespace MiraLix.MM.Main.WPF
@@ -121,8 +120,8 @@ namespace MiraLix.MM.Main.WPF
 		public static mmSaveDataResult SaveHandler(Button button,  bool saveAll,
 			ItemsControl itemsControl, string bindingSource, ref mmBusinessObject businessObject)
 		{
-			// Starts at Success, so the call reports Success even when nothing is saved.
-			mmSaveDataResult saveResult = mmSaveDataResult.Success;
+			// Starts at RulesPassed, so the call reports RulesPassed even when nothing is saved.
+			mmSaveDataResult saveResult = mmSaveDataResult.RulesPassed;
 			// Check if the save button is part of a mmWindow
 			mmBusinessWindow win = mmAppWPF.WindowManager.GetElementBusinessWindow(button);
 			if(win != null)
@@ -186,24 +185,24 @@ namespace MiraLix.MM.Main.WPF
 			mmBusinessStateChangeEventArgs e, string bindingSource, bool enableOnAdd, 
 			bool enableOnZeroRecords, Button button)
 		{
-			// States that are not listed, including CancelBusy and DeleteBusy, keep the button's
+			// States that are not listed, including Canceling and Deleting, keep the button's
 			// current enabled value. With a null button the default is false.
 			bool enabled = button != null && button.IsEnabled;
 			switch(e.State)
 			{
-				case mmBusinessState.NewBusy:
+				case mmBusinessState.Adding:
 					enabled = enableOnAdd;
 					break;
-				case mmBusinessState.BrowseReady:
-				case mmBusinessState.SaveReady:
+				case mmBusinessState.Retrieved:
+				case mmBusinessState.Saved:
 				// These states enable the button according to the record count.
-				case mmBusinessState.ValidationFailed:
+				case mmBusinessState.BrokenRulesWarnings:
 					// Get the enabled setting for the save button based on some specific conditions.
 					enabled = GetEnabledSetting(button, businessObject as mmBusinessObject, enableOnZeroRecords);
 					break;
-				case mmBusinessState.CancelBusy:			
+				case mmBusinessState.Canceling:			
 					break;
-				case mmBusinessState.DeleteBusy:
+				case mmBusinessState.Deleting:
 					break;
 			}
 			return enabled;

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Support;
 using System.ComponentModel;
 
 namespace MiraLix.MM.Main.WPF

@@ -130,11 +130,11 @@ namespace MiraLix.MM.Main.WPF
 		/// <param name="e">Event arguments.</param>
 		protected virtual void mmButtonSave_Click(object sender, RoutedEventArgs e)
 		{
-			// Also returns Success when the button is not inside a business window or no business
+			// Also returns RulesPassed when the button is not inside a business window or no business
 			// object is found, so CloseOnSave can still close the window.
 			Result = mmButtonHelper.SaveHandler(this, SaveAll,
 				ItemsControl, BindingSource, ref BusinessObject);
-			if(Result == mmSaveDataResult.Success && CloseOnSave)
+			if(Result == mmSaveDataResult.RulesPassed && CloseOnSave)
 				mmButtonHelper.CloseHandler(this);
 		}
 		#endregion

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using MiraLix.MM.Main.WPF;
-using MiraLix.MM.Main.Business.Settings;
 
 namespace MiraLix.MM.Main.WPF
 {

@@ -76,7 +76,7 @@ namespace MiraLix.MM.Main.WPF
         }
 
         /// <summary>
-        /// Parent states not listed are ignored. Insert, Update, Cancel, Specific and New all
+        /// Parent states not listed are ignored. Added, ReSynced, Canceled and Retrieved all
         /// reload both lists and reset the saved baseline.
         /// </summary>
         void mmMoverControl_ParentStateChange(mmBaseBusinessObject bizObj,
@@ -84,17 +84,16 @@ namespace MiraLix.MM.Main.WPF
         {
             switch (e.State)
             {
-                case mmBusinessState.Save:
+                case mmBusinessState.Saved:
                     this.OnSave(bizObj, e);
                     break;
-                case mmBusinessState.Delete:
+                case mmBusinessState.Deleted:
                     this.OnDelete(bizObj, e);
                     break;
-                case mmBusinessState.Insert:
-                case mmBusinessState.Update:
-                case mmBusinessState.Cancel:
-                case mmBusinessState.Specific:
-                case mmBusinessState.New:
+                case mmBusinessState.Added:
+                case mmBusinessState.ReSynced:
+                case mmBusinessState.Canceled:
+                case mmBusinessState.Retrieved:
                     this.OnRefreshLists(bizObj, e);
                     break;
             }

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using MiraLix.MM.Main.Security;
 using MiraLix.MM.Main.WPF;
-using MiraLix.MM.Main.Business.Settings;
 
 
 namespace MiraLix.MM.Main.WPF

@@ -588,13 +588,13 @@ namespace MiraLix.MM.Main.WPF
     {
       get
       {
-        // Shares the dependency property declared on mmBaseWindow instead of registering one of
+        // Shares the dependency property declared on mmBasePage instead of registering one of
         // its own.
-        return (object)GetValue(mmBaseWindow.CurrentLanguageProperty);
+        return (object)GetValue(mmBasePage.CurrentLanguageProperty);
       }
       set
       {
-        SetValue(mmBaseWindow.CurrentLanguageProperty, value);
+        SetValue(mmBasePage.CurrentLanguageProperty, value);
       }
     }
 

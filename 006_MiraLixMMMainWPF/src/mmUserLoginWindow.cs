@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.WPF;
-using MiraLix.MM.Main.Business.Settings;
 
 namespace MiraLix.MM.Main.WPF
 {

@@ -4,9 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Interfaces;
 using MiraLix.MM.Main.Security;
-using MiraLix.MM.Main.Support;
 
 namespace MiraLix.MM.Main.WPF
 {	

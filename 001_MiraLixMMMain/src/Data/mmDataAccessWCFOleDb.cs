@@ -6,7 +6,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Data.OracleClient;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Component;
 
 namespace MiraLix.MM.Main.Data
 {

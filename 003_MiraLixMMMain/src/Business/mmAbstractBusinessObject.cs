@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Data.Common;
 
 
 namespace MiraLix.MM.Main.Business
@@ -31,7 +30,7 @@ namespace MiraLix.MM.Main.Business
          set { _descriptionFields = value; }
       }
 
-      private string _primaryKey = null;
+      protected string _primaryKey = null;
       private string[] _primaryKeys = null;
 
       [DefaultValue(""), Description("Primary key field associated with the table specified in the TableName property."), Category("Data")]

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using MiraLix.MM.Main.Data.Common;
 
 
 namespace MiraLix.MM.Main.Business

@@ -5,7 +5,6 @@ using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.Objects.DataClasses;
 using MiraLix.MM.Main.Business.EFExtensions;
-using MiraLix.MM.Main.Business.Exceptions;
 using MiraLix.MM.Main.Collections;
 
 namespace MiraLix.MM.Main.Business

@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Transactions;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Business.EFExtensions;
-using MiraLix.MM.Main.Data.Common;
 
 
 namespace MiraLix.MM.Main.Business
@@ -29,6 +28,42 @@ namespace MiraLix.MM.Main.Business
 
       public mmBusinessObjectHelperEF() : base()
       {
+      }
+
+      /// <summary>
+      /// Undoes the changes of one entity in the context: a new entity leaves the context and the
+      /// list, a deleted one comes back to the list, a modified one gets its original values.
+      /// </summary>
+      public override void CancelEntity<EntityType>(EntityType entity, mmBusinessObjectGeneric<EntityType> businessObject)
+      {
+         if (entity == null || businessObject.HookPreCancelEntity(entity) != true) return;
+
+         businessObject.CallStateChange(mmBusinessState.Canceling, entity);
+         ObjectStateEntry entry;
+         if (businessObject.ObjectContextEF.ObjectStateManager.TryGetObjectStateEntry(entity, out entry))
+         {
+            switch (entry.State)
+            {
+               case EntityState.Added:
+                  businessObject.ObjectContextEF.Detach(entity);
+                  businessObject.EntityList.Remove(entity);
+                  break;
+               case EntityState.Deleted:
+                  entry.ChangeState(EntityState.Unchanged);
+                  if (!businessObject.EntityList.Contains(entity)) businessObject.EntityList.Add(entity);
+                  break;
+               case EntityState.Modified:
+                  for (int i = 0; i < entry.OriginalValues.FieldCount; i++)
+                  {
+                     if (!(entry.OriginalValues.GetValue(i) is System.Data.Common.DbDataRecord)) entry.CurrentValues.SetValue(i, entry.OriginalValues.GetValue(i));
+                  }
+                  entry.AcceptChanges();
+                  break;
+            }
+         }
+         businessObject.DeletedEntityList.Remove(entity);
+         businessObject.HookPostCancelEntity(entity);
+         businessObject.CallStateChange(mmBusinessState.Canceled, entity);
       }
 
       /// <summary>

@@ -280,10 +280,10 @@ namespace MiraLix.MM.Main.Data
             // make it nullable
             switch (language)
             {
-                case MiraLix.MM.Main.Data.mmDotNetLanguage.CSharp:
+                case mmDotNetLanguage.CSharp:
                     if (nullable) returnType = returnType + "?";
                     break;
-                case MiraLix.MM.Main.Data.mmDotNetLanguage.VB:
+                case mmDotNetLanguage.VB:
                     if (nullable) returnType = "Nullable(Of " + returnType + ")";
                     break;
             }

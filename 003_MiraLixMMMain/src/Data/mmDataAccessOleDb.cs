@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml;
 
-using MiraLix.MM.Interfaces;
 using MiraLix.MM.Main.Business;
 
 namespace MiraLix.MM.Main.Data

@@ -375,38 +375,38 @@ namespace MiraLix.MM.Main.Security
 			mmSecurityAccessFormLevel roleAccessLevel = GetUserRoleDefaultFormAccess(securityID, dsRoleSecurity, dsUserRoles, securityAccessLevel);
 			if (mmAppBase.UseMostPrivilegedRoleAccess == true) 
 			{
-				if ((((securityAccessLevel & mmSecurityAccessFormLevel.AddAccess) == mmSecurityAccessFormLevel.AddAccess) ||
-					((roleAccessLevel & mmSecurityAccessFormLevel.AddAccess)  == mmSecurityAccessFormLevel.AddAccess)))
+				if ((((securityAccessLevel & mmSecurityAccessFormLevel.Add) == mmSecurityAccessFormLevel.Add) ||
+					((roleAccessLevel & mmSecurityAccessFormLevel.Add)  == mmSecurityAccessFormLevel.Add)))
 				{
-					securityAccessLevel = securityAccessLevel | mmSecurityAccessFormLevel.AddAccess;
+					securityAccessLevel = securityAccessLevel | mmSecurityAccessFormLevel.Add;
 				}
-				if ((((securityAccessLevel & mmSecurityAccessFormLevel.EditAccess) == mmSecurityAccessFormLevel.EditAccess) ||
-					((roleAccessLevel & mmSecurityAccessFormLevel.EditAccess) == mmSecurityAccessFormLevel.EditAccess)))
+				if ((((securityAccessLevel & mmSecurityAccessFormLevel.Edit) == mmSecurityAccessFormLevel.Edit) ||
+					((roleAccessLevel & mmSecurityAccessFormLevel.Edit) == mmSecurityAccessFormLevel.Edit)))
 				{
-					securityAccessLevel = securityAccessLevel | mmSecurityAccessFormLevel.EditAccess;
+					securityAccessLevel = securityAccessLevel | mmSecurityAccessFormLevel.Edit;
 				}
-				if ((((securityAccessLevel & mmSecurityAccessFormLevel.DeleteAccess) == mmSecurityAccessFormLevel.DeleteAccess) ||
-					((roleAccessLevel & mmSecurityAccessFormLevel.DeleteAccess) == mmSecurityAccessFormLevel.DeleteAccess)))
+				if ((((securityAccessLevel & mmSecurityAccessFormLevel.Delete) == mmSecurityAccessFormLevel.Delete) ||
+					((roleAccessLevel & mmSecurityAccessFormLevel.Delete) == mmSecurityAccessFormLevel.Delete)))
 				{
-					securityAccessLevel = securityAccessLevel | mmSecurityAccessFormLevel.DeleteAccess;
+					securityAccessLevel = securityAccessLevel | mmSecurityAccessFormLevel.Delete;
 				}
 			}
 			else
 			{
-				if ((((securityAccessLevel & mmSecurityAccessFormLevel.AddAccess) != mmSecurityAccessFormLevel.AddAccess) ||
-					((roleAccessLevel & mmSecurityAccessFormLevel.AddAccess)  != mmSecurityAccessFormLevel.AddAccess)))
+				if ((((securityAccessLevel & mmSecurityAccessFormLevel.Add) != mmSecurityAccessFormLevel.Add) ||
+					((roleAccessLevel & mmSecurityAccessFormLevel.Add)  != mmSecurityAccessFormLevel.Add)))
 				{
-					securityAccessLevel = securityAccessLevel & ~mmSecurityAccessFormLevel.AddAccess;
+					securityAccessLevel = securityAccessLevel & ~mmSecurityAccessFormLevel.Add;
 				}
-				if ((((securityAccessLevel & mmSecurityAccessFormLevel.EditAccess) != mmSecurityAccessFormLevel.EditAccess) ||
-					((roleAccessLevel & mmSecurityAccessFormLevel.EditAccess) != mmSecurityAccessFormLevel.EditAccess)))
+				if ((((securityAccessLevel & mmSecurityAccessFormLevel.Edit) != mmSecurityAccessFormLevel.Edit) ||
+					((roleAccessLevel & mmSecurityAccessFormLevel.Edit) != mmSecurityAccessFormLevel.Edit)))
 				{
-					securityAccessLevel = securityAccessLevel & ~mmSecurityAccessFormLevel.EditAccess;
+					securityAccessLevel = securityAccessLevel & ~mmSecurityAccessFormLevel.Edit;
 				}
-				if ((((securityAccessLevel & mmSecurityAccessFormLevel.DeleteAccess) != mmSecurityAccessFormLevel.DeleteAccess) ||
-					((roleAccessLevel & mmSecurityAccessFormLevel.DeleteAccess) != mmSecurityAccessFormLevel.DeleteAccess)))
+				if ((((securityAccessLevel & mmSecurityAccessFormLevel.Delete) != mmSecurityAccessFormLevel.Delete) ||
+					((roleAccessLevel & mmSecurityAccessFormLevel.Delete) != mmSecurityAccessFormLevel.Delete)))
 				{
-					securityAccessLevel = securityAccessLevel & ~mmSecurityAccessFormLevel.DeleteAccess;
+					securityAccessLevel = securityAccessLevel & ~mmSecurityAccessFormLevel.Delete;
 				}
 			}
 			return securityAccessLevel;
@@ -488,17 +488,17 @@ namespace MiraLix.MM.Main.Security
 			mmSecurityAccessLevel iAccess;
 			switch (Convert.ToInt16(setting))
 			{
-				case ((int)mmSecurityAccessLevel.NoAccess):
-					iAccess = mmSecurityAccessLevel.NoAccess;
+				case ((int)mmSecurityAccessLevel.None):
+					iAccess = mmSecurityAccessLevel.None;
 					break;
-				case ((int)mmSecurityAccessLevel.ReadAccess):
-					iAccess = mmSecurityAccessLevel.ReadAccess;
+				case ((int)mmSecurityAccessLevel.ReadOnly):
+					iAccess = mmSecurityAccessLevel.ReadOnly;
 					break;
-				case ((int)mmSecurityAccessLevel.WriteAccess):
-					iAccess = mmSecurityAccessLevel.WriteAccess;
+				case ((int)mmSecurityAccessLevel.Full):
+					iAccess = mmSecurityAccessLevel.Full;
 					break;
 				default:
-					iAccess = mmSecurityAccessLevel.Undefined;
+					iAccess = mmSecurityAccessLevel.Unknown;
 					break;
 			}
 			return iAccess;
@@ -513,14 +513,14 @@ namespace MiraLix.MM.Main.Security
 			int access = -1;
 			switch (setting)
 			{
-				case (mmSecurityAccessLevel.NoAccess):
-					access = (int)mmSecurityAccessLevel.NoAccess;
+				case (mmSecurityAccessLevel.None):
+					access = (int)mmSecurityAccessLevel.None;
 					break;
-				case (mmSecurityAccessLevel.ReadAccess):
-					access = (int)mmSecurityAccessLevel.ReadAccess;
+				case (mmSecurityAccessLevel.ReadOnly):
+					access = (int)mmSecurityAccessLevel.ReadOnly;
 					break;
-				case (mmSecurityAccessLevel.WriteAccess):
-					access = (int)mmSecurityAccessLevel.WriteAccess;
+				case (mmSecurityAccessLevel.Full):
+					access = (int)mmSecurityAccessLevel.Full;
 					break;
 			}
 			return access;
@@ -532,31 +532,31 @@ namespace MiraLix.MM.Main.Security
 		/// <returns>The matching form access level, or NoAccess for unknown values</returns>
 		public virtual mmSecurityAccessFormLevel ConvertAccessLevelForm(object access)
 		{
-			mmSecurityAccessFormLevel iAccess = mmSecurityAccessFormLevel.NoAccess;
+			mmSecurityAccessFormLevel iAccess = 0;
 			switch ((short)access)
 			{
-				case ((int)mmSecurityAccessFormLevel.NoAccess):
+				case (0):
 					break;
-				case ((int)mmSecurityAccessFormLevel.EditAccess):
-					iAccess = mmSecurityAccessFormLevel.EditAccess;
+				case ((int)mmSecurityAccessFormLevel.Edit):
+					iAccess = mmSecurityAccessFormLevel.Edit;
 					break;
-				case ((int)mmSecurityAccessFormLevel.AddAccess):
-					iAccess = mmSecurityAccessFormLevel.AddAccess;
+				case ((int)mmSecurityAccessFormLevel.Add):
+					iAccess = mmSecurityAccessFormLevel.Add;
 					break;
-				case ((int)mmSecurityAccessFormLevel.EditAddAccess):
-					iAccess = mmSecurityAccessFormLevel.EditAddAccess;
+				case ((int)(mmSecurityAccessFormLevel.Edit | mmSecurityAccessFormLevel.Add)):
+					iAccess = mmSecurityAccessFormLevel.Edit | mmSecurityAccessFormLevel.Add;
 					break;
-				case ((int)mmSecurityAccessFormLevel.DeleteAccess):
-					iAccess = mmSecurityAccessFormLevel.DeleteAccess;
+				case ((int)mmSecurityAccessFormLevel.Delete):
+					iAccess = mmSecurityAccessFormLevel.Delete;
 					break;
-				case ((int)mmSecurityAccessFormLevel.EditDeleteAccess):
-					iAccess = mmSecurityAccessFormLevel.EditDeleteAccess;
+				case ((int)(mmSecurityAccessFormLevel.Edit | mmSecurityAccessFormLevel.Delete)):
+					iAccess = mmSecurityAccessFormLevel.Edit | mmSecurityAccessFormLevel.Delete;
 					break;
-				case ((int)mmSecurityAccessFormLevel.AddDeleteAccess):
-					iAccess = mmSecurityAccessFormLevel.AddDeleteAccess;
+				case ((int)(mmSecurityAccessFormLevel.Add | mmSecurityAccessFormLevel.Delete)):
+					iAccess = mmSecurityAccessFormLevel.Add | mmSecurityAccessFormLevel.Delete;
 					break;
-				case ((int)mmSecurityAccessFormLevel.FullAccess):
-					iAccess = mmSecurityAccessFormLevel.FullAccess;
+				case ((int)(mmSecurityAccessFormLevel.Edit | mmSecurityAccessFormLevel.Add | mmSecurityAccessFormLevel.Delete)):
+					iAccess = mmSecurityAccessFormLevel.Edit | mmSecurityAccessFormLevel.Add | mmSecurityAccessFormLevel.Delete;
 					break;
 			}
 			return iAccess;
@@ -570,18 +570,18 @@ namespace MiraLix.MM.Main.Security
 		/// <returns>The combined form access level</returns>
 		public virtual mmSecurityAccessFormLevel ConvertAccessLevelForm(bool editAccess, bool addAccess, bool deleteAccess)
 		{
-			mmSecurityAccessFormLevel accessLevelForm = mmSecurityAccessFormLevel.NoAccess;
+			mmSecurityAccessFormLevel accessLevelForm = 0;
 			if (editAccess == true)
 			{
-				accessLevelForm = accessLevelForm | mmSecurityAccessFormLevel.EditAccess;
+				accessLevelForm = accessLevelForm | mmSecurityAccessFormLevel.Edit;
 			}
 			if (addAccess == true)
 			{
-				accessLevelForm = accessLevelForm | mmSecurityAccessFormLevel.AddAccess;
+				accessLevelForm = accessLevelForm | mmSecurityAccessFormLevel.Add;
 			}
 			if (deleteAccess == true)
 			{
-				accessLevelForm = accessLevelForm | mmSecurityAccessFormLevel.DeleteAccess;
+				accessLevelForm = accessLevelForm | mmSecurityAccessFormLevel.Delete;
 			}
 			return accessLevelForm;
 		}

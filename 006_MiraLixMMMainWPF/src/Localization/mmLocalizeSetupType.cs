@@ -4,8 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using MiraLix.MM.Main.Globalization;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Export;
-using MiraLix.MM.Main.Business.Settings;
 
 namespace MiraLix.MM.Main.WPF.Localization
 {

@@ -7,10 +7,8 @@ using System.Windows.Media;
 using System.ComponentModel;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.WPF.Localization;
-using MiraLix.MM.Main.Reporting;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Globalization;
-using MiraLix.MM.Main.Business.Settings;
 
 
 namespace MiraLix.MM.Main.WPF.Localization
