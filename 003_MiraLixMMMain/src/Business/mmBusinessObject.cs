@@ -785,7 +785,11 @@ namespace MiraLix.MM.Main.Business
                 string keyField = dt.PrimaryKey.Length == 1 ? dt.PrimaryKey[0].ColumnName : PrimaryKey;
                 foreach (DataRow row in dt.Rows)
                 {
-                    if (HasValues(row) && dt.Columns.Contains(keyField) && row[keyField].ToString() == primaryKeyValue.ToString()) dr = row;
+                    if (HasValues(row) && dt.Columns.Contains(keyField) && row[keyField].ToString() == primaryKeyValue.ToString())
+                    {
+                        dr = row;
+                        break;
+                    }
                 }
             }
             if (dr == null && tableName == TableName && LoadRow(primaryKeyValue)) dr = DataRow;

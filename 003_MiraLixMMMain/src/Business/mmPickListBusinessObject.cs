@@ -8,11 +8,6 @@ namespace MiraLix.MM.Main.Business
     /// </summary>
     public class mmPickListBusinessObject : mmBusinessObject, ImmPickListBusinessObject
     {
-        public mmPickListBusinessObject()
-        {
-            TableName = "PickList";
-        }
-
         public virtual DataSet GetPickList(string command, CommandType cmdType, IDbDataParameter[] parameters)
         {
             return GetDataSet(command, cmdType, parameters);

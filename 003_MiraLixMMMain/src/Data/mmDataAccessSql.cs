@@ -175,11 +175,12 @@ namespace MiraLix.MM.Main.Data
             return new SqlDataAdapter();
         }
 
+        /// <summary>
+        /// A new adapter for the command, so the DataAdapter that saves keeps its commands.
+        /// </summary>
         public override IDataAdapter CreateDataAdapter(IDbCommand command)
         {
-            SqlDataAdapter adapter = (SqlDataAdapter)CreateDataAdapter();
-            adapter.SelectCommand = (SqlCommand)command;
-            return adapter;
+            return new SqlDataAdapter((SqlCommand)command);
         }
 
         public override IDataAdapter CreateDataAdapter(string command, IDbConnection connection)
@@ -337,9 +338,9 @@ namespace MiraLix.MM.Main.Data
             }
             if (Connection == null) Connection = CreateSqlConnection();
 
-            DataAdapter = (SqlDataAdapter)CreateDataAdapter(command, Connection);
-            DataAdapter.SelectCommand.Transaction = Transaction;
-            DataAdapter.FillSchema(ds, SchemaType.Mapped, tableName);
+            SqlDataAdapter adapter = (SqlDataAdapter)CreateDataAdapter(command, Connection);
+            adapter.SelectCommand.Transaction = Transaction;
+            adapter.FillSchema(ds, SchemaType.Mapped, tableName);
             return ds;
         }
 
