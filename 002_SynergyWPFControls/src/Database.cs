@@ -74,7 +74,7 @@ namespace Synergy.WPF.Controls
 
 			// Both branches call the same procedure with the same parameters and differ only in
 			// how rows are read, so a change to one must be made to the other.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SQL)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Local)
 			{
 				using SqlDataReader reader = _utility.GetDataReaderSP("dbo.usp_GetGroupItemsByDepartmentAndGroupCode",
 				[
@@ -113,7 +113,7 @@ namespace Synergy.WPF.Controls
 		{
 			List<AvailableItem> items = [];
 
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SQL)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Local)
 			{
 				using SqlDataReader reader = _utility.GetDataReaderSP("dbo.usp_GetItemsByDepartmentAndGroupCodeByCostCenter",
 				[
@@ -199,7 +199,7 @@ namespace Synergy.WPF.Controls
 		{
 			List<AvailableItem> items = [];
 
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SQL)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Local)
 			{
 				using SqlDataReader reader = _utility.GetDataReaderSP("dbo.usp_GetActiveItemsByDepartmentAndGroupCodeByCostCenter",
 				[
@@ -313,7 +313,7 @@ namespace Synergy.WPF.Controls
 					}
 				}
 			}
-			else if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SQL)
+			else if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Local)
 			{
 				using SqlDataReader reader = _utility.GetDataReaderSP("dbo.usp_GetItemsByDepartmentAndGroupCodeByCostCenter",
 				[
@@ -425,7 +425,7 @@ namespace Synergy.WPF.Controls
 					}
 				}
 			}
-			else if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SQL)
+			else if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Local)
 			{
 				using SqlDataReader reader = _utility.GetDataReaderSP("dbo.usp_GetActiveItemsByDepartmentAndGroupCodeByCostCenter",
 				[

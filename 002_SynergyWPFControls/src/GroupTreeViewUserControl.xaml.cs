@@ -71,15 +71,15 @@ namespace Synergy.WPF.Controls
                 if (Enum.TryParse(this.Department, out departmentType))
                 {
                     string groupName = this.Department;
-                    if (departmentType == DepartmentType.Ingredients)
+                    if (departmentType == DepartmentType.Ingredient)
                     {
                         groupName = "Ingredients";
                     }
-                    else if (departmentType == DepartmentType.Recipes)
+                    else if (departmentType == DepartmentType.Recipe)
                     {
                         groupName = "Recipes";
                     }
-                    var level1 = new NodeItemViewModel(new GroupItem(groupName, departmentType.ToString(), string.Empty, hasChildren: false), parentNodeViewModel: null) { IsExpanded = true };
+                    var level1 = new NodeItemViewModel(new GroupItem(groupName, departmentType.ToString(), string.Empty, isPackage: false), parentNodeViewModel: null) { IsExpanded = true };
                     nodes.Add(level1);
                 }
 
@@ -87,7 +87,7 @@ namespace Synergy.WPF.Controls
                 // are added, and this one stays collapsed until it is expanded.
                 if (this.Department == "Recipe")
                 {
-                    nodes.Add(new NodeItemViewModel(new GroupItem("Recipes", "Recipe", parent: null, hasChildren: true), parentNodeViewModel: null));
+                    nodes.Add(new NodeItemViewModel(new GroupItem("Recipes", "Recipe", groupCode: null, isPackage: true), parentNodeViewModel: null));
                 }
 
                 var viewModel = new NodalTreeViewModel(nodes);

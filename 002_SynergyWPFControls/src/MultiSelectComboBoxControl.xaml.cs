@@ -43,7 +43,7 @@ namespace Synergy.WPF.Controls
         }
 
         public static readonly DependencyProperty DisplayMemberPathProperty = DependencyProperty.Register(
-            "DisplayMemberPathProperty", typeof (string), typeof (MultiSelectComboBoxControl),
+            "DisplayMemberPath", typeof (string), typeof (MultiSelectComboBoxControl),
             new UIPropertyMetadata(null));
 
         public string DisplayMemberPath
@@ -93,7 +93,7 @@ namespace Synergy.WPF.Controls
         //  Create a custom routed event by first registering a RoutedEventID
         //  This event uses the bubbling routing strategy
         public static readonly RoutedEvent SelectionChangedEvent = EventManager.RegisterRoutedEvent(
-            "SelectionChangedEvent", RoutingStrategy.Bubble,
+            "SelectionChanged", RoutingStrategy.Bubble,
             typeof (RoutedPropertyChangedEventHandler<CheckBox>), typeof (MultiSelectComboBoxControl));
 
         //  Provide CLR accessors for the event

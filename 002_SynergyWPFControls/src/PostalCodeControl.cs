@@ -4,7 +4,6 @@ using Synergy.WebData.Business;
 using System.Collections;
 using System.Windows;
 using System.Windows.Controls;
-using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
 
@@ -22,10 +21,10 @@ namespace Synergy.WPF.Controls
 		new FrameworkPropertyMetadata(string.Empty));
 
 		public static DependencyProperty StateProperty = DependencyProperty.Register("State", typeof(string), typeof(PostalCodeControl),
-		new FrameworkPropertyMetadata(string.Empty, OnStateChanged));
+		new FrameworkPropertyMetadata(string.Empty));
 
 		public static DependencyProperty PostalCodeProperty = DependencyProperty.Register("PostalCode", typeof(string), typeof(PostalCodeControl),
-		new FrameworkPropertyMetadata(string.Empty));
+		new FrameworkPropertyMetadata(string.Empty, OnPostalCodeChanged));
 
 		public static DependencyProperty CountryProperty = DependencyProperty.Register("Country", typeof(string), typeof(PostalCodeControl),
 		new FrameworkPropertyMetadata(string.Empty));
@@ -33,9 +32,11 @@ namespace Synergy.WPF.Controls
 		public static DependencyProperty PostalCodeSourceProperty = DependencyProperty.Register("PostalCodeSource", typeof(IEnumerable), typeof(PostalCodeControl),
 		new FrameworkPropertyMetadata());
 
-		public static DependencyProperty PostalCodeDisplayPathProperty;
+		public static DependencyProperty PostalCodeDisplayPathProperty = DependencyProperty.Register("PostalCodeDisplayPath", typeof(string), typeof(PostalCodeControl),
+		new FrameworkPropertyMetadata(string.Empty));
 
-		public static DependencyProperty PostalCodeSelectedValuePathProperty;
+		public static DependencyProperty PostalCodeSelectedValuePathProperty = DependencyProperty.Register("PostalCodeSelectedValuePath", typeof(string), typeof(PostalCodeControl),
+		new FrameworkPropertyMetadata(string.Empty));
 
 		public static DependencyProperty StateSourceProperty = DependencyProperty.Register("StateSource", typeof(IEnumerable), typeof(PostalCodeControl),
 		new FrameworkPropertyMetadata());
@@ -105,13 +106,18 @@ namespace Synergy.WPF.Controls
 		}
 
 		/// <summary>
-		/// Created on first use, because grdPostalCodes is assigned only by InitializeComponent.
+		/// Created and added to the grid's filters on first use, because grdPostalCodes is assigned
+		/// only by InitializeComponent.
 		/// </summary>
 		public CustomFilterDescriptor CustomFilterDescriptor
 		{
 			get
 			{
-				_customFilterDescriptor ??= new CustomFilterDescriptor(grdPostalCodes.Columns);
+				if (_customFilterDescriptor == null)
+				{
+					_customFilterDescriptor = new CustomFilterDescriptor(grdPostalCodes.Columns);
+					grdPostalCodes.FilterDescriptors.Add(_customFilterDescriptor);
+				}
 
 				return _customFilterDescriptor;
 			}
@@ -128,7 +134,7 @@ namespace Synergy.WPF.Controls
 		/// The cast assumes the sender is a PostalCodeControl. This holds because the property is
 		/// registered on this type alone.
 		/// </summary>
-		private static void OnStateChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
+		private static void OnPostalCodeChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			var control = sender as PostalCodeControl;
 
@@ -138,6 +144,7 @@ namespace Synergy.WPF.Controls
 			control!._previousZip = oldValue;
 
 			var args = new RoutedPropertyChangedEventArgs<string>(oldValue, newValue) { RoutedEvent = PostalCodeChangedEvent };
+			control.RaiseEvent(args);
 		}
 
 		#region Event Handler

@@ -42,7 +42,7 @@ namespace Synergy.WPF.Controls
             _postalCode = entity.GetBusinessObject() as PostalCode;
             _postalCode.Entity = entity;
             CboZone.ItemsSource = _zones.GetAllEntities();
-            CboRegion.ItemsSource = _codes.GetByActiveCodeType(CodesType.Regions);
+            CboRegion.ItemsSource = _codes.GetByActiveCodeType(CodesType.Region);
             CboCostCenter.ItemsSource = _costCenter.GetAllEntities();
             CboCountries.ItemsSource = _country.GetActive();
             
@@ -83,7 +83,7 @@ namespace Synergy.WPF.Controls
                 // new rows.
                 entity.zip_cuser = mmAppBase.UserMgr.GetUserLanId();
 
-                if (_postalCode.SaveEntity(entity).Equals(mmSaveDataResult.Success))
+                if (_postalCode.SaveEntity(entity).Equals(mmSaveDataResult.RulesPassed))
                 {
                     // Setting DialogResult lets the caller tell a save from a plain close, which
                     // it uses to keep or discard the entity.

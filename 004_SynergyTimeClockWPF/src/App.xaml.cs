@@ -25,7 +25,7 @@ namespace Synergy.TimeClock.WPF
 				// instance CreateFactory returns, or the cast throws at startup.
 				Factory 										= (Factory)mmAppBase.Factory;
 				mmAppBase.ApplicationName						= "<MMApplicationName>";
-				mmAppBase.DefaultSecurityAccessLevel			= mmSecurityAccessLevel.eReadWrite;
+				mmAppBase.DefaultSecurityAccessLevel			= mmSecurityAccessLevel.Full;
 				mmAppBase.UseMostPrivilegedRoleAccess			= false;
        }
 

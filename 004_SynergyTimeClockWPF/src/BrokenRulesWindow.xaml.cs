@@ -34,6 +34,10 @@ namespace Synergy.TimeClock.WPF
 				lblBrokenRules.Visibility = Visibility.Collapsed;
 				txtBrokenRules.Visibility = Visibility.Collapsed;
 			}
+			else
+			{
+				txtBrokenRules.Text = BusinessRule.GetAllBrokenRules();
+			}
 			if (!DisplayWarnings)
 			{
 				lblWarnings.Visibility = Visibility.Collapsed;

@@ -27,7 +27,7 @@ namespace Synergy.TimeClock.WPF
         {
             switch (mmAppBase.DefaultDataAccessMode)
             {
-                case mmDataAccessMode.WCFSql:
+                case mmDataAccessMode.WCF:
                     {
                         WSHttpBinding wsBinding = new WSHttpBinding();
                         wsBinding.MaxReceivedMessageSize = 500000000;

@@ -55,7 +55,7 @@ namespace Synergy.TimeClock.WPF
 
                 if (result ?? false)
                 {
-                    txtBox.Password = numKeypad.Amount.ToString();
+                    txtBox.Password = numKeypad.Result;
                 }
             }
         }

@@ -126,7 +126,7 @@ namespace Synergy.TimeClock.WPF
             }
             else
             {
-                ReportFormat = Report.ReportFormat.RPT;
+                ReportFormat = Report.ReportFormat.ReportViewer;
             }
 
             AllDone(true);

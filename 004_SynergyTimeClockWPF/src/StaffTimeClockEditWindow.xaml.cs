@@ -55,7 +55,7 @@ namespace Synergy.TimeClock.WPF
             _eventStaff.Entity.last_actn = "Supervisor update";
             var saveResult = SaveEntity(_eventStaff, CurrentEventStaff);
 
-            if (saveResult == MiraLix.MM.Main.Business.mmSaveDataResult.Success)
+            if (saveResult == MiraLix.MM.Main.Business.mmSaveDataResult.RulesPassed)
             {
                 _eventStaff.UpdateActualHoursForOneDay(_eventStaff.Entity.evs_pk, 0);
                 Close();

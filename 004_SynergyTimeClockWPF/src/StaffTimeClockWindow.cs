@@ -84,6 +84,7 @@ namespace Synergy.TimeClock.WPF {
             SsnBadgeNumberIsValid = false;
             CanCheckIn = false;
             CanCheckOut = false;
+            OnBreak = false;
             // An empty list clears the previous person's schedule from the grid.
             PopulateScheduleGrid(new List<TimeclockEventStaffView>());
             SetIdControlFocus();
@@ -122,6 +123,7 @@ namespace Synergy.TimeClock.WPF {
             SsnBadgeNumberIsValid = false;
             CanCheckIn = false;
             CanCheckOut = false;
+            OnBreak = false;
             string msg = "You are NOT scheduled to work today.";
 
             // Status "I" or "T" blocks all shift lookup, so neither button is enabled.
@@ -202,7 +204,7 @@ namespace Synergy.TimeClock.WPF {
                 if (dlg.Result.Trim() == Setup.Values.set_timeclkpwd.Trim())
                     isValid = true;
                 else
-                    MessageBox.Show("Unlock Data", "Invalid Password", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                    MessageBox.Show("Invalid Password", "Unlock Data", MessageBoxButton.OK, MessageBoxImage.Exclamation);
             }
             return isValid;
         }
@@ -292,7 +294,7 @@ namespace Synergy.TimeClock.WPF {
                 if (entity != null) {
                     mmAppWPF.WindowManager.ShowDialog(
                         new StaffTimeClockEditWindow(entity.evs_pk),
-                        owner: this);
+                        ownerWindow: this);
                     // The edit window is modal, so this reload runs only after the supervisor
                     // closes it.
                     PopulateScheduleGrid(GetCurrentSchedule());
@@ -305,17 +307,17 @@ namespace Synergy.TimeClock.WPF {
         private void txtboxSSN_PreviewMouseDown(object sender, MouseButtonEventArgs e) {
             var txt = sender as RadMaskedTextInput;
             if (txt != null) {
-                var dlg = new NumericKeypadWindow(isDecimalEnabled: true, isIntegerOnly: true);
-                if (mmAppWPF.WindowManager.ShowDialog(dlg, owner: this).IsTrue())
-                    txt.Value = dlg.Amount.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                var dlg = new NumericKeypadWindow(isInteger: true, allowLeadingZero: true);
+                if (mmAppWPF.WindowManager.ShowDialog(dlg, ownerWindow: this).IsTrue())
+                    txt.Value = dlg.Result;
             }
         }
 
         private void txtbox_PreviewMouseDown(object sender, MouseButtonEventArgs e) {
             var txt = sender as TextBox;
             if (txt != null) {
-                var dlg = new NumericKeypadWindow(isDecimalEnabled: true, isIntegerOnly: true);
-                if (mmAppWPF.WindowManager.ShowDialog(dlg, owner: this).IsTrue())
+                var dlg = new NumericKeypadWindow(isInteger: true, allowLeadingZero: true);
+                if (mmAppWPF.WindowManager.ShowDialog(dlg, ownerWindow: this).IsTrue())
                     txt.Text = dlg.Result;
             }
         }
@@ -335,8 +337,8 @@ namespace Synergy.TimeClock.WPF {
 
         private void GenerateReport(WebReportEntity entity) {
 
-            var dlg = new ReportingDialog(isReportServerAvailable: entity.IsReportServerReport, showExcel: false);
-            var result = mmAppWPF.WindowManager.ShowDialog(dlg, owner: this);
+            var dlg = new ReportingDialog();
+            var result = mmAppWPF.WindowManager.ShowDialog(dlg, ownerWindow: this);
             // A cancelled or dismissed dialog produces no report.
             if (!result.HasValue || !result.Value)
                 return;
@@ -346,7 +348,7 @@ namespace Synergy.TimeClock.WPF {
             WPFReportViewer viewer = null;
             // A viewer is created only for on-screen output. For any other format, null is passed
             // as the ReportViewer.
-            if (dlg.ReportFormat == Report.ReportFormat.Viewer)
+            if (dlg.ReportFormat == Report.ReportFormat.ReportViewer)
                 viewer = new WPFReportViewer();
 
             bool success = _report.GenerateReport(
@@ -360,7 +362,7 @@ namespace Synergy.TimeClock.WPF {
 
             if (success) {
                 this.DisplayDefaultCursor();
-                if (viewer != null && dlg.ReportFormat == Report.ReportFormat.Viewer)
+                if (viewer != null && dlg.ReportFormat == Report.ReportFormat.ReportViewer)
                     viewer.Show();
             } else {
                 this.DisplayDefaultCursor();
@@ -423,7 +425,7 @@ namespace Synergy.TimeClock.WPF {
 
         public bool CanCheckOut {
             get => _canCheckOut;
-            set { _canCheckOut = value; OnPropertyChanged("CanCheckOut"); }
+            set { _canCheckOut = value; OnPropertyChanged("CanCheckOut"); OnPropertyChanged("CanBreak"); }
         }
 
         public DateTime CurrentDate {
@@ -450,11 +452,15 @@ namespace Synergy.TimeClock.WPF {
                     // BreakButtonContent depends on OnBreak, so its change is raised here too for
                     // the button text to update.
                     OnPropertyChanged("BreakButtonContent"); 
+                    OnPropertyChanged("CanBreak");
                 }
             }
         }
 
         public string BreakButtonContent => OnBreak ? "End Break" : "Take Break";
+
+        // A break can be taken or ended only on an open shift found by SetupTimeClock or a check-in.
+        public bool CanBreak => CanCheckOut || OnBreak;
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -4,23 +4,17 @@ using System.Data;
 using System.Data.Common;
 
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Interface;
 using MiraLix.MM.Main;
 using System.Reflection;
-using MiraLix.MM.Main.Utility;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Managers;
 using System.Xml.Serialization;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Schema;
-using MiraLix.MM.Main.Validation;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.ServiceModel;
-using MiraLix.MM.Main.WCF;
 using System.Data.SqlTypes;
-using MiraLix.MM.Main.Logging;
 using System.Data.SqlClient;
 using MiraLix.MM.Main.Reflection;
 

@@ -8,7 +8,6 @@ using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
 using System.Reflection;
-using Microsoft.ApplicationBlocks.ExceptionManagement.Policy;
 
 namespace Synergy.WebData.Business
 {
@@ -72,7 +71,7 @@ namespace Synergy.WebData.Business
 
             // After a successful save the caller's entity is given the internal entity's row, so
             // it reflects the saved state when it is a different instance.
-            if (mmSaveDataResult == mmSaveDataResult.Success)
+            if (mmSaveDataResult == mmSaveDataResult.RulesPassed)
                 if (!ReferenceEquals(entity, Entity))
                     //Copy datarow from entity to BusinessObject internal entity -need for Save
                     entity.SetDataRow(Entity.GetDataRow());
@@ -82,7 +81,7 @@ namespace Synergy.WebData.Business
 
         public virtual mmSaveDataResult SaveEntity(EntityType entity, string tableName)
         {
-            mmSaveDataResult mmSaveDataResult = mmSaveDataResult.Success;
+            mmSaveDataResult mmSaveDataResult = mmSaveDataResult.RulesPassed;
 
             bool bTransactionWasStarted = false;
 
@@ -107,7 +106,7 @@ namespace Synergy.WebData.Business
 
                 // Only DataHasErrors and NotSaved block the save; other rule results let it go
                 // ahead.
-                if (mmSaveDataResult != mmSaveDataResult.DataHasErrors && mmSaveDataResult != mmSaveDataResult.NotSaved)
+                if (mmSaveDataResult != mmSaveDataResult.RulesBroken && mmSaveDataResult != mmSaveDataResult.SaveCanceled)
                 {
                     //only save data if rules check out
                     mmSaveDataResult = SaveData(DataSet, tableName, DatabaseKey, null, ref bTransactionWasStarted);
@@ -127,14 +126,14 @@ namespace Synergy.WebData.Business
                 }
             }
             else
-                mmSaveDataResult = BusinessRuleObj.ErrorProviderBrokenRuleCount > 0 ? mmSaveDataResult.DataHasErrors : mmSaveDataResult.NotSaved;
+                mmSaveDataResult = BusinessRuleObj.ErrorProviderBrokenRuleCount > 0 ? mmSaveDataResult.RulesBroken : mmSaveDataResult.SaveCanceled;
 
             //Handle transactions
             if (bTransactionWasStarted)
             {
                 // Only DataHasErrors or Exception roll back; any other result, including NotSaved
                 // from a child, commits the transaction this save started.
-                if (mmSaveDataResult == mmSaveDataResult.DataHasErrors || mmSaveDataResult == mmSaveDataResult.Exception)
+                if (mmSaveDataResult == mmSaveDataResult.RulesBroken || mmSaveDataResult == mmSaveDataResult.Exception)
                     TransactionRollback();
                 else
                     TransactionCommit();
@@ -171,7 +170,7 @@ namespace Synergy.WebData.Business
             {
                 // The NewEntity state change is raised before the row exists; AddedNew is raised
                 // only after the defaults and the post hook have run.
-                CallStateChange(mmBusinessState.NewEntity, tableName);
+                CallStateChange(mmBusinessState.Adding, tableName);
 
                 // Add to dataset
                 DataRow dataRow = NewTableRow(tbl);
@@ -193,7 +192,7 @@ namespace Synergy.WebData.Business
                 //Do any custom post new row processng;
                 HookPostNewEntity(newEntity);
 
-                CallStateChange(mmBusinessState.AddedNew, tableName, newEntity.GetDataRow());
+                CallStateChange(mmBusinessState.Added, tableName, newEntity.GetDataRow());
             }
 
             // Entity becomes the new object even when HookPreNewEntity refuses it, in which case

@@ -78,7 +78,7 @@ namespace Synergy.WebData.Business
 			// Remote mode builds the data access object by name through the factory, while local
 			// mode creates it directly.
 			if(MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode
-				== MiraLix.MM.Main.mmDataAccessMode.RemoteDataAccess)
+				== MiraLix.MM.Main.mmDataAccessMode.WCF)
 			{
 				return MiraLix.MM.Main.mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MiraLix.MM.Main.Configuration;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
 using System.ComponentModel;

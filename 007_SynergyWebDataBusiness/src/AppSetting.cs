@@ -378,7 +378,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access object is built by name through the factory;
 			// otherwise the local class is created directly.
-			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

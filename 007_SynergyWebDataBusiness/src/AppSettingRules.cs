@@ -69,7 +69,7 @@ namespace Synergy.WebData.Business
 
 			// IsEmpty(true) is used here, unlike the other string checks, which call IsEmpty with
 			// no argument.
-			if(appSettingValue.IsEmpty(true))
+			if(mmType.IsEmpty(appSettingValue, true))
 			{
 				this.EntityPropertyDisplayName = "App Setting Value";
 				errorMessage = RequiredFieldMessagePrefix + this.EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -85,7 +85,7 @@ namespace Synergy.WebData.Business
 
 			// With the default CodesFK of 0, a setting that has no category set is reported as
 			// missing here.
-			if(codesFK.IsEmpty())
+			if(mmType.IsEmpty(codesFK))
 			{
 				this.EntityPropertyDisplayName = "Codes FK";
 				errorMessage = RequiredFieldMessagePrefix + this.EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -99,7 +99,7 @@ namespace Synergy.WebData.Business
 		{
 			string errorMessage = null;
 
-			if(isActive.IsEmpty())
+			if(mmType.IsEmpty(isActive))
 			{
 				this.EntityPropertyDisplayName = "Is Active";
 				errorMessage = RequiredFieldMessagePrefix + this.EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -113,7 +113,7 @@ namespace Synergy.WebData.Business
 		{
 			string errorMessage = null;
 
-			if(isEncrypted.IsEmpty())
+			if(mmType.IsEmpty(isEncrypted))
 			{
 				this.EntityPropertyDisplayName = "Is Encrypted";
 				errorMessage = RequiredFieldMessagePrefix + this.EntityPropertyDisplayName + RequiredFieldMessageSuffix;

@@ -70,7 +70,7 @@ namespace Synergy.WebData.Business
 		#region Instantiate MM and Rules objects
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

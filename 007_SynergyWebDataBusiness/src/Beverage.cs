@@ -10,7 +10,6 @@ namespace Synergy.WebData.Business
     using MiraLix.MM.Main.Collections;
     using MiraLix.MM.Main.Data;
 
-    using Synergy.Services.Factory;
 
     /// <summary>The beverage.</summary>
     public class Beverage : ABusinessObjectGeneric<BeverageEntity>
@@ -94,7 +93,7 @@ namespace Synergy.WebData.Business
             // we need to jump through a few hoops with this business object, as the data access could be either
             // the Data access object of base type mmDataAccess or the Entity object enhanced access of type mmGenericDataAccessObject
             // of a business object derived from mmBusinessObject
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteDataAccessEx)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 // no need for this here, but this bo uses this code to cover for the case where this BO could be contacted as an Ex object
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
@@ -377,7 +376,7 @@ namespace Synergy.WebData.Business
             item.bev_edit = Utility.Now;
             // Any result other than Saved is reported as text instead of thrown, and a null return
             // means the save went through.
-            if (this.SaveEntity(item) != mmSaveDataResult.Saved)
+            if (this.SaveEntity(item) != mmSaveDataResult.RulesPassed)
             {
                 return "Error saving beverage " + item.bevdesc + ": " + this.SaveErrorMessage;
             }

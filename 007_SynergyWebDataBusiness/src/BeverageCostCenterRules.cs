@@ -332,9 +332,9 @@ namespace Synergy.WebData.Business
 				DataSet ds = new DataSet();
 				// Null costcenter or locate is sent as an empty string, so it matches stored empty
 				// strings and not SQL NULLs.
-				da.FillDataSet(ds, searchStatement, "Check", CommandType.Text,
+				da.FillDataSet(ds, searchStatement, "Check", CommandType.Text, new[] {
 					da.CreateParameter("@costcenter", entity.costcenter ?? string.Empty),
-					da.CreateParameter("@locate", entity.locate ?? string.Empty));
+					da.CreateParameter("@locate", entity.locate ?? string.Empty)}, true);
 				// Any returned row means a duplicate; the rule is keyed on bevid so the error
 				// shows against that field.
 				if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)

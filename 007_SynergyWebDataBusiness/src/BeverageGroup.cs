@@ -100,7 +100,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the factory builds the object from the name in RemoteDataAccessClass;
 			// otherwise a local BeverageGroupDataAccess is used.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

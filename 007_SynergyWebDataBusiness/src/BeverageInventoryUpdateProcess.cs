@@ -65,7 +65,7 @@ namespace Synergy.WebData.Business
 
                 // If the cost center save fails, the inventory refresh and adjustment record are
                 // skipped.
-                if (saveResult != MiraLix.MM.Main.Business.mmSaveDataResult.Successful)
+                if (saveResult != MiraLix.MM.Main.Business.mmSaveDataResult.RulesPassed)
                 {
                     return "Unable to save Beverage Cost Center: " + _beverageCostCenter.SaveErrorMessage;
                 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Collections;
 
 namespace Synergy.WebData.Business {

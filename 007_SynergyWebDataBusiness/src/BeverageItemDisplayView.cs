@@ -1,7 +1,6 @@
 namespace Synergy.WebData.Business
 {
     using System;
-    using MiraLix.MM.Business.sql;
     using MiraLix.MM.Main;
     using MiraLix.MM.Main.Business;
     

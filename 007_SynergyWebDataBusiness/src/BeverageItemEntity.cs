@@ -2,11 +2,9 @@ namespace Synergy.WebData.Business
 {
     using System;
     using System.ComponentModel;
-    using MiraLix.MM.Business.sql;
     using MiraLix.MM.Main;
     using MiraLix.MM.Main.Business;
     using MiraLix.MM.Main.Data;
-    using MiraLix.MM.Main.Relational;
     
     /// <summary>
     /// Beverage line entity. While a DataRow is attached, every getter and setter goes through the

@@ -117,7 +117,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the data access class is built by name through the factory, which is
             // why RemoteDataAccessClass must match the class name.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -2,7 +2,6 @@ namespace Synergy.WebData.Business
 {
     using System;
     using System.Data;
-    using MiraLix.MM.Business.sql;
     using MiraLix.MM.Main;
     using MiraLix.MM.Main.Business;
     using MiraLix.MM.Main.Collections;

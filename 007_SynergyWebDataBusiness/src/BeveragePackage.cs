@@ -37,7 +37,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the class is built by name through the factory; in any other mode it
 			// is created directly, so a renamed class must be renamed in both places.
-			return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote
+			return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF
 				? mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName)
 				: new BeveragePackageDataAccess();
 		}

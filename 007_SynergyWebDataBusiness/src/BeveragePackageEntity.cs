@@ -1,6 +1,5 @@
 using System;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Common;
 using MiraLix.MM.Main.Data;
 using System.Linq;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Event;
 
 namespace Synergy.WebData.Business {
 	/// <summary>

@@ -84,7 +84,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remoting client mode the factory builds the data access object by class name,
 			// which is why RemoteDataAccessClass must match the class name "CallbackDataAccess".
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemotingClient)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Attributes;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
@@ -97,7 +96,7 @@ namespace Synergy.WebData.Business {
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) {
 			// In Remote mode the factory builds the object by class name, which is why
 			// RemoteDataAccessClass must match the class name exactly.
-			if ((mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.Remote)) {
+			if ((mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF)) {
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}
 			else {

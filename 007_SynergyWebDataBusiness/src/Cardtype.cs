@@ -77,7 +77,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remoting mode the object is built from RemoteDataAccessClass by name, so that
 			// string must keep matching the class name "CardtypeDataAccess".
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemotingClient)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -1,9 +1,6 @@
 using System.Data;
 using System.ComponentModel.Design;
-using Synergy.Logging;
-using Synergy.Services;
 using System.Data.SqlClient;
-using Synergy.WebData.ValueObject;
 
 namespace Synergy.WebData.Business
 {
@@ -103,7 +100,7 @@ namespace Synergy.WebData.Business
         {
             // In remoting mode the factory builds the data access object by class name, which is
             // why RemoteDataAccessClass is set in the constructor.
-            if (MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.Remoting) 
+            if (MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF) 
             {
                 return MiraLix.MM.Main.mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

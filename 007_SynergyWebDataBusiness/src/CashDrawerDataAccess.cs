@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
-using Synergy.WebData.ValueObject;
 using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business

@@ -87,7 +87,7 @@ namespace Synergy.WebData.Business
         {
             // In SqlWebAPI mode, the factory builds the data access object by class name. In every
             // other mode, a local CatalogCategoryDataAccess is used.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SqlWebAPI)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             
             return new CatalogCategoryDataAccess();

@@ -3,7 +3,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using mmSort = MiraLix.MM.Main.Business.Sort;
 
 namespace Synergy.WebData.Business
 {

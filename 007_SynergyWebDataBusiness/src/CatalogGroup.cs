@@ -84,7 +84,7 @@ namespace Synergy.WebData.Business
         {
             // In smart-client mode the data access class is built by name through the factory,
             // which is why RemoteDataAccessClass must match the class name.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SmartClient) {
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF) {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
             return new CatalogGroupDataAccess();

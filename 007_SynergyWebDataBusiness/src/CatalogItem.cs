@@ -1,4 +1,3 @@
-using MM2013DataAccess;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
@@ -82,7 +81,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access class is created by name from RemoteDataAccessClass.
 			// Otherwise a local instance is built directly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

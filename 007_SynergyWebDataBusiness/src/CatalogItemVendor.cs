@@ -79,7 +79,7 @@ namespace Synergy.WebData.Business
         {
             // In smart-client mode the class is created by name from RemoteDataAccessClass;
             // otherwise it is built directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SmartClient) {
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF) {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
             return new CatalogItemVendorDataAccess();

@@ -90,7 +90,7 @@ namespace Synergy.WebData.Business
             // In remote mode the data-access object is built by name through the framework
             // factory, so RemoteDataAccessClass must match the class name; locally it is
             // constructed directly.
-            if (MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.Remote)
+            if (MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF)
             {
                 return MiraLix.MM.Main.mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -103,7 +103,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the class is built by name through the factory; otherwise a local
 			// CheckListDataAccess is made directly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteDataAccess)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

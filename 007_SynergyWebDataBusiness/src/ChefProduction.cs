@@ -6,7 +6,6 @@ using System.Linq;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Configuration;
 using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business
@@ -41,7 +40,7 @@ namespace Synergy.WebData.Business
         {
             // In serviced-component mode the factory builds the data access object by class name,
             // which is why RemoteDataAccessClass must match the class name exactly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ServicedComponent)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return (mmDataAccessBase)mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -53,7 +53,7 @@ namespace Synergy.WebData.Business
                     var saveResult = _salesPersonGoalsController.SaveEntity(salesPersonGoalsEntity);
                     // A failed save only shows a warning. Carry-forward and the following rows are
                     // still processed.
-                    if (saveResult != mmSaveDataResult.RecordSaved)
+                    if (saveResult != mmSaveDataResult.RulesPassed)
                     {
                         MessageBox.Show(string.Format("Unable to update Salesperson Actual for sal_id = {0} for {1:MMMM yyyy}.{2}{3}", revenueBySalesperson.SalespersonPk, date, Environment.NewLine, _salesPersonGoalsController.SaveErrorMessage), "Update Salesperson Goal", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
@@ -73,7 +73,7 @@ namespace Synergy.WebData.Business
                             salesPersonGoalsEntity.spg_edit = Utility.Now;
                             salesPersonGoalsEntity.spg_euser = mmAppBase.UserMgr.GetUserLanId();
                             saveResult = _salesPersonGoalsController.SaveEntity(salesPersonGoalsEntity);
-                            if (saveResult != mmSaveDataResult.RecordSaved)
+                            if (saveResult != mmSaveDataResult.RulesPassed)
                             {
                                 MessageBox.Show(string.Format("Unable to update Salesperson Goal for sal_id = {0} for {1:MMMM yyyy}.{2}{3}", revenueBySalesperson.SalespersonPk, date, Environment.NewLine, _salesPersonGoalsController.SaveErrorMessage), "Update Salesperson Goal", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }

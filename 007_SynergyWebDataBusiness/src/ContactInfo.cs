@@ -65,7 +65,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the factory builds the data access object by name; otherwise a local
             // instance is used.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             return new ContactInfoDataAccess();
         }

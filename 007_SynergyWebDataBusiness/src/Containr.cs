@@ -1,8 +1,8 @@
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Collections;
-using Synergy.WebData.Main;
 
 
 namespace Synergy.WebData.Business

@@ -5,6 +5,7 @@ using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Collections;
 
 
 // Busines Object Classes
@@ -108,7 +109,7 @@ namespace Synergy.WebData.Business
 		{
             // In remote mode the factory supplies the data access object by class name, which is
             // why RemoteDataAccessClass is set in the constructor.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -66,7 +66,7 @@ namespace Synergy.WebData.Business
 		{
 			// In WCF mode the data access object is built by class name through the factory, which
 			// is why RemoteDataAccessClass must match the class name.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WcfService)  {
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)  {
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			} else  {
 				return new CostCenterRevenueCodeDataAccess();

@@ -73,7 +73,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access object is built by name through the factory;
 			// otherwise a local CostcenterDataAccess is created directly.
-			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote )
+			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF )
 				return mmAppBase.Factory.CreateDataAccessObject( dataAccessClassName );
 
 			var dataAccessObj = new CostcenterDataAccess();

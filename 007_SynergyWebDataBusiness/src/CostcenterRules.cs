@@ -8,7 +8,6 @@ namespace Synergy.WebData.Business
 	using MiraLix.MM.Main.Business;
 	using MiraLix.MM.Main.Collections;
 	using MiraLix.MM.Main.Data;
-	using Synergy.WebData.DA;
 
 	/// <summary>
 	/// Entity-centric rule set for cost center records. Every check is a required-field test; no

@@ -54,8 +54,6 @@ namespace Synergy.WebData.Business {
 			TableName = "Countries";
 			PhysicalDbcObjectName = "dbo.Countries";
 			PrimaryKey = "CountriesPk";
-            // HookConstructor sets PrimaryKey again, so "CountryPk" replaces the "CountriesPk" set
-            // just above.
             this.HookConstructor();
             EntityCentric = true;
 			RemoteDataAccessClass = "CountryDataAccess";
@@ -64,7 +62,7 @@ namespace Synergy.WebData.Business {
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) {
 			// In remote mode the data access class is found by name through RemoteDataAccessClass,
 			// so that string must match the class name.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else 
 				return new CountryDataAccess();
@@ -82,7 +80,7 @@ namespace Synergy.WebData.Business {
 		}
 
 		protected override void HookConstructor() {
-			PrimaryKey = "CountryPk";
+			PrimaryKey = "CountriesPk";
 		}
 
 		/// <summary>

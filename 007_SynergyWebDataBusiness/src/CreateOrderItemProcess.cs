@@ -1,10 +1,4 @@
 using System;
-using MiraLix.MM2013.Data.cs.Entity;
-using Synergy.Core.Business.Enum;
-using Synergy.Services.DataAccess.Entity;
-using Synergy.WebData.Business.CustomEntity;
-using Synergy.WebData.Data.cs.StandardEntity;
-using Synergy.WebData.Data.cs.XmlEntity;
 
 namespace Synergy.WebData.Business
 {

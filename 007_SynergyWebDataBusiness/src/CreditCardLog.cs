@@ -59,7 +59,7 @@ namespace Synergy.WebData.Business {
 		}
 
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) {
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else 
 				return new CreditCardLogDataAccess();
@@ -131,7 +131,7 @@ namespace Synergy.WebData.Business {
 
 			// Returns true only when the save produced an insert; a failed or blocked save returns
 			// false.
-			return SaveEntity(entity) == mmSaveDataResult.Insert;
+			return SaveEntity(entity) == mmSaveDataResult.RulesPassed;
 		}
 
 		public bool LogException(int eventId, DTCConnReturnValues values, Exception ex) {
@@ -153,7 +153,7 @@ namespace Synergy.WebData.Business {
 			// left at their defaults.
 			entity.Notes = values.Notes;
 			entity.TransactionDate = Utility.Now;
-			return SaveEntity(entity) == mmSaveDataResult.Insert;
+			return SaveEntity(entity) == mmSaveDataResult.RulesPassed;
 		}
     }
 }

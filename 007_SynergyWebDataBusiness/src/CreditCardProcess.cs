@@ -374,7 +374,7 @@ namespace Synergy.WebData.Business
             }
             // Any save result other than Added is treated as a failure, and the failure rolls back
             // the whole transaction.
-            if (_eventBillingController.SaveEntity(entity) != mmSaveDataResult.Added)
+            if (_eventBillingController.SaveEntity(entity) != mmSaveDataResult.RulesPassed)
             {
                 throw new CreditCardProcessingException(
                         "The charge was successful but unable to update EventBilling in the database." +
@@ -425,7 +425,7 @@ namespace Synergy.WebData.Business
             eventEntity.eve_edit = Utility.Now;
             // As with the other saves, any result other than Added throws, which rolls back the
             // Payment and Billing rows already written.
-            if (_eventController.SaveEntity(eventEntity) != mmSaveDataResult.Added)
+            if (_eventController.SaveEntity(eventEntity) != mmSaveDataResult.RulesPassed)
             {
                 throw new CreditCardProcessingException("The charge was successful but unable to update Event in the database. Please submit a support ticket with details of this transaction. " + _eventController.SaveErrorMessage);
             }
@@ -475,7 +475,7 @@ namespace Synergy.WebData.Business
             entity.evb_updated = Utility.Now;
             // When no user is signed in, "UNKNO" is stored. Payment uses "TEST" in the same case.
             entity.evb_usrfk = mmAppBase.UserMgr.UserID.IsEmpty() ? "UNKNO" : mmAppBase.UserMgr.UserID;
-            if (_billingController.SaveEntity(entity) != mmSaveDataResult.Added)
+            if (_billingController.SaveEntity(entity) != mmSaveDataResult.RulesPassed)
             {
                 throw new CreditCardProcessingException("The charge was successful but unable to save Billing in the database, Please submit a support ticket with details of this transaction. " +
                     _billingController.SaveErrorMessage);
@@ -507,7 +507,7 @@ namespace Synergy.WebData.Business
             _paymentController.Entity.paynotapplied = 0;
             _paymentController.Entity.payusrfk = mmAppBase.UserMgr.UserID.IsEmpty() ? "TEST" : mmAppBase.UserMgr.UserID;
             int paymentId;
-            if (_paymentController.SaveEntity() == mmSaveDataResult.Added)
+            if (_paymentController.SaveEntity() == mmSaveDataResult.RulesPassed)
             {
                 paymentId = _paymentController.Entity.pay_pk;
             }

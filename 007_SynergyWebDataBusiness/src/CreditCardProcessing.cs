@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using Microsoft.ApplicationBlocks.ExceptionManagement;
-using MiraLix.MM.Main.Framework;
-using MiraLix.MM2013.Framework;
 using System.ComponentModel;
 
 namespace Synergy.WebData.Business
@@ -198,7 +196,7 @@ namespace Synergy.WebData.Business
             // If the payment save fails, the error is added to the message and processing
             // continues with paymentId left at 0.
             int paymentId = 0;
-            if (result == mmSaveDataResult.Added)
+            if (result == mmSaveDataResult.RulesPassed)
             {
                 paymentId = controller.Entity.pay_pk;
             }
@@ -243,7 +241,7 @@ namespace Synergy.WebData.Business
             eve.balance_du -= amount;
             mmSaveDataResult eventResult = eventController.SaveEntity(eve);
             // The caller's entity is given the new totals only when the save reports Added.
-            if (eventResult == mmSaveDataResult.Added)
+            if (eventResult == mmSaveDataResult.RulesPassed)
             {
                 // Success
                 eventEntity.totalpaid = eve.totalpaid;

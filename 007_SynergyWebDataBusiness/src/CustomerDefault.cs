@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using MiraLix.MM.Main;
+using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Data;
 using Synergy.WebData.Business;
 
 
@@ -74,7 +76,7 @@ namespace Synergy.WebData.Business
 			// In web service mode the factory builds the data access object by class name, which
 			// is why the constructor sets RemoteDataAccessClass; otherwise a local instance is
 			// used.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.mmWEBSERVICE)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new CustomerDefaultDataAccess();

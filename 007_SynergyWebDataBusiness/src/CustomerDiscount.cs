@@ -102,7 +102,7 @@ namespace Synergy.WebData.Business
 		{
 		  	// In service mode the data access class is created by name through the factory. In any
 		  	// other mode the local class is created directly and the name is ignored.
-		  	if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SERVICE)
+		  	if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -3,7 +3,6 @@ using MiraLix.MM.Main.Data;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using MiraLix.MM.Main.Utilities;
 
 namespace Synergy.WebData.Business
 {

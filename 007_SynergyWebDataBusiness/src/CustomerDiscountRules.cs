@@ -2,8 +2,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Utilities;
-using Synergy.Services;
 
 
 namespace Synergy.WebData.Business

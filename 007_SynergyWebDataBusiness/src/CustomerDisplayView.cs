@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MiraLix.MM2013.Framework;
 
 namespace Synergy.WebData.Business
 {

@@ -1,5 +1,7 @@
 using System.Data;
 using MiraLix.MM.Main;
+using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Data;
 using Synergy.WebData.Business;
 
 

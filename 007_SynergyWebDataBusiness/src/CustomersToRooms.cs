@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using Synergy.Services;
+using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business
 {
@@ -90,7 +90,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the data access object comes from the factory by class name;
             // otherwise a local instance is created directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

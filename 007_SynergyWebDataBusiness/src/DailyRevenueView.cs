@@ -1,7 +1,4 @@
 using System;
-using AlsaNia.Framework.Business;
-using ExceptionManager;
-using Synergy.WebData.DataServices;
 
 namespace Synergy.WebData.Business
 {

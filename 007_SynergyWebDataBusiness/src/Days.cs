@@ -133,7 +133,7 @@ namespace Synergy.WebData.Business
         {
             // In data access services mode the class is built by name through the factory, so
             // RemoteDataAccessClass must keep matching the DaysDataAccess class name.
-            if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.DataAccessServicesMode)
+            if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new DaysDataAccess();

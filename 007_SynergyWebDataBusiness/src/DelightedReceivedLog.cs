@@ -274,7 +274,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access class is created by name through the factory, so
 			// RemoteDataAccessClass must keep matching the class name.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

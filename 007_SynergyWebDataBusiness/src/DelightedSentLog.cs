@@ -81,7 +81,7 @@ namespace Synergy.WebData.Business
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
             // Use the Factory to create remote data access objects for multi-tier.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -113,7 +113,7 @@ namespace Synergy.WebData.Business
                     // A save failure throws, so a send that reached the service can still end
                     // without a log row.
                     var result = sentLogController.SaveEntity(entity);
-                    if (result != mmSaveDataResult.Success)
+                    if (result != mmSaveDataResult.RulesPassed)
                     {
                         throw new DelightedApiException("Unable to save DelightedSetLog entity: " + sentLogController.SaveErrorMessage);
                     }
@@ -218,7 +218,7 @@ namespace Synergy.WebData.Business
                             // Rows saved on earlier pages stay saved if a later row fails, so a
                             // rerun picks up through the upsert.
                             var result = receivedLogController.SaveEntity(entity);
-                            if (result != mmSaveDataResult.Success)
+                            if (result != mmSaveDataResult.RulesPassed)
                             {
                                 throw new DelightedApiException("Unable to save DelightedReceivedLog entity: " + receivedLogController.SaveErrorMessage);
                             }

@@ -4,6 +4,7 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Web;
 using DbProvider = System.Data.SqlClient;
+using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
@@ -101,9 +102,9 @@ namespace Synergy.WebData.Business
 
 			// In Remoting mode the data access object is built by the factory from its class name.
 			// Otherwise it is created locally, and dataAccessClassName is not used.
-			if (DefaultDataAccessMode == mmDataAccessMode.Remoting)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
-				return Factory.CreateDataAccessObject(dataAccessClassName);
+				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}
 			else
 			{

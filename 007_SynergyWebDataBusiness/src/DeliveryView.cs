@@ -8,12 +8,8 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Constants;
-using MiraLix.MM.Main.Interfaces;
 using MiraLix.MM.Main.Managers;
-using Synergy.WorkStation.Workers;
 using Synergy.WebData.Business;
-using Utility = MiraLix.MM.Main.Utility;
 
 namespace Synergy.WebData.Business
 {
@@ -621,7 +617,7 @@ namespace Synergy.WebData.Business
         {
             // Only in remote mode is the object built from the class name; in any other mode a
             // local TruckDataAccess is always created and the name is ignored.
-            return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote
+            return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF
                 ? mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName)
                 : (mmDataAccessBase)(new TruckDataAccess());
         }

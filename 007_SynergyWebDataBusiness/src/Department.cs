@@ -103,7 +103,7 @@ namespace Synergy.WebData.Business
         {
             // In services mode the name passed in must resolve to DepartmentDataAccess through the
             // factory.
-            if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.DataAccessServicesMode)
+            if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new DepartmentDataAccess();

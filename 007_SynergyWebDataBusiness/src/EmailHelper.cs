@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using Microsoft.ApplicationBlocks.ExceptionManagement;
 using SendGrid;
 using SendGrid.Helpers.Mail;
+using Attachment = System.Net.Mail.Attachment;
 
 namespace Synergy.WebData.Business
 {

@@ -7,7 +7,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using Synergy.Services;
 
 namespace Synergy.WebData.Business
 {
@@ -82,7 +81,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode, the framework factory builds the data access class named by
             // RemoteDataAccessClass. Otherwise, a local instance is used.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             return new EquipmentDataAccess();
         }
@@ -2117,7 +2116,7 @@ namespace Synergy.WebData.Business
 
                 // If the save fails, the message carries the framework's SaveErrorMessage. A null
                 // return means success, and the caller tells the two apart only by null.
-                if (SaveEntity(entity) != mmSaveDataResult.Success)
+                if (SaveEntity(entity) != mmSaveDataResult.RulesPassed)
                 {
                     // The message names the equipment pk so batch callers can report which item
                     // failed.

@@ -1,5 +1,4 @@
 using System;
-using MiraLix.MM2013.Framework;
 
 namespace Synergy.WebData.Business
 {

@@ -86,7 +86,7 @@ namespace Synergy.WebData.Business
 		/// </summary>
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			
 			return new EquipmentGroupDataAccess();

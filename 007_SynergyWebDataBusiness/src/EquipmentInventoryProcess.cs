@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using MiraLix.MM.Main.Business;
-using Synergy.Services.Entities;
 
 namespace Synergy.WebData.Business
 {

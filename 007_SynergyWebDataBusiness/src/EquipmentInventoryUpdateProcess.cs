@@ -1,7 +1,6 @@
 using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using Synergy.Services.Entities;
 
 namespace Synergy.WebData.Business
 {
@@ -42,7 +41,7 @@ namespace Synergy.WebData.Business
 				ecsEntity.equ_inve = Convert.ToInt32(inventory);
 				ecsEntity.equ_euser = adjuster;
 				ecsEntity.equ_edit = Utility.Now;
-				if (_equipmentCostCenter.SaveEntity(ecsEntity) != mmSaveDataResult.Success)
+				if (_equipmentCostCenter.SaveEntity(ecsEntity) != mmSaveDataResult.RulesPassed)
 				{
 					return "Unable to save Equipment Cost Center: " + _equipmentCostCenter.SaveErrorMessage;
 				}

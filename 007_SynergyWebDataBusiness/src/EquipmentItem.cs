@@ -76,7 +76,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the factory builds the data access class by name. Otherwise the local
 			// class is used directly, so dataAccessClassName is ignored.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

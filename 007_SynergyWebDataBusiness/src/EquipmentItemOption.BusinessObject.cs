@@ -4,7 +4,6 @@ using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Attributes;
 using MiraLix.MM.Main.Exceptions;
 using MiraLix.MM.Main.Collections;
 
@@ -65,7 +64,7 @@ namespace Synergy.WebData.Business
             // In Factory mode the class name given to the factory decides the data-access type. In
             // every other mode this class's own data-access type is always created, whatever name
             // is passed in.
-            if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Factory)) {
+            if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)) {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
             else {

@@ -1,4 +1,3 @@
-using MiraLix.MM2013.Framework;
 
 namespace Synergy.WebData.Business
 {

@@ -131,7 +131,7 @@ namespace Synergy.WebData.Business
                 eeie.pei_overbk = overbookedQty;
                 eeie.spe_edit = Utility.Now;
                 eeie.spe_euser = _userLanId;
-                if (eei.SaveEntity(eeie) == mmSaveDataResult.RecordUpdated)
+                if (eei.SaveEntity(eeie) == mmSaveDataResult.RulesPassed)
                     ChangesMade = true;
                 else
                     Error = string.Format("Cannot update speitems record with ID = {0}", item.spe_pk);

@@ -9,7 +9,6 @@ namespace Synergy.WebData.Business
 	using MiraLix.MM.Main;
 	using MiraLix.MM.Main.Business;
 	using MiraLix.MM.Main.Data;
-	using MiraLix.MM.Main.Presentation;
 
 	public class EquipmentPackage : ABusinessObjectGeneric<EquipmentPackageEntity>
 	{
@@ -90,7 +89,7 @@ namespace Synergy.WebData.Business
 			// In WCF mode the class name given in RemoteDataAccessClass is resolved by the
 			// framework factory; in every other mode the local SQL data access class is built
 			// directly.
-			if (mmAppBase.DefaultDataAccessMode == (mmDataAccessMode.Wcf))
+			if (mmAppBase.DefaultDataAccessMode == (mmDataAccessMode.WCF))
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

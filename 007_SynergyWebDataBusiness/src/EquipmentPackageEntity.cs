@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Linq;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Logging;
-using MiraLix.MM.Main.Data.MethodParameters.DtoHelpers;
 using System;
                                 
 namespace Synergy.WebData.Business

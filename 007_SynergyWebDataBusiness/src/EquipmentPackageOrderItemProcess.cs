@@ -1,9 +1,5 @@
 using System;
 using System.Linq;
-using Synergy.WebData.Data.cs.StandardEntity;
-using Synergy.WebData.Data.cs.XmlEntity;
-using Synergy.Services.DataAccess.Entity;
-using Synergy.WebData.Business.CustomEntity;
 
 namespace Synergy.WebData.Business
 {

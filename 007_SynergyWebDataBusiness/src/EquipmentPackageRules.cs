@@ -2,8 +2,6 @@ using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM2013.Framework;
-using MiraLix.MM2013.Interfaces;
 
 namespace Synergy.WebData.Business
 {

@@ -76,7 +76,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the factory builds the data access class named in
             // RemoteDataAccessClass.
-            if ((MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.Remote))
+            if ((MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF))
             {
                 return MiraLix.MM.Main.mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -114,7 +114,7 @@ namespace Synergy.WebData.Business
                 // A null stock stays null instead of becoming quantity, so such a record is never
                 // given a number by this step.
                 equipmentCostCenterEntity.equ_inve = equipmentCostCenterEntity.equ_inve.HasValue ? equipmentCostCenterEntity.equ_inve + quantity : (int?)null;
-                if (_equipmentCostCenter.SaveEntity(equipmentCostCenterEntity) == mmSaveDataResult.True)
+                if (_equipmentCostCenter.SaveEntity(equipmentCostCenterEntity) == mmSaveDataResult.RulesPassed)
                 {
                     // The log records the signed quantity and the reason text, "Purchase" or
                     // "Sale".

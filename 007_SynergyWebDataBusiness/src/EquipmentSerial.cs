@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Common;
 using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business
@@ -81,7 +80,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the class is created by name, using RemoteDataAccessClass. Otherwise
             // the local class is created directly.
-            return (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ObjectRemote)
+            return (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                        ? mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName)
                        : new EquipmentSerialDataAccess();
         }

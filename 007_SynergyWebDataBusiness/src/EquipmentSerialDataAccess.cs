@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.VisualControls;
-using Synergy.Util;
 
 namespace Synergy.WebData.Business
 {

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Validators;
 
 namespace Synergy.WebData.Business
 {

@@ -80,7 +80,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the factory builds the data access class by the name in
 			// RemoteDataAccessClass; otherwise a local instance is created directly.
-			if ((MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.Remote))
+			if ((MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF))
 			{
 				return MiraLix.MM.Main.mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -3,8 +3,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Factory;
-using MiraLix.MM.Main.SchemaManager;
 using Synergy.WebData.Business;
 
 namespace Synergy.WebData.Business
@@ -120,7 +118,7 @@ namespace Synergy.WebData.Business
             // Remote mode builds the data access object by the class name in
             // RemoteDataAccessClass, so renaming the data access class means changing that string
             // too.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 // Remote mode... delegates creation of the DataAccess class to whatever factory is configured for the application
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

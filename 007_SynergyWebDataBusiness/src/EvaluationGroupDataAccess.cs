@@ -6,7 +6,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Factory;
 using Synergy.WebData.Business;
 
 namespace Synergy.WebData.Business

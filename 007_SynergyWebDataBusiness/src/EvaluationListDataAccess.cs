@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Data.Sql;
 using System.Web;
 
 namespace Synergy.WebData.Business

@@ -18,7 +18,7 @@ namespace Synergy.WebData.Business
 	///	</summary>
 	///	<generated CodeIDE="Visual Studio" Date="01/01/2014" Time="1:53:13 PM" />
 	///
-	public class EvaluationListRules : MiraLix.MM.Main.Business.ABusinessRule
+	public class EvaluationListRules : ABusinessRule
 	{
 	    #region Initialization
 	    /// <summary>

@@ -4,29 +4,7 @@ using System.Data;
 using System.Linq;
 using Microsoft.ApplicationBlocks.ExceptionManagement;
 using MiraLix.MM.Main.Business;
-using Synergy.WebData.Business.AccountPayable;
 using Synergy.WebData.Business.Avalara;
-using Synergy.WebData.Business.Code;
-using Synergy.WebData.Business.CustomerPayment;
-using Synergy.WebData.Business.DriverManifest;
-using Synergy.WebData.Business.EmployeeTimeRecord;
-using Synergy.WebData.Business.EmployeeTimesheet;
-using Synergy.WebData.Business.EquipmentInspection;
-using Synergy.WebData.Business.EventEquipItem;
-using Synergy.WebData.Business.EventMailCreditItem;
-using Synergy.WebData.Business.EventMailCreditItemAdd;
-using Synergy.WebData.Business.EventRental;
-using Synergy.WebData.Business.EventSaleItem;
-using Synergy.WebData.Business.EventSaleRentalItemReport;
-using Synergy.WebData.Business.EventSpecialItem;
-using Synergy.WebData.Business.EventXAvalaraException;
-using Synergy.WebData.Business.ExchangeRate;
-using Synergy.WebData.Business.Mailings;
-using Synergy.WebData.Business.ProductionSchedule;
-using Synergy.WebData.Business.TimeCard;
-using Synergy.WebData.Business.Billing;
-using Synergy.WebData.Business.FoodMenu;
-using Synergy.WebData.Business.LaborEstimate;
 
 namespace Synergy.WebData.Business
 {

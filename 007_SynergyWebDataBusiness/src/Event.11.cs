@@ -1,6 +1,4 @@
 using System.Data;
-using Synergy.SynergyWebService;
-using Synergy.WebData.Data;
 using System;
 
 namespace Synergy.WebData.Business {

@@ -6,9 +6,7 @@ using System.Threading;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using Synergy.WebData.Entity;
 using System.Threading.Tasks;
-using GarbeviaHelpers.Logging;
 
 namespace Synergy.WebData.Business
 {
@@ -337,7 +335,7 @@ namespace Synergy.WebData.Business
 			{
 				// The DataReader path is used only outside unit tests. Tests always take the
 				// DataSet path whatever the configured mode.
-				if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.DataReader && !UnitTestDetector.IsRunningUnitTest)
+				if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Local && !UnitTestDetector.IsRunningUnitTest)
 				{
 					result = GetOrderItemsByDataReader(eventId, getBeverage, getEquipment, getMiscellaneous, getRecipe, getStaff);
 				}
@@ -575,7 +573,7 @@ namespace Synergy.WebData.Business
                             entity.Item = row.Field<string>("Item");
                             // A null revenue amount is stored as an original amount of 0.
                             entity.OriginalAmount = row.Field<decimal?>("Amount").GetValueOrDefault();
-                            if (creditMemoBusinessObject.SaveEntity(entity) != mmSaveDataResult.Succeeded)
+                            if (creditMemoBusinessObject.SaveEntity(entity) != mmSaveDataResult.RulesPassed)
                             {
                                 var newErrorMessage = "Error saving Credit Memo:" + Environment.NewLine + creditMemoBusinessObject.SaveErrorMessage;
                                 if (errorMessage == null) { errorMessage = newErrorMessage; }

@@ -1,4 +1,3 @@
-using MiraLix.MM.Entity;
 using MiraLix.MM.Main;
 using System;
 using System.Collections.Generic;
@@ -8,11 +7,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using MiraLix.MM.Main.Utility;
-using MiraLix.MM.Main.Entity;
-using MiraLix.MM.Core.DataTypes;
-using Synergy.WebData.Data.Models;
-using Synergy.WebData.Inventory.DataObjects;
 
 namespace Synergy.WebData.Business
 {

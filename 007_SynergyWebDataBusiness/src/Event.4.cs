@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM2013.Framework.Logging;
 using System.Threading;
 
 namespace Synergy.WebData.Business

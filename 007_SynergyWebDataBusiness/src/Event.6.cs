@@ -1,4 +1,3 @@
-using Synergy.WebData.Business.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Data;

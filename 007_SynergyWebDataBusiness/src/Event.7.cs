@@ -1,9 +1,4 @@
 using MiraLix.MM.Main;
-using Synergy.Data.EF.Models.EO;
-using Synergy.Extensions.Core;
-using Synergy.Logging.Extensions;
-using Synergy.Utility.Core;
-using Synergy.WebData.Business.AppData;
 using Synergy.WebData.Business.Avalara;
 using System;
 using System.Collections.Generic;

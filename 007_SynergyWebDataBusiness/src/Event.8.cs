@@ -7,9 +7,6 @@ namespace Synergy.WebData.Business
     using System.Linq;
     using System.Net.Mail;
     using MiraLix.MM.Main.Business;
-    using MiraLix.MM.Common;
-    using MiraLix.MM.Common.EDI214;
-    using SynergyIWebDataDataAccess;
 
     /// <summary>
     /// All methods that deal with IEvent entity objects.

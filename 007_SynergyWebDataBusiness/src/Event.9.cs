@@ -1,9 +1,4 @@
 using MiraLix.MM.Main;
-using MiraLix.MM.WebData.Data;
-using Synergy.WebData.DAL;
-using Synergy.WebData.DAL.Mapper;
-using Synergy.WebData.DAL.Utilities;
-using Synergy.WebData.SharedTypes;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

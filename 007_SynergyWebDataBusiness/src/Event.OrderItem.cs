@@ -8,7 +8,6 @@ namespace Synergy.WebData.Business
 
     using MiraLix.MM.Main;
 
-    using Synergy.Services;
 
     #endregion
 

@@ -8,14 +8,7 @@ using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
 using System.IO.Compression;
-using Synergy.NetRecurrence;
-using Synergy.Services.Business;
-using Synergy.Services.Business.Enum;
-using Synergy.Services.Infrastructure;
 using Synergy.WebData.Business.DistanceService;
-using Synergy.WebData.Business.ETIService;
-using Address = Synergy.WebData.Business.ETIService.Address;
-using Attachment = MiraLix.MM.Main.Business.Attachment;
 
 namespace Synergy.WebData.Business
 {
@@ -169,7 +162,7 @@ namespace Synergy.WebData.Business
 
             // In remote mode the factory builds the data access object by class name. This is why
             // RemoteDataAccessClass must name EventDataAccess.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteDB)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 
             return new EventDataAccess();

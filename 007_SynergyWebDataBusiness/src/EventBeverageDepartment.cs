@@ -10,7 +10,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Collections;
-using Synergy.WebData.Business.Properties;
 
 namespace Synergy.WebData.Business
 {
@@ -78,7 +77,7 @@ namespace Synergy.WebData.Business
 		protected override mmDataAccessBase CreateDataAccessObject( string dataAccessClassName ) {
 			// In proxy mode the data access object is created by name through the factory;
 			// otherwise it is constructed in-process.
-			if( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Proxy ) {
+			if( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF ) {
 				return mmAppBase.Factory.CreateDataAccessObject( dataAccessClassName );
 			}
 			else {

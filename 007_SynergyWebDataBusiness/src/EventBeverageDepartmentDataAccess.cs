@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using MiraLix.MM.Main;
-using Synergy.Common;
 namespace Synergy.WebData.Business
 {
 	#region Source Code

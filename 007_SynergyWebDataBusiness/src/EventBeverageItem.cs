@@ -98,7 +98,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the class is created by name through the factory. Otherwise it is
 			// created directly here.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return (mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName));
 			return new EventBeverageItemDataAccess();
 		}

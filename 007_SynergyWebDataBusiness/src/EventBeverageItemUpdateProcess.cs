@@ -1,8 +1,6 @@
 using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using Synergy.WebData.Business.Data.Entities;
-using Synergy.Services;
 
 namespace Synergy.WebData.Business
 {
@@ -204,7 +202,7 @@ namespace Synergy.WebData.Business
                }
                CurrentEvent.evx_spbfk = 0;
                var saveResult = _eventController.SaveEntity(CurrentEvent);
-               if (saveResult != mmSaveDataResult.Success)
+               if (saveResult != mmSaveDataResult.RulesPassed)
                {
                   LogError("Unable to update event: " + _eventController.SaveErrorMessage);
                }
@@ -278,7 +276,7 @@ namespace Synergy.WebData.Business
             itemEntity.sequence = orderItem.Sequence;
             itemEntity.Qty_orderd = orderItem.Quantity;
             var saveDataResult = _eventBeverageItemController.SaveEntity(itemEntity);
-            if (saveDataResult == mmSaveDataResult.Success)
+            if (saveDataResult == mmSaveDataResult.RulesPassed)
             {
                // The resolved price goes back to the caller only when the save succeeds, so a
                // failed save leaves the caller's price unchanged.
@@ -313,7 +311,7 @@ namespace Synergy.WebData.Business
             eventBeverageDepartmentEntity.pbe_note = orderItem.IsPackageItem ? pbeNote : string.Empty;
 
             var saveResult = EventBeverageDepartmentController.SaveEntity(eventBeverageDepartmentEntity);
-            if (saveResult != mmSaveDataResult.Success)
+            if (saveResult != mmSaveDataResult.RulesPassed)
             {
                LogError("Unable to save spbev record: " + EventBeverageDepartmentController.SaveErrorMessage);
             }
@@ -435,7 +433,7 @@ namespace Synergy.WebData.Business
          itemEntity.pbi_crat = quantity;
          itemEntity.price_chng = orderItem.PriceChange;
          var saveResult = _eventBeverageItemController.SaveEntity(itemEntity);
-         if (saveResult == mmSaveDataResult.Success)
+         if (saveResult == mmSaveDataResult.RulesPassed)
          {
             orderItem.Price = price;
             orderItem.Description = beverageData.Description;

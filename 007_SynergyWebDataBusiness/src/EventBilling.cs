@@ -91,7 +91,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the class is resolved by name through the application factory. In any
             // other mode the local EventBillingDataAccess is built directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -7,8 +7,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Service.Interfaces;
-using MiraLix.MM.Main.Service;
 
 namespace Synergy.WebData.Business
 {

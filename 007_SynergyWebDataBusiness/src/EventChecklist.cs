@@ -10,8 +10,6 @@ using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Collections;
 using Microsoft.ApplicationBlocks.ExceptionManagement;
 
-using MiraLix.MM.Service.Interfaces;
-using MiraLix.MM.Main.Service;
 
 namespace Synergy.WebData.Business
 {
@@ -88,7 +86,7 @@ namespace Synergy.WebData.Business
 		protected override mmDataAccessBase CreateDataAccessObject( string dataAccessClassName )
 		{
 			// Dynamic version:
-			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Dynamic ) 
+			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF ) 
 				return mmAppBase.Factory.CreateDataAccessObject( dataAccessClassName );
 
 			return new EventChecklistDataAccess();
@@ -186,7 +184,7 @@ namespace Synergy.WebData.Business
 
 				// Each item is saved on its own with no transaction, so a failure partway leaves a
 				// partial checklist.
-				if ( e.SaveEntity( newEntity ) != mmSaveDataResult.Inserted ) return false;
+				if ( e.SaveEntity( newEntity ) != mmSaveDataResult.RulesPassed ) return false;
 			}
 
 			return true;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using MiraLix.MM.Main;
-using MiraLix.MM2013.Framework;
 
 namespace Synergy.WebData.Business
 {

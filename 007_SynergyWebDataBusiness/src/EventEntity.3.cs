@@ -5,12 +5,7 @@ using System.Data.Common;
 using AutoMapper;
 
 using MiraLix.MM.Main;
-using MiraLix.MM.Interface;
-using MiraLix.MM.WCF;
-using MiraLix.MM.Business;
 
-using MM          = MiraLix.MM.Interface;
-using MMCLib      = MiraLix.MM.Business;
 
 using MyInfoTypes = MiraLix.MM.Main.mmType;
 

@@ -5,10 +5,8 @@ using System.ServiceModel;
 using System.Net.Mail;
 using MiraLix.MM;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.DBObjects;
 using Synergy.WebData;
 using Synergy.WebData.Business;
-using SendSecureMessage = Synergy.WebData.SendSecureMessage;
 
 namespace Synergy.WebData.Business
 {

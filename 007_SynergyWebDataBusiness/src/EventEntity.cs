@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using MiraLix.MM;
 using MiraLix.MM.Main;
-using MiraLix.MM.SqlRecordset.MySql;
-using MiraLix.WebAPI.Models;
 
 namespace Synergy.WebData.Business {
 	[Serializable()]

@@ -5,7 +5,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MM2013.Framework;
 
 namespace Synergy.WebData.Business
 {
@@ -85,14 +84,14 @@ namespace Synergy.WebData.Business
 		{
 			// In direct factory mode the class is resolved by name through RemoteDataAccessClass;
 			// otherwise it is built in place.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ObjectFactoryDirect)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
-			} // if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ObjectFactoryDirect)
+			} // if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			else
 			{
 				return new EventEquipmentDepartmentDataAccess();
-			} // else (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ObjectFactoryDirect)
+			} // else (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 		} // CreateDataAccessObject()
 
 

@@ -2,7 +2,6 @@ namespace Synergy.WebData.Business
 {
   using System;
   using System.ComponentModel;
-  using Synergy.Data;
   using MiraLix.MM.Main;
 
   /// <summary>

@@ -75,7 +75,7 @@ namespace Synergy.WebData.Business
             // In Framework mode the data access class is built by name through the factory, which
             // means RemoteDataAccessClass has to stay "EventEquipmentItemDataAccess". Any other
             // mode builds the class directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Framework)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -1,18 +1,9 @@
 using System;
-using Synergy.WebData.Data.Services;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Models;
-using Synergy.WebData.Business.Services;
-using Synergy.WebData.Common.Entities;
-using Synergy.WebData.Common.Interfaces.Models;
-using Synergy.WebData.Data.DataBase.RDBMS;
-using Synergy.WebData.Data.DbResources.cs;
-using Synergy.WebData.Data.DbResources.cs.Interfaces;
-using Synergy.WebData.Data.Services;
     namespace Synergy.WebData.Business {
 public class EventEquipmentItemUpdateProcess : ABusinessProcess {
     #region Private variables
@@ -232,7 +223,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
                 // on the same process inserts a new equipment section instead of pointing at the
                 // one deleted below.
                 eventEntity.evx_spefk = CurrentEvent.evx_spefk = 0;
-                if (eventController.SaveEntity(eventEntity) != mmSaveDataResult.Successful) {
+                if (eventController.SaveEntity(eventEntity) != mmSaveDataResult.RulesPassed) {
                     LogError("Unable to update event: " + eventController.SaveErrorMessage);
                 }
 
@@ -364,7 +355,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
 
             // The caller's item gets the new price and flag only when the save worked, so it never
             // shows a price that was not stored.
-            if (SaveEventEquipmentItem(itemEntity) == mmSaveDataResult.Successful) {
+            if (SaveEventEquipmentItem(itemEntity) == mmSaveDataResult.RulesPassed) {
                 orderItem.Price = newPrice;
                 orderItem.PriceChange = priceChange;
             }
@@ -396,7 +387,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
             // item.
             entity.peq_desc = orderItem.IsPackageItem ? orderItem.Notes : string.Empty;
             entity.peq_note = orderItem.IsPackageItem ? peqNote : string.Empty;
-            if (EventEquipmentDepartmentController.SaveEntity(entity) != mmSaveDataResult.Successful) {
+            if (EventEquipmentDepartmentController.SaveEntity(entity) != mmSaveDataResult.RulesPassed) {
                 LogError("Unable to save spequip record: " + EventEquipmentDepartmentController.SaveErrorMessage);
                 return 0;
             }
@@ -607,7 +598,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
         entity.optpei_fk = propertyBag.OptionalItemPk;
         entity.costcenter = propertyBag.CostCenter.TrimOrDefault();
 
-        if (SaveEventEquipmentItem(entity) == mmSaveDataResult.Successful) {
+        if (SaveEventEquipmentItem(entity) == mmSaveDataResult.RulesPassed) {
             orderItem.PrintPhoto = printPhoto;
             propertyBag.Scale = scalable;
             propertyBag.Assembly = assembly;
@@ -627,7 +618,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
 
     private mmSaveDataResult SaveEventEquipmentItem(EventEquipmentItemEntity entity) {
         mmSaveDataResult result = _eventEquipmentItemController.SaveEntity(entity);
-        if (result == mmSaveDataResult.Successful) {
+        if (result == mmSaveDataResult.RulesPassed) {
             // A successful line save reloads the event list and replaces CurrentEvent, so later
             // steps read the event as the save left it rather than the object passed to Update.
             _eventController.CreateEntityList();

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Synergy.Common;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
@@ -79,7 +78,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the data access object is made by name through the factory, so
             // RemoteDataAccessClass must stay in step with the class name.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

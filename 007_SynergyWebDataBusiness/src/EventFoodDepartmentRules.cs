@@ -3,7 +3,6 @@ using MiraLix.MM;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.ImmDataObjects;
 using Synergy.WebData.Business;
 
 namespace Synergy.WebData.Business

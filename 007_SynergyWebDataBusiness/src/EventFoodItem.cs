@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Collections.Generic;
-using Synergy.WebData.Entity;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;

@@ -1,6 +1,4 @@
 using System;
-using Synergy.Data;
-using Synergy.Services;
 
 namespace Synergy.WebData.Business
 {

@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Presentation;
-using Synergy.Data;
-using Synergy.Services;
 
 namespace Synergy.WebData.Business
 {
@@ -168,7 +165,7 @@ namespace Synergy.WebData.Business
 				{
 					CurrentEvent.evx_smefk = 0;
 
-					if (_eventController.SaveEntity(CurrentEvent) != mmSaveDataResult.Successful)
+					if (_eventController.SaveEntity(CurrentEvent) != mmSaveDataResult.RulesPassed)
 					{
 						LogError("Unable to update event: " + _eventController.SaveErrorMessage);
 					}
@@ -248,7 +245,7 @@ namespace Synergy.WebData.Business
 				
 				// The caller's Price is replaced only after a successful save, so on failure it
 				// still holds what was sent in.
-				if (_eventFoodItemController.SaveEntity(itemEntity) == mmSaveDataResult.Successful)
+				if (_eventFoodItemController.SaveEntity(itemEntity) == mmSaveDataResult.RulesPassed)
 				{
 					orderItem.Price = unitPrice;
 				}
@@ -278,7 +275,7 @@ namespace Synergy.WebData.Business
 				eventFoodDepartmentEntity.men_desc = orderItem.IsPackageItem ? orderItem.Notes : string.Empty;
 				eventFoodDepartmentEntity.men_note = orderItem.IsPackageItem ? packageNote.TrimOrDefault() : string.Empty;
 
-				if (EventFoodDepartmentController.SaveEntity(eventFoodDepartmentEntity) == mmSaveDataResult.Successful)
+				if (EventFoodDepartmentController.SaveEntity(eventFoodDepartmentEntity) == mmSaveDataResult.RulesPassed)
 				{
 					eventFoodDepartmentPk = EventFoodDepartmentController.Entity.sme_pk;
 				}
@@ -296,7 +293,7 @@ namespace Synergy.WebData.Business
 				CurrentEvent.foodpkg = "YES";
 				CurrentEvent.evx_smefk = eventFoodDepartmentPk ?? 0;
 
-				if (_eventController.SaveEntity(CurrentEvent) != mmSaveDataResult.Successful)
+				if (_eventController.SaveEntity(CurrentEvent) != mmSaveDataResult.RulesPassed)
 				{
 					LogError("Unable to update event: " + _eventController.SaveErrorMessage);
 				}
@@ -532,7 +529,7 @@ namespace Synergy.WebData.Business
 
 			// On success the saved values, including the new key, are copied back to the caller's
 			// item so a later Update takes the update path.
-			if (_eventFoodItemController.SaveEntity(entity) == mmSaveDataResult.Successful)
+			if (_eventFoodItemController.SaveEntity(entity) == mmSaveDataResult.RulesPassed)
 			{
 				var priceChangeColor = Utility.GetAppSetting("ItemPriceChangeColor", "Yellow");
 				orderItem.DisplayColor = orderItem.PriceChange ? priceChangeColor : null;

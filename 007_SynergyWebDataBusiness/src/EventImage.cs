@@ -6,7 +6,6 @@ namespace Synergy.WebData.Business
    using MiraLix.MM.Main.Business;
    using MiraLix.MM.Main.Collections;
    using MiraLix.MM.Main.Data;
-   using MiraLix.MM.Main.SecurityCommon;
 
    /// <summary>
    /// Business object for dbo.EventImage rows; entity-centric, so callers work through
@@ -97,7 +96,7 @@ namespace Synergy.WebData.Business
       /// </summary>
       protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
       {
-         if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SmartRemoting)
+         if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
          {
             return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
          }

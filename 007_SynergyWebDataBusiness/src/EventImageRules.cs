@@ -5,7 +5,6 @@ namespace Synergy.WebData.Business
    using MiraLix.MM.Main;
    using MiraLix.MM.Main.Business;
    using MiraLix.MM.Main.Collections;
-   using MiraLix.MM.Main.SecurityCommon;
 
    /// <summary>
    /// Required-field checks for EventImage entities.

@@ -4,9 +4,6 @@ using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Extract;
-using MiraLix.MM.Main.Fault;
-using Synergy.XML;
 
 namespace Synergy.WebData.Business
 {
@@ -91,7 +88,7 @@ namespace Synergy.WebData.Business
  			// In remote factory mode the data access object is built from the class name in
  			// RemoteDataAccessClass. Otherwise the name is ignored and a local instance is created
  			// directly.
- 			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteFactory)
+ 			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 			    return(mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName));
 			}

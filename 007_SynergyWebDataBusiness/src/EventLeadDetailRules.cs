@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Data.Utility;
 
 namespace Synergy.WebData.Business
 {

@@ -69,7 +69,7 @@ namespace Synergy.WebData.Business {
     /// </summary>
     protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) {
       switch (mmAppBase.DefaultDataAccessMode) {
-        case (mmDataAccessMode.Remoted) :
+        case (mmDataAccessMode.WCF) :
           return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
         default :
           return new EventMiscellaneousDepartmentDataAccess();

@@ -97,7 +97,7 @@ namespace Synergy.WebData.Business
         {
             // In framework-server mode the data access object comes from the factory by class
             // name. Otherwise the local class is created directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.frameworkServer)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

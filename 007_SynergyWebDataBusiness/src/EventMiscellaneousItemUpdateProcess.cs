@@ -1,5 +1,4 @@
 using System;
-using Synergy.WebData.Data;
 
 namespace Synergy.WebData.Business {
 	/// <summary>
@@ -152,7 +151,7 @@ namespace Synergy.WebData.Business {
 						});
 					}
 					CurrentEvent.evx_spmfk = 0;
-					if(_eventController.SaveEntity(CurrentEvent) != MiraLix.MM.Main.Business.mmSaveDataResult.Success) {
+					if(_eventController.SaveEntity(CurrentEvent) != MiraLix.MM.Main.Business.mmSaveDataResult.RulesPassed) {
 						LogError("Unable to update event: " + _eventController.SaveErrorMessage);
 					}
 					var spmiscEntity = EventMiscellaneousDepartmentController.GetByEvent(eventId);
@@ -190,7 +189,7 @@ namespace Synergy.WebData.Business {
 				itemEntity.propgroup = pkgItemPropabag.PropGroup ?? string.Empty;
 				itemEntity.page_break = pkgItemPropabag.MenuPage ?? string.Empty;
 				itemEntity.FinancialRollupFk = orderItem.FinancialRollupFk;
-				if(_eventMiscellaneousItemController.SaveEntity(itemEntity) != MiraLix.MM.Main.Business.mmSaveDataResult.Success) {
+				if(_eventMiscellaneousItemController.SaveEntity(itemEntity) != MiraLix.MM.Main.Business.mmSaveDataResult.RulesPassed) {
 					LogError("Error updating spmitems record: " + _eventMiscellaneousItemController.SaveErrorMessage);
 				}
 			}
@@ -208,7 +207,7 @@ namespace Synergy.WebData.Business {
 				spmiscEntity.pmidesc = CurrentEvent.eve_text;
 				spmiscEntity.pms_desc = orderItem.Notes.TrimOrDefault();
 				spmiscEntity.pmi_note = pmiNote;
-				if(EventMiscellaneousDepartmentController.SaveEntity(spmiscEntity) != MiraLix.MM.Main.Business.mmSaveDataResult.Success) {
+				if(EventMiscellaneousDepartmentController.SaveEntity(spmiscEntity) != MiraLix.MM.Main.Business.mmSaveDataResult.RulesPassed) {
 					LogError("Unable to save spmisc record: " + EventMiscellaneousDepartmentController.SaveErrorMessage);
 				}
 				else {
@@ -314,7 +313,7 @@ namespace Synergy.WebData.Business {
 			itemEntity.FinancialRollupFk = orderItem.FinancialRollupFk;
 			// The caller's order item is updated only after a successful save, so it never holds a
 			// key or values that were not saved.
-			if(_eventMiscellaneousItemController.SaveEntity(itemEntity) == MiraLix.MM.Main.Business.mmSaveDataResult.Success) {
+			if(_eventMiscellaneousItemController.SaveEntity(itemEntity) == MiraLix.MM.Main.Business.mmSaveDataResult.RulesPassed) {
 				orderItem.Description = inserCols.MisDesc;
 				orderItem.Price = itemPrice;
 				orderItem.Notes = pkgNotes;

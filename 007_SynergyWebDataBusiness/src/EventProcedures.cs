@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
-using Synergy.Common;
 
 namespace Synergy.WebData.Business
 {

@@ -98,7 +98,7 @@ namespace Synergy.WebData.Business {
         /// </summary>
         protected override MiraLix.MM.Main.Data.mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteDb)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -1,6 +1,4 @@
 using System;
-using MiraLix.MM2013.Framework;
-using Synergy.WebData.ApplicationSynergy;
 namespace Synergy.WebData.Business
 {
     /// <summary>
@@ -64,7 +62,7 @@ namespace Synergy.WebData.Business
                 eventResponseEnt.Responded = Utility.Now;
                 // The response is saved before the event is touched. If a later step fails, the
                 // response stays recorded and a retry is still refused.
-                if (_eventResponseController.SaveEntity(eventResponseEnt) == MiraLix.MM.Main.Business.mmSaveDataResult.RecordSaved)
+                if (_eventResponseController.SaveEntity(eventResponseEnt) == MiraLix.MM.Main.Business.mmSaveDataResult.RulesPassed)
                 {
                     EventEntity eventEnt = _eventController.GetByPk(eventId);
                     if (eventEnt.HasValues)
@@ -87,7 +85,7 @@ namespace Synergy.WebData.Business
                                 eventEnt.book_date = accept ? (DateTime?)Utility.Now : null;
                                 eventEnt.eve_edit = Utility.Now;
                                 eventEnt.eve_euser = "WebService";
-                                if (_eventController.SaveEntity(eventEnt) == MiraLix.MM.Main.Business.mmSaveDataResult.RecordSaved)
+                                if (_eventController.SaveEntity(eventEnt) == MiraLix.MM.Main.Business.mmSaveDataResult.RulesPassed)
                                 {
                                     // SendEmail returns null on success, so a clean run leaves err
                                     // null.

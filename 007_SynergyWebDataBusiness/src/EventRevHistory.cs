@@ -1,5 +1,6 @@
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Data;
 using System;
 using System.Data;
 
@@ -95,7 +96,7 @@ namespace Synergy.WebData.Business
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
             // return default data access object
-            if (mmAppBase.DefaultDataAccessMode != mmDataAccessMode.Remote) return new EventRevHistoryDataAccess();
+            if (mmAppBase.DefaultDataAccessMode != mmDataAccessMode.WCF) return new EventRevHistoryDataAccess();
             
             // return remote data access object
             return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
@@ -216,7 +217,7 @@ namespace Synergy.WebData.Business
 
           
             var saved = SaveEntity(erhe);
-            if (saved == mmSaveDataResult.Successful)
+            if (saved == mmSaveDataResult.RulesPassed)
             {
                 error = null;
                 // Read after the save, so the key must already be filled in on the entity by then.

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM2013.Framework;
 
 namespace Synergy.WebData.Business
 {

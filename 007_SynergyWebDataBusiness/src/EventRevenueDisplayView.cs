@@ -1,6 +1,5 @@
 using System;
 using MiraLix.MM.Main;
-using MiraLix.MM2013.Framework;
 
 namespace Synergy.WebData.Business
 {

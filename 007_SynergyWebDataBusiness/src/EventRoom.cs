@@ -76,7 +76,7 @@ namespace Synergy.WebData.Business {
         /// </summary>
         protected override MiraLix.MM.Main.Data.mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) {
             // Switch on to retrieve the data access object from a reference library.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteServer)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new EventRoomDataAccess();

@@ -3,8 +3,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Data.Application;
-using MiraLix.MM.Main.Interfaces;
 using System;
 
 namespace Synergy.WebData.Business

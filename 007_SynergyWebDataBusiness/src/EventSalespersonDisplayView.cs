@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Synergy.WebData.Data;
-using Synergy.WebData.Interface;
-using TransVaultApi.Services;
 
 namespace Synergy.WebData.Business
 {

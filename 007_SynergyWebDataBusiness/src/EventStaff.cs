@@ -16,7 +16,6 @@ namespace Synergy.WebData.Business
 
 	using MiraLix.MM.Main;
 	using MiraLix.MM.Main.Data;
-	using MiraLix.MM.Main.Configuration;
 	using MiraLix.MM.Main.Business;
 	using MiraLix.MM.Main.Collections;
 
@@ -87,7 +86,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the class is created by name through the factory. Otherwise the local
 			// EventStaffDataAccess is built directly.
-			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)  //New mode in MM20110129.
+			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)  //New mode in MM20110129.
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName); //No Wrapper support for Remote Dac!
 			}
@@ -494,7 +493,7 @@ GROUP BY sktype";
 				// Saves every entity in the list, including the truck values set by
 				// MorinsStaffMileage. A failed save appends the error text to the per-staff
 				// messages.
-				if(this.SaveEntityList() != mmSaveDataResult.Success)
+				if(this.SaveEntityList() != mmSaveDataResult.RulesPassed)
 				{
 					rtnString += SaveErrorMessage;
 				}

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Interfaces;
-using Synergy.WebData.Interfaces;
 
 namespace Synergy.WebData.Business
 {

@@ -74,7 +74,7 @@ namespace Synergy.WebData.Business
         {
             // In IIS mode the factory creates the object by class name; in every other mode the
             // local class is built directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.IIS)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             return new EventStaffDepartmentDataAccess();
         }

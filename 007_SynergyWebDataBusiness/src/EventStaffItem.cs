@@ -3,15 +3,11 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Persistence;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.ServiceModel;
 using System.Linq;
-using Synergy.CodeContracts;
-using Synergy.WebData.Business.Exceptions;
-using Synergy.WebData.Business.Interfaces;
 
 namespace Synergy.WebData.Business
 {
@@ -105,7 +101,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access object is built by name through the factory, so
 			// RemoteDataAccessClass must match the class name.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new EventStaffItemDataAccess();

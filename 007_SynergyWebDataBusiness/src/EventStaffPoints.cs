@@ -1,5 +1,4 @@
 using System.Data;
-using Synergy.Data;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main;
@@ -94,7 +93,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the factory builds the data access object from the class name. This
             // is why RemoteDataAccessClass must match EventStaffPointsDataAccess.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new EventStaffPointsDataAccess();

@@ -11,7 +11,7 @@ namespace Synergy.WebData.Business
     /// <summary>
     /// Strongly typed business object that uses an underulying DataSet.
     /// </summary>
-    public class EventStaffPointsEntity : MiraLix.MM.Main.Business.ABusinessEntity, ICreateEdit
+    public class EventStaffPointsEntity : ABusinessEntity, ICreateEdit
     {
         #region Fields
 

@@ -202,7 +202,7 @@ namespace Synergy.WebData.Business
             eventStaffEntity.evs_spifk = view.SpItemsPk;
 
 			// Returns an empty string on success, otherwise the controller's save error text.
-			if (_eventStaffController.SaveEntity(eventStaffEntity) == mmSaveDataResult.Saved)
+			if (_eventStaffController.SaveEntity(eventStaffEntity) == mmSaveDataResult.RulesPassed)
 				return string.Empty;
 
 			return _eventStaffController.SaveErrorMessage;

@@ -1,6 +1,3 @@
-using AlsaNia.Framework.Business;
-using ExceptionManager;
-using Synergy.WebData.DataServices;
 
 namespace Synergy.WebData.Business
 {

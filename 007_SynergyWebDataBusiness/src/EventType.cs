@@ -92,7 +92,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access object comes from the factory by class name;
 			// otherwise the local class is created directly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using MiraLix.MM.Main;
-using MiraLix.MM2013.Interfaces;
-using Synergy.WebData.ExceptionManagement;
 
 namespace Synergy.WebData.Business
 {

@@ -9,14 +9,7 @@ using System.Xml.Serialization;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Collections.Designer;
 using MiraLix.MM.Main.Exceptions;
-using MiraLix.MM2013.Components;
-using MiraLix.MM2013.Components.BusinessClasses;
-using MiraLix.MM2013.Designer;
-using MiraLix.MM2013.Designer.BusinessClasses;
-using MiraLix.MM2013.Designer.Server;
-using MiraLix.MM2013.Designer.Server.SqlText;
 
 namespace  Synergy.WebData.Business
 {

@@ -1,5 +1,4 @@
 using System;
-using AlsaNia.Framework.Business;
 
 namespace Synergy.WebData.Business
 {

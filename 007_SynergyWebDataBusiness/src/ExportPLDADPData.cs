@@ -1,4 +1,3 @@
-using AlsaNia.Framework.Business;
 
 namespace Synergy.WebData.Business
 {

@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.UI;
 using System.Xml.Serialization;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Base;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
-using MiraLix.MM.Main.Base;
 using MiraLix.MM.Main.Data;
 
 

@@ -36,7 +36,7 @@ namespace Synergy.WebData.Business
 		{
 			// In AppServer mode the data access object is built by name through the factory.
 			// Otherwise a local GuestGiftDataAccess is always used.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.AppServer)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 
 			return new GuestGiftDataAccess();

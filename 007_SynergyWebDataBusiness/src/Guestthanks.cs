@@ -100,7 +100,7 @@ namespace Synergy.WebData.Business
         {
 			// In remote mode the data access class is resolved by name through the factory, so
 			// RemoteDataAccessClass must match a class the factory can build.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return MiraLix.MM.Main.mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

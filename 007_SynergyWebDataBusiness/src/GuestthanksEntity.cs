@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Net.Mail;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Debugging;
-using MiraLix.MM.Debugging.Business;
 
 namespace Synergy.WebData.Business
 {

@@ -1,6 +1,7 @@
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business
 {
@@ -123,7 +124,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the class is built by name through the factory, so
 			// RemoteDataAccessClass must match HolidayDataAccess exactly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

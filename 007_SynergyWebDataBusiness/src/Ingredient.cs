@@ -74,7 +74,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the factory builds the data access class named by
 			// RemoteDataAccessClass; otherwise a local instance is used.
-			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteAccess)
+			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}
@@ -521,7 +521,7 @@ namespace Synergy.WebData.Business
 
 					var result = this.SaveEntity(ingredient);
 
-					if (result != mmSaveDataResult.Successful)
+					if (result != mmSaveDataResult.RulesPassed)
 					{
 						return "Error saving ingredient " + ingredient.ingdesc + ": " + SaveErrorMessage;
 					}

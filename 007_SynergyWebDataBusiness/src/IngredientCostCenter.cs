@@ -106,7 +106,7 @@ namespace Synergy.WebData.Business
         {
             // Remote mode builds the data access object by name through the factory; every other
             // mode builds the local SQL class directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -1,6 +1,7 @@
 using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business {
 
@@ -301,10 +302,10 @@ namespace Synergy.WebData.Business {
 				// A null cost center or location is sent as an empty string. It then matches
 				// stored empty strings, but never NULL columns, because SQL equality with NULL is
 				// never true.
-				dao.FillDataSet(checkDataSet, sqlCommand, "Check", System.Data.CommandType.Text,
+				dao.FillDataSet(checkDataSet, sqlCommand, "Check", System.Data.CommandType.Text, new System.Data.IDbDataParameter[] {
 					dao.CreateParameter("@ingid", entity.ingid),
 					dao.CreateParameter("@costcenter", entity.costcenter ?? string.Empty),
-					dao.CreateParameter("@locate", entity.locate ?? string.Empty));
+					dao.CreateParameter("@locate", entity.locate ?? string.Empty) }, true);
 
 				// Any returned row means the combination is taken. The broken rule is keyed to
 				// ingid, so it shows against that field.

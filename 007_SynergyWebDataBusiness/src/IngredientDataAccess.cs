@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM2013.Business;
-using FentaVo.HelpLibrary;
 
 namespace Synergy.WebData.Business
 {

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Data;  /// needed for Row objects in entities below
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Data.Adapters;
-using MiraLix.MM.Main.Data.Objects;
-using MiraLix.MM.Main.Data.Search;
 
 namespace Synergy.WebData.Business
 {

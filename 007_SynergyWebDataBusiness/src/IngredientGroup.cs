@@ -84,7 +84,7 @@ namespace Synergy.WebData.Business {
 		protected override mmDataAccessBase CreateDataAccessObject( string dataAccessClassName ) {
 
 			// If we are to create a proxy, we need to call the application's Factory class.
-			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebServiceProxy ) {
+			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService ) {
 				return mmAppBase.Factory.CreateDataAccessObject( dataAccessClassName );
 			}
 			

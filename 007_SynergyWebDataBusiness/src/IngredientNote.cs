@@ -52,7 +52,7 @@ namespace Synergy.WebData.Business
 		{
 			// In server mode the factory builds the class named by RemoteDataAccessClass;
 			// otherwise a local instance is used.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.DATAMODE_SERVER)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			return new IngredientNoteDataAccess();
 		}

@@ -4,7 +4,6 @@ using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM2013.Business.CtrlGen.SynergyWebData;
 
 namespace Synergy.WebData.Business
 {

@@ -1,4 +1,3 @@
-using MiraLix.MM2013.BestFit.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

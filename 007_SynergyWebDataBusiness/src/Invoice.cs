@@ -77,7 +77,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the factory creates the data access object by class name, so
 			// RemoteDataAccessClass has to name an existing class.
-			if(mmAppBase.DefaultDataAccessMode==MiraLix.MM.Main.mmDataAccessMode.Remote)
+			if(mmAppBase.DefaultDataAccessMode==MiraLix.MM.Main.mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new InvoiceDataAccess();

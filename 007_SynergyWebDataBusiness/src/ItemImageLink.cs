@@ -7,7 +7,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using Synergy.WebData.Data;
 
 namespace Synergy.WebData.Business
 {
@@ -78,7 +77,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the factory builds the data access object by class name, so
             // RemoteDataAccessClass must name it exactly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -6,7 +6,6 @@ namespace Synergy.WebData.Business
     using MiraLix.MM.Main.Business; 
     using System.ComponentModel;
     using System.Data;
-    using MiraLix.MM.Main.Controls;
 
     //If a rule violation error occurs because the value of a property is NULL, ...
     //it is recommended that the user adjust the Data Explorer so that the ...

@@ -3,7 +3,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Reporting;
 using Microsoft.ApplicationBlocks.ExceptionManagement;
 using System.Linq.Expressions;
 
@@ -85,7 +84,7 @@ namespace Synergy.WebData.Business
             // In remote caching mode the framework factory builds the data access object from its
             // class name, so RemoteDataAccessClass must match the class name. Otherwise a local
             // instance is used.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteCaching)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

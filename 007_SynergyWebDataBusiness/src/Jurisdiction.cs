@@ -4,7 +4,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Reporting;
 using Microsoft.ApplicationBlocks.ExceptionManagement;
 using System.Linq.Expressions;
 using System.Data;
@@ -83,7 +82,7 @@ namespace Synergy.WebData.Business
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
             // The remote factory resolves the class by the name in RemoteDataAccessClass.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteCaching)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

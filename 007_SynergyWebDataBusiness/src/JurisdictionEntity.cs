@@ -3,7 +3,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Reporting;
 using Microsoft.ApplicationBlocks.ExceptionManagement;
 using Microsoft.Reporting.WebForms;
 using System.ComponentModel;

@@ -7,9 +7,6 @@ namespace Synergy.WebData.Business
 	using MiraLix.MM.Main.Business;	
 	using MiraLix.MM.Main.Collections;
 	using MiraLix.MM.Main.Data;
-	using MiraLix.MM.Main.Factory;
-	using MiraLix.MM.Main.Web.Handler;
-	using Synergy.WebData.Dac;
 
     /// <summary>
     /// Validation rules for jurisdiction entities; each required field that is empty adds one

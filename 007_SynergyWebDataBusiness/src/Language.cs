@@ -9,9 +9,6 @@ namespace Synergy.WebData.Business
 	using MiraLix.MM.Main.Business;
 	using MiraLix.MM.Main.Collections;
 	using MiraLix.MM.Main.Data;
-	using MiraLix.MM.Main.Factory;
-	using MiraLix.MM.Main.Web.Handler;
-	using Synergy.WebData.Dac;
 
 	/// <summary>
 	/// Business object for the dbo.Language table, loading languages through stored procedures and
@@ -82,7 +79,7 @@ namespace Synergy.WebData.Business
 		{
 			// Remote mode builds the data access object by class name from RemoteDataAccessClass;
 			// otherwise a local instance is created directly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.UseRemoteDataAccessWsWebService)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -7,9 +7,6 @@ namespace Synergy.WebData.Business
 	using MiraLix.MM.Main.Business;
 	using MiraLix.MM.Main.Collections;
 	using MiraLix.MM.Main.Data;
-	using MiraLix.MM.Main.Factory;
-	using MiraLix.MM.Main.Web.Handler;
-	using Synergy.WebData.Dac;
 
 	/// <summary>
 	/// Business object for the dbo.lstactn table, keyed by lst_id.
@@ -74,7 +71,7 @@ namespace Synergy.WebData.Business
 		}
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.UseRemoteDataAccessWsWebService)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

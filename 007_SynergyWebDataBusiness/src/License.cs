@@ -6,7 +6,6 @@ using System.Text;
 using log4net.Core;
 using MiraLix.MM.Main;
 using RSAEncryptionLib;
-using Synergy.Services;
 
 namespace Synergy.WebData.Business
 {

@@ -4,13 +4,10 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Interfaces.Entities;
-using MiraLix.MM.Interfaces.Data;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using Synergy.Web.Business;
 
 namespace Synergy.WebData.Business
 {
@@ -281,7 +278,7 @@ namespace Synergy.WebData.Business
 		{
 		    // In WCF mode the data access object is built remotely by class name, so
 		    // RemoteDataAccessClass must match the name of LocationDataAccess.
-		    if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Wcf)
+		    if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             
             return new LocationDataAccess();

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using log4net.Util;
-using Synergy.Services;
 
 namespace Synergy.WebData.Business
 {

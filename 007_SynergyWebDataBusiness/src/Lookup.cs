@@ -7,7 +7,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Web;
 
 namespace Synergy.WebData.Business
 {
@@ -83,7 +82,7 @@ namespace Synergy.WebData.Business
         {
             // In WCF mode the factory builds the data access object by class name; every other
             // mode uses a local LookupDataAccess.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Wcf)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

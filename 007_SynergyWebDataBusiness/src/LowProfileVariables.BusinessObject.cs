@@ -3,7 +3,6 @@ using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Attributes;
 using MiraLix.MM.Main.Exceptions;
 using MiraLix.MM.Main.Collections;
 

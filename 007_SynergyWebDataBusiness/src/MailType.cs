@@ -1,6 +1,5 @@
 using System.Data;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Common;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Business;
@@ -109,7 +108,7 @@ namespace Synergy.WebData.Business
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
 			//return data acess object based on default mode
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.File)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				// In File mode the class comes from the factory, by the name in
 				// RemoteDataAccessClass; in every other mode it is built directly.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Common;
 using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business

@@ -4,7 +4,6 @@ using System.Security.Permissions;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Common;
 using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business

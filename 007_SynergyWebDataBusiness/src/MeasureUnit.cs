@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Common;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Business;
@@ -108,7 +107,7 @@ namespace Synergy.WebData.Business
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
 			//return data acess object based on default mode
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.File)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				// In File mode the class is resolved by name through RemoteDataAccessClass.
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Collections.Generic;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Interface;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 

@@ -1,5 +1,4 @@
 using MiraLix.MM.Main;
-using MiraLix.MM.Interface;
 using System.ComponentModel;
 
 namespace Synergy.WebData.Business {

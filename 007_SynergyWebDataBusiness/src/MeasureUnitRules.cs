@@ -3,7 +3,6 @@ using System;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Validation;
 using MiraLix.MM.Main.Collections;
 //generated region start DataSet Using Statement
 namespace Synergy.WebData.Business

@@ -65,7 +65,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access object is built by the factory from the class name
 			// instead of directly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteDataAccess)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Validation;
 
 namespace Synergy.WebData.Business
 {
@@ -82,7 +81,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the factory builds the data access object by name; otherwise a local
 			// MenuGroupDataAccess is created directly and the name is ignored.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteDataAccess)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Utility;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;

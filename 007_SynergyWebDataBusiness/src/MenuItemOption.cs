@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Utility;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
@@ -119,7 +118,7 @@ namespace Synergy.WebData.Business
         {
             // Remote mode builds the object by name through the factory; local mode ignores the
             // name and builds MenuItemOptionDataAccess directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new MenuItemOptionDataAccess();

@@ -7,10 +7,8 @@ using System;
 using System.ComponentModel;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Validation;
 using MiraLix.MM.Main.Collections;
 
-using Synergy.WebData.ProcedureCall;
 
 namespace Synergy.WebData.Business
 {

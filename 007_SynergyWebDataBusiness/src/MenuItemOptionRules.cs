@@ -6,12 +6,9 @@ Modified: 2021/05/27
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Validation;
 using MiraLix.MM.Main.Collections;
 using Synergy.WebData.Business;
-using Synergy.Framework.Globalization;
 
-using Synergy.WebData.ProcedureCall;
 
 namespace Synergy.WebData.Business
 {

@@ -83,7 +83,7 @@ namespace Synergy.WebData.Business
     {
       // In remote mode the factory builds the object by the class name stored in
       // RemoteDataAccessClass.
-      if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+      if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
           return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
       else
        return new MessageDataAccess();

@@ -6,8 +6,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using Synergy.WebData.Business.Rules;
-using Synergy.WebData.Data;
 
 namespace Synergy.WebData.Business
 {
@@ -52,7 +50,7 @@ namespace Synergy.WebData.Business
         {
             // In WCF mode the factory builds the data access object by class name. Otherwise a
             // local MiscellaneousDataAccess is used.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WcfDataAccess)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             return new MiscellaneousDataAccess();
         }

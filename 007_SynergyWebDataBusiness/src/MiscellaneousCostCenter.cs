@@ -94,7 +94,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access class is made by name through the factory. Otherwise
 			// it is created here in process.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new MiscellaneousCostCenterDataAccess();

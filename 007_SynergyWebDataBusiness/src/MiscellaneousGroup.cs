@@ -3,7 +3,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Interfaces;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
@@ -100,7 +99,7 @@ namespace Synergy.WebData.Business
             // In stateless mode the factory builds the data access object from
             // RemoteDataAccessClass by name. Renaming MiscellaneousGroupDataAccess therefore
             // requires updating that string.
-            return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Stateless
+            return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF
                        ? mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName)
                        : new MiscellaneousGroupDataAccess();
         }
@@ -206,7 +205,7 @@ namespace Synergy.WebData.Business
 
             // When no row matches, ExecScalar gives null, the cast to int? yields null, and null
             // == 1 is false, so the method reports the code as not in use.
-            return ((int?)ExecScalar(sql, CommandType.Text, CreateParameter("@mgp_code", miscellaneousGroupCode))) == 1;
+            return ((int?)ExecScalar(sql, CreateParameter("@mgp_code", miscellaneousGroupCode))) == 1;
 
         }
 

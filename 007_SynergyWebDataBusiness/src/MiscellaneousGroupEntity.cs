@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Newtonsoft.Json;
 using MiraLix.MM.Main;
-using Utility=MiraLix.MM.Main.Utility;
 
 namespace Synergy.WebData.Business
 {

@@ -70,7 +70,7 @@ namespace Synergy.WebData.Business
                 // The save must succeed before the totals refresh and the adjustment log run.
                 // Those later steps are not in one transaction with it, so a failure partway
                 // through leaves the count saved anyway.
-                if (_miscellaneousCostCenter.SaveEntity(entity) != mmSaveDataResult.RecordSaved)
+                if (_miscellaneousCostCenter.SaveEntity(entity) != mmSaveDataResult.RulesPassed)
                 {
                     return "Unable to save Miscellaneous Cost Center: " + _miscellaneousCostCenter.SaveErrorMessage;
                 }

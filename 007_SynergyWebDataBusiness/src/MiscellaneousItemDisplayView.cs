@@ -1,10 +1,6 @@
 #region "Using Directives"
 using System;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Interfaces;
-using MiraLix.MM.Main.Bus;
-using MiraLix.MM.Main.Common;
-using MiraLix.MM.Main.DocumentStorage;
 #endregion
 
 namespace Synergy.WebData.Business 

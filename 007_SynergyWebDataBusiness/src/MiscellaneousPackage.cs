@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using Synergy.Services.DtoDefinitions;
 
 namespace Synergy.WebData.Business
 {
@@ -65,7 +64,7 @@ namespace Synergy.WebData.Business
 		{
 			// In client mode the data access object comes from the factory by class name.
 			// Otherwise it is built locally.
-			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Client)
+			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			
 			return new MiscellaneousPackageDataAccess();

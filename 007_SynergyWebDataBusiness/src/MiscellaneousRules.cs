@@ -1,12 +1,7 @@
 using System;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Certification;
-using MiraLix.MM.Main.Events;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Collections.ControlManagement;
 using MiraLix.MM.Main.Security;
-using MiraLix.Synergy.Logging;
-using MiraLix.MM.Main.MetaData.Control;
 namespace Synergy.WebData.Business
 {
 	/// <summary>

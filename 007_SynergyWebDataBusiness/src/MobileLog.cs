@@ -83,7 +83,7 @@ namespace Synergy.WebData.Business
         {
             // Remote mode builds the data access object by class name through the factory;
             // otherwise a local instance is used.
-            if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote))
+            if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF))
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Data.SqlClient;
 
 namespace Synergy.WebData.Business
 {

@@ -8,8 +8,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Reports;
-using MiraLix.MM.Main.SqlServer;
 
 
 namespace Synergy.WebData.Business

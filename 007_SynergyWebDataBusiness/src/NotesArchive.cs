@@ -104,7 +104,7 @@ namespace Synergy.WebData.Business
 		/// </summary>
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Factory)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				// Retrieve the data access object from the dataAccess factory (mmAppBase.Factory)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using MiraLix.MM.Main.Data.SqlClient;
 
 namespace Synergy.WebData.Business
 {

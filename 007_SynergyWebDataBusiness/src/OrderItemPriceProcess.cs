@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Synergy.WebData.Data.cs.XmlEntity;
 
 namespace Synergy.WebData.Business
 {

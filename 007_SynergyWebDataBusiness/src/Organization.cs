@@ -11,7 +11,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.ObjectMaintenance;
 
 #endregion
 
@@ -86,7 +85,7 @@ namespace Synergy.WebData.Business
 		/// </summary>
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.FactoryCreated)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

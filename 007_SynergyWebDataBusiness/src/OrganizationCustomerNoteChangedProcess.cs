@@ -1,7 +1,6 @@
 using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using Synergy.WebData.Data.cs.XmlEntity;
 
 namespace Synergy.WebData.Business
 {

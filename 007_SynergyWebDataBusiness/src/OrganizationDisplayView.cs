@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Interfaces;
 
 namespace Synergy.WebData.Business
 {

@@ -77,7 +77,7 @@ namespace Synergy.WebData.Business
         {
             // In Web mode the data access class is built by name through the factory from
             // RemoteDataAccessClass; otherwise it is created locally.
-            if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Web))
+            if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService))
             {
                 return (mmDataAccessBase)mmAppBase.Factory.CreateDataAccessObject((string)(dataAccessClassName));
             }

@@ -60,7 +60,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access object comes from the factory by class name;
 			// otherwise it is built locally.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -221,7 +221,7 @@ namespace Synergy.WebData.Business
 			{
 				string logDetails = string.Format("Card: {0}; Send Result: {1}; OperationResult: {2}; Response Code: {3}; Description: {4}, Response Text: {5}",
 					input.RedactedCardNumber, sendResult, operationResult, responseCode, descriptionResult, responseText);
-				this.Log().WriteDebug(logDetails, "GetResult");
+				this.Log().WriteDebug(new LogPropertyBag { Message = () => logDetails }, "GetResult");
 			}
 
 			// For a pre-authorization, the returned account number becomes the gateway token. If

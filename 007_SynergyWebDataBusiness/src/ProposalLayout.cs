@@ -72,7 +72,7 @@ namespace Synergy.WebData.Business
 
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Web))
+            if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService))
             {
                 return (mmDataAccessBase)mmAppBase.Factory.CreateDataAccessObject((string)(dataAccessClassName));
             }

@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using System.Data;
-using SunGard.Client.Utility;
 using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using AutoMapperAccessors;
 using log4net;
 // No Harm, using this import will display the namespace in Intellisense.
-using SynergyWebDataEntities;
 
 namespace Synergy.WebData.Business
 {
@@ -112,7 +109,7 @@ namespace Synergy.WebData.Business
 
 			// Only local mode builds the concrete class here; remote mode depends on the factory
 			// knowing the registered class name.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				// The factory creates the remote DataAccess object
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

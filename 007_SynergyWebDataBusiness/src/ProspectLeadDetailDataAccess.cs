@@ -7,7 +7,6 @@ using Synergy.WebData.Business;
 using System.Data.SqlTypes;
 using System.Data.OracleClient;
 using MiraLix.MM.Main.Data;
-using SynergyWebDataEntities;
 
 namespace Synergy.WebData.Business
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Common;
 using MiraLix.MM.Main.Collections;
 using System.Data;
 using System.Xml.Serialization;
@@ -94,7 +93,7 @@ namespace Synergy.WebData.Business
 		protected override MiraLix.MM.Main.Data.mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
 			// Create normal local data access object.
-			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Windows )
+			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF )
 				return mmAppBase.Factory.CreateDataAccessObject ( dataAccessClassName );
 			
 			// Create local data access object.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Common;
 using System.ComponentModel;
 namespace Synergy.WebData.Business
 {

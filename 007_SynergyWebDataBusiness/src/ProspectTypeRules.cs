@@ -1,7 +1,6 @@
 using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Common;
 using MiraLix.MM.Main.Collections;
 
 namespace Synergy.WebData.Business

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data;
 using MiraLix.MM.Main.Data;
+using Pelberia.WebData.Business;
 
 namespace Synergy.WebData.Business
 {
@@ -64,7 +65,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the class is resolved by name through the factory, so the name passed
 			// in must match RemoteDataAccessClass. Otherwise a local instance is created directly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteAccess)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

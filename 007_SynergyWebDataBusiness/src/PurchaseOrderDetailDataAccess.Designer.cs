@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Synergy.WebData.Main;
 using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business

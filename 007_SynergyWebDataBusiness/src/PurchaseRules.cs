@@ -1,6 +1,5 @@
 using System;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Language;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Business;
 

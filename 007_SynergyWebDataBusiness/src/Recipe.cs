@@ -9,7 +9,6 @@ namespace Synergy.WebData.Business
     using MiraLix.MM.Main.Business;
     using MiraLix.MM.Main.Collections;
     using MiraLix.MM.Main.Data;
-    using Synergy.WebData.Data;
     /// <summary>  
     /// BusinessService class Recipe.<br/>
     /// Generated on 09/19/2013 09:46:57.<br/>
@@ -98,7 +97,7 @@ namespace Synergy.WebData.Business
             // In remote mode the data access object comes from the factory by class name, which
             // must match RemoteDataAccessClass set in the constructor. Otherwise a local instance
             // is built.
-            if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName); 
             }

@@ -5,7 +5,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Language;
 
 namespace Synergy.WebData.Business
 {
@@ -64,7 +63,7 @@ namespace Synergy.WebData.Business
       // factory object to try to create an appropriate data access object.
       // If mmFactory class has been used, and mmFactory.DataAccessMode 
       // is remote, then attempt to create a remote data access object.
-      if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+      if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
       {
         // In remote mode the factory resolves the class by the name it is given and no local
         // object is created.

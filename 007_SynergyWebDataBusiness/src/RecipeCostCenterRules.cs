@@ -245,10 +245,10 @@ namespace Synergy.WebData.Business
 				// that same triple makes the insert a duplicate.
 				string sqlStatement = "SELECT 'x' FROM [rcscost] WHERE [recid] = @recid AND [costcenter] = @costcenter AND [locate] = @locate";
 				DataSet dataSet = new DataSet();
-				dataAccessObject.FillDataSet(dataSet, sqlStatement, "Check", CommandType.Text,
+				dataAccessObject.FillDataSet(dataSet, sqlStatement, "Check", CommandType.Text, new[] {
 					dataAccessObject.CreateParameter("@recid", entity.recid),
 					dataAccessObject.CreateParameter("@costcenter", entity.costcenter ?? string.Empty),
-					dataAccessObject.CreateParameter("@locate", entity.locate ?? string.Empty));
+					dataAccessObject.CreateParameter("@locate", entity.locate ?? string.Empty)}, true);
 				if(dataSet != null && dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0) 
 				{
 					// The duplicate message is attached to recid, so that field shows the error

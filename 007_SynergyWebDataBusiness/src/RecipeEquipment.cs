@@ -229,7 +229,7 @@ namespace Synergy.WebData.Business
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
             //-- This should have no references to other data access objects.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 // In remote mode the factory builds the data access object by class name, so
                 // RemoteDataAccessClass must match an existing class.

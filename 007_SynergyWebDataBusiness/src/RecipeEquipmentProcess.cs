@@ -2,7 +2,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using System;
 using System.Collections.Generic;
-using Synergy.Main;
 
 namespace Synergy.WebData.Business
 {
@@ -74,7 +73,7 @@ namespace Synergy.WebData.Business
         }
       }
 
-      if (recipeOrderItem.Department != Synergy.Main.DepartmentType.Recipe)
+      if (recipeOrderItem.Department != DepartmentType.Recipe)
       {
         throw new ArgumentException("This only works for Recipe OrderItems", nameof(recipeOrderItem));
       }

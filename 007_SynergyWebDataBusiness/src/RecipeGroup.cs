@@ -4,8 +4,6 @@ using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Reporting;
-using MiraLix.MM.Main.Interfaces;
 using MiraLix.MM.Main.Collections;
 
 
@@ -86,7 +84,7 @@ namespace Synergy.WebData.Business
 		{
 			// In data-service mode the factory builds the data access object by class name, which
 			// is why RemoteDataAccessClass must match RecipeGroupDataAccess.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.DataService)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			} 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Data.Remote;
 using MiraLix.MM.Main.Business;
 
 namespace Synergy.WebData.Business

@@ -5,11 +5,8 @@ using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Interfaces;
 using MiraLix.MM.Main.Data;
 
-using Synergy.WebData.Business.Rules;
-using Synergy.WebData.Utilities;
 
 namespace Synergy.WebData.Business
 {
@@ -92,7 +89,7 @@ protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClas
 	// In WCF remote mode the data access object comes from the framework factory by class name, so
 	// that name must match RemoteDataAccessClass. In every other mode the local SQL class is built
 	// directly.
-	if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCFRemoteSql) {
+	if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF) {
 	return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 	} else {
 	return new RecipePrepDataAccess();

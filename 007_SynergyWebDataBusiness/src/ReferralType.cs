@@ -81,7 +81,7 @@ namespace Synergy.WebData.Business
 		/// </summary>
 		protected override mmDataAccessBase CreateDataAccessObject( string dataAccessClassName )
 		{
-			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote )
+			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF )
 			{
 				var mmTempVar = mmAppBase.Factory.CreateDataAccessObject( dataAccessClassName );
 				return mmTempVar;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Utility;
 using MiraLix.MM.Main.Collections;
 
 
@@ -48,7 +47,7 @@ namespace Synergy.WebData.Business
 		
 			// In services-only mode the factory builds the object by name; otherwise a local SQL
 			// data access object is made directly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ServicesOnly)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new ReferralsDataAccess();

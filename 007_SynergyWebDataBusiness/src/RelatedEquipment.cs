@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Config;
 using MiraLix.MM.Main.Collections;
 
 namespace Synergy.WebData.Business {
@@ -76,7 +75,7 @@ namespace Synergy.WebData.Business {
             // In remote mode the data access object is built by name through the factory, so
             // RemoteDataAccessClass must match a registered class.
             switch (mmAppBase.DefaultDataAccessMode) {
-                case mmDataAccessMode.RemoteDataAccess:
+                case mmDataAccessMode.WCF:
                     return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 
                 default:

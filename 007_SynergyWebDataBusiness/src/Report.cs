@@ -14,8 +14,6 @@ using Microsoft.Reporting.WinForms;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
 using Synergy.WebData.Business.Reporting;
-using LogPropertyBag = Synergy.WebData.Business.Logging.LogPropertyBag;
-using GenericLoggingExtensions = Synergy.WebData.Business.Logging.GenericLoggingExtensions;
 
 namespace Synergy.WebData.Business
 {

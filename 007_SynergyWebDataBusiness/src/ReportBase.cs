@@ -8,8 +8,6 @@ namespace Synergy.WebData.Business
     using System.IO;
     using System.Linq;
     using System.Text;
-    using Data;
-    using Main;
     using Microsoft.ApplicationBlocks.ExceptionManagement;
     using Microsoft.Reporting.WebForms;
     using MiraLix.MM.Main;

@@ -7,7 +7,6 @@ namespace Synergy.WebData.Business
 	using MiraLix.MM.Main.Business;
 	using MiraLix.MM.Main.Collections;
 	using MiraLix.MM.Main.Data;
-	using MiraLix.MM.Framework.Interfaces.Enumerations;
 
 	/// <summary>
 	/// Business object for the ReportParameters table, holding the report parameter records that
@@ -92,7 +91,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the factory builds the data access object by class name, so
 			// RemoteDataAccessClass has to match a registered class.
-			if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote))
+			if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF))
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

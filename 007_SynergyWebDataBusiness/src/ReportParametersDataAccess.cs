@@ -7,7 +7,6 @@ namespace Synergy.WebData.Business
 	using MiraLix.MM.Main;
 	using MiraLix.MM.Main.Business;
 	using MiraLix.MM.Main.Data;
-	using MiraLix.MM.Framework.Interfaces.Enumerations;
 
 	/// <summary>
 	/// SQL Server data access for ReportParameters, where every command runs a stored procedure.

@@ -31,12 +31,12 @@
                 {
                     // CurrentEntity is set before validating so that AddErrorProviderBrokenRule
                     // records each broken rule against this entity.
-                    CurrentEntity = (mmBusinessEntity)entity;
+                    CurrentEntity = entity as mmBusinessEntity;
                     // Unchanged and deleted rows are skipped, so old data that breaks a rule does
                     // not block a save.
                     if ((CurrentEntity.GetDataRow().RowState == DataRowState.Added || CurrentEntity.GetDataRow().RowState == DataRowState.Modified))
                     {
-                        ReportParametersEntity thisEntity = (ReportParametersEntity)entity;
+                        ReportParametersEntity thisEntity = entity as ReportParametersEntity;
                                      // BoundData, Edited and EditedBy are not checked and may be
                                      // empty.
                                      ValidateCreated(thisEntity.Created);

@@ -33,7 +33,7 @@ namespace Synergy.WebData.Business
         }
 
         //==========================================================
-        private ReportPrintDocument(PrinterPropertyBag propertyBag, Report report)
+        private ReportPrintDocument(PrinterPropertyBag propertyBag, Microsoft.Reporting.WinForms.Report report)
         {
             _propertyBag = propertyBag;
             ReportPageSettings reportPageSettings = report.GetDefaultPageSettings();

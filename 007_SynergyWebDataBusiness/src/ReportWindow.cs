@@ -49,7 +49,7 @@ namespace Synergy.WebData.Business
         {
             // In SmartClient mode the data access object is created through the factory using the
             // class name; in every other mode ReportWindowDataAccess is created directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SmartClient)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -8,7 +8,6 @@ namespace Synergy.WebData.Business
 	using MiraLix.MM.Main.Business;
 	using MiraLix.MM.Main.Collections;
 	using MiraLix.MM.Main.Data;
-	using MiraLix.MM.Framework.Interfaces.Enumerations;
 
 	/// <summary>
 	/// Business object for the ReportWindowColumn table, holding the header, order and format of
@@ -91,7 +90,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the factory creates the data access object by name, so
 			// RemoteDataAccessClass has to name a class it knows.
-			if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote))
+			if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF))
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

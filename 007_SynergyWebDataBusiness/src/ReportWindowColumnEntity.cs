@@ -4,7 +4,6 @@ namespace Synergy.WebData.Business
 
     using System;
     using System.ComponentModel;
-    using Synergy.WebData.Data;
     using MiraLix.MM.Main;
     using MiraLix.MM.Main.Business;
     using MiraLix.MM.Main.Collections;

@@ -76,7 +76,7 @@ public class Reportcatalog: ABusinessObjectGeneric<ReportcatalogEntity>
     {
         // Remote mode lets the framework factory build the data access object by class name, which
         // is why RemoteDataAccessClass must match the class name exactly.
-        if( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.remote)//if true, object is constructed in FCL; else as part of RAD 
+        if( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)//if true, object is constructed in FCL; else as part of RAD 
             return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
         else
             return new ReportcatalogDataAccess();

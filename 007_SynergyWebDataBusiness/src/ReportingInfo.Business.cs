@@ -76,7 +76,7 @@ namespace Synergy.WebData.Business
 
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.remote)//if true, object is constructed in FCL; else as part of RAD 
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)//if true, object is constructed in FCL; else as part of RAD 
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new ReportingInfoDataAccess();

@@ -78,7 +78,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the factory builds the data access object from the class name, so
 			// RemoteDataAccessClass must name a real class.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 			return new ReportingPeriodDataAccess();

@@ -79,7 +79,7 @@ namespace Synergy.WebData.Business
 		{
 			// In SQL ADO mode, the data access class is created by name through the factory; in
 			// any other mode this type is always built directly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.SQLAdoDataAccessBase)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

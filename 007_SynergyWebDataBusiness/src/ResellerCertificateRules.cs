@@ -4,7 +4,6 @@ using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
 using System.Data;
-using MiraLix.MM.Main.Model;
 using Newtonsoft.Json;
 namespace Synergy.WebData.Business
 {

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.ComponentModel;
 using System.Collections.Generic;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Model;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
@@ -81,7 +80,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode, data access comes from the factory by class name; otherwise a local
 			// RevenueCategoryDataAccess is created.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -9,7 +9,7 @@ namespace Synergy.WebData.Business
     /// backing fields.
     /// </summary>
     [Serializable()]
-    public class RevenueCategoryEntity : MiraLix.MM.Main.ABusinessEntity
+    public class RevenueCategoryEntity : ABusinessEntity
     {
         #region P U B L I C     P R O P E R T I E S
 

@@ -1,7 +1,5 @@
 using System;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Constants;
-using Synergy.Services.Search;
 
 namespace Synergy.WebData.Business
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Constants;
 using MiraLix.MM.Main.Security;
 
 namespace Synergy.WebData.Business
@@ -11,7 +10,7 @@ namespace Synergy.WebData.Business
     /// Business object for the RoleSecurity table. Each row holds one role's access level for one
     /// secured feature, keyed by RoleFK and SecurityFK.
     /// </summary>
-    [svServerType(mmServerTypes.DomainService, DefaultSecurityAccessLevel = mmSecurityAccessLevel.UpdateData)]
+    [svServerType(mmServerTypes.DomainService, DefaultSecurityAccessLevel = mmSecurityAccessLevel.Full)]
     [svServerTypeDesc("Role Security")]
     [svDomainCategory("User Admin")]
     public class RoleSecurity : ABusinessObjectGeneric<RoleSecurityEntity>
@@ -73,7 +72,7 @@ namespace Synergy.WebData.Business
 		{
 		    // In model-centric mode the factory builds the data access object from its class name,
 		    // otherwise the local SQL class is used directly.
-		    if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ModelCentric)
+		    if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 		        return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 
 		    return new RoleSecurityDataAccess();

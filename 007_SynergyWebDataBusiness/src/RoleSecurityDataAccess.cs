@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Constants;
 using System.Data.SqlClient;
 using System.ComponentModel;
 

@@ -1,7 +1,6 @@
 using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Security;
-using MiraLix.MM.Main.Constants;
 
 namespace Synergy.WebData.Business
 {
@@ -9,7 +8,7 @@ namespace Synergy.WebData.Business
     /// One role's access level for one secured feature. Each property reads and writes the bound
     /// DataRow when there is one, and otherwise uses its backing field.
     /// </summary>
-    [svServerType(mmServerTypes.DomainService, DefaultSecurityAccessLevel = mmSecurityAccessLevel.UpdateData)]
+    [svServerType(mmServerTypes.DomainService, DefaultSecurityAccessLevel = mmSecurityAccessLevel.Full)]
 	[svDomainCategory("User Admin")]
 	public class RoleSecurityEntity:ABusinessEntity
     {

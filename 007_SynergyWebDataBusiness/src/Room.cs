@@ -1,11 +1,9 @@
 using System;
-using Synergy.WebData.Data;
 using System.Data;
 using System.Linq;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Data.ADO;
 using System.Collections.Generic;
 using MiraLix.MM.Main.Collections;
 
@@ -59,7 +57,7 @@ namespace Synergy.WebData.Business
       {
          // The interface-based factory is used only in LocalWithInterfaces mode; every other mode
          // uses RoomDataAccess directly.
-         if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.LocalWithInterfaces)
+         if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 
          return new RoomDataAccess();
@@ -532,7 +530,7 @@ namespace Synergy.WebData.Business
          roomEntity.rom_routesFk = customerEntity.DefaultRouteFk;
          roomEntity.lastupddte = Utility.Now;
 // ReSharper restore PossibleInvalidOperationException
-         if (SaveEntity(roomEntity) != mmSaveDataResult.Success)
+         if (SaveEntity(roomEntity) != mmSaveDataResult.RulesPassed)
             throw new InvalidOperationException("Unable to save room: " + SaveErrorMessage);
 
          // Runs only after a successful save, because the link uses rom_code, which a new room may

@@ -7,9 +7,7 @@ using MiraLix.MM;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Data.SqlClient;
 
-using Synergy.Framework.UI;
 
 namespace Synergy.WebData.Business
 {

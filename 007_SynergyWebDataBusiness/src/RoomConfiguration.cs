@@ -82,7 +82,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access object is created by class name through the factory,
 			// so RemoteDataAccessClass must name an existing class.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new RoomConfigurationDataAccess();

@@ -1,6 +1,5 @@
 namespace Synergy.WebData.Business {
   using System;
-  using Synergy.Components.Property;
   using System.Data;
   using System.Data.SqlClient;
   using MiraLix.MM.Main.Data;

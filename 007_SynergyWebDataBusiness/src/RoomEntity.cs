@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
-using MiraLix.MM.Interfaces;
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Base;
-using MiraLix.MM.Main.CrossCuttingConcerns;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Resources;
 using System.Data.Common;
 using Synergy.WebData.Business;
-using MiraLix.MM.Main.RuleSet;
-using MiraLix.MM.Main.RuleSet.Validation;
 using System.ComponentModel;
 namespace Synergy.WebData.Business {
     [Serializable]

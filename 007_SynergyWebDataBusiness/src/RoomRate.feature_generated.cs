@@ -30,7 +30,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Service) 
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF) 
             {
                  return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);               
             }

@@ -3,23 +3,7 @@ using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using Synergy.Services;
-using Synergy.Services.ClientServices;
-using Synergy.Services.Controls;
-using Synergy.Services.Data;
-using Synergy.Services.DomainObjects;
-using Synergy.Services.Schema.Schema;
-using Synergy.WebData.Services;
-using Synergy.WebData.Services.Shared;
-using Synergy.WebMM.Main;
-using Synergy.WebMM.Shared;
 using Synergy.WebData.Business;
-using Synergy.WebData.Services;
-using Synergy.Web.Services;
-using Synergy.WebData.Services.Shared;
-using Synergy.WebMM.Services;
-using Synergy.WebMM.Services.Shared;
-using Synergy.WebData.Shared;
 
 namespace Synergy.WebData.Business
 {

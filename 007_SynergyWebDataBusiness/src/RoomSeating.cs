@@ -5,30 +5,7 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using Synergy.Services;
-using Synergy.Services.ClientServices;
-using Synergy.Services.Controls;
-using Synergy.Services.Data;
-using Synergy.WebData.Services;
-using Synergy.WebData.Services.Shared;
-using Synergy.Web.Services;
-using Synergy.WebMM.Services;
-using Synergy.WebMM.Services.Shared;
-using Synergy.WebMM.Shared;
 using Synergy.WebData.Business;
-using Synergy.WebData.Services;
-using Synergy.WebData.Services.Shared;
-using Synergy.WebMM.Services;
-using Synergy.WebMM.Services.Shared;
-using Synergy.Services.Data;
-using Synergy.Services.DomainObjects;
-using Synergy.Services.ReadOnlyObjects;
-using Synergy.Services.ClientServices;
-using Synergy.Services.Reporting;
-using Synergy.Services.Schema.Schema;
-using Synergy.Services.Controls;
-using ABB.Carpathian;
-using Ralvirex.WebData.Shared;
 namespace Synergy.WebData.Business
 {
   /// <summary>
@@ -110,7 +87,7 @@ namespace Synergy.WebData.Business
       {
         // In remote mode, the factory builds the data access object from the class name set in the
         // constructor, so that name must match RoomSeatingDataAccess.
-        case mmDataAccessMode.Remote:
+        case mmDataAccessMode.WCF:
         {
           return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 

@@ -5,15 +5,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using System.Data.SqlClient;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Utilities;
-using Synergy.Services.BusinessObjects;
-using Synergy.Services.SynergyObjects;
-using Synergy.Services.SynergyObjects.CustomerCharge;
-using Synergy.WebData.Data.View;
-using Synergy.Services.SynergyObjects.EquipmentReturn;
-using Synergy.Services.SynergyObjects.SalesOrder;
-using Synergy.Services.SynergyObjects.UserProfile;
-using Synergy.Services.SynergyObjects.View;
 using System.ComponentModel;
 
 namespace Synergy.WebData.Business

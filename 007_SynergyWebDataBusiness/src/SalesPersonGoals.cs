@@ -35,7 +35,7 @@ namespace Synergy.WebData.Business
         {
             // In ServiceAgent mode the factory creates the data access object from the class name
             // it is given. Otherwise the local class is created directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ServiceAgent)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -4,7 +4,7 @@ using MiraLix.MM.Main;
 using System.Windows.Forms;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.ExceptionManagement;
+using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business
 {
@@ -94,7 +94,7 @@ namespace Synergy.WebData.Business
             // In Intermediate mode the data access object is created by name through the factory,
             // so RemoteDataAccessClass must name this class. In any other mode it is created
             // directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Intermediate)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -73,7 +73,7 @@ namespace Synergy.WebData.Business {
 			// In remote mode the data access object is built by the factory from its class name.
 			// That name is set as RemoteDataAccessClass in the constructor, so renaming
 			// SeatingDataAccess means changing that string too.
-			if (MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.Remote) {
+			if (MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF) {
 				// NOTE: This LOB is using the default constructor for Data Access, which will use the value of
 				// the base.RemoteDataAccessClass property assigned to the base constructor or in the constructor of this class.
 				// If you want an overloaded constructor for your Data Access, you have to create it here. 

@@ -6,6 +6,7 @@ using Microsoft.ApplicationBlocks.ExceptionManagement;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Data;
 
 
 namespace Synergy.WebData.Business
@@ -67,7 +68,7 @@ namespace Synergy.WebData.Business
 
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				// NOTE: This LOB is using the default constructor for Data Access, which will use the value of
 				// the base.RemoteDataAccessClass property assigned to the base constructor or in the constructor of this class.

@@ -6,10 +6,7 @@ using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
 
-using SqlHelperGenerics;
 
-using Synergy.WebData.Main;
-using Synergy.WebData.Main.Utils;
 using Synergy.WebData.Business;
 
 namespace Synergy.WebData.Business
@@ -85,7 +82,7 @@ namespace Synergy.WebData.Business
       {
          // In distributed mode the data access object comes from the factory by class name, and
          // that name must match RemoteDataAccessClass. Otherwise a local instance is created.
-         if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Distributed)
+         if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
          else
             return (mmDataAccessBase) new SecurityListDataAccess();

@@ -1,9 +1,6 @@
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Attribute;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using Synergy.WebData.BusinessEntities;
-using Synergy.WebData.WebDataApiAccess;
 using System;
 using System.Linq;
 using System.Data;
@@ -103,7 +100,7 @@ namespace Synergy.WebData.Business
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
             // Follow this model for defining your default data access mode
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.UseDataAccessWebService)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService)
             {
                 // Web service mode builds the data access object by class name, which is set to
                 // "SetupDataAccess" in the constructor. DataAccessObject casts the result, so the

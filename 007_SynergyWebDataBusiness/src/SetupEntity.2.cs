@@ -1,5 +1,4 @@
 using System;
-using Synergy.WebData.Data;
 using AutoMapper;
 using MiraLix.MM.Main;
 using System.Data.Entity;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 
 using MiraLix.MM.Main;
-using MiraLix.MM.Main.Interfaces;
 
 
 namespace Synergy.WebData.Business

@@ -1,6 +1,5 @@
 using System;
 using MiraLix.MM.Main;
-using MiraLix.MM.Interfaces;
 
 namespace Synergy.WebData.Business
 {

@@ -8,12 +8,8 @@ namespace Synergy.WebData.Business
 	using MiraLix.MM.Main.Business;
 	using MiraLix.MM.Main.Data;
 	using MiraLix.MM.Main.Collections;
-	using MiraLix.MM.Main.Diagnostics;
-	using MiraLix.MM.Main.Interfaces;	
 	using System.Windows.Forms;
 	using System.Data.Odbc;
-	using MiraLix.MM.WCF;
-	using Synergy.Services;
 
 	///	<summary>
 	///	BusinessRule class "SetupRules"

@@ -4,7 +4,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using Synergy.Services;
 
 namespace Synergy.WebData.Business
 {
@@ -98,7 +97,7 @@ namespace Synergy.WebData.Business
 			// In services proxy mode the factory builds the data access object by name, which is
 			// why RemoteDataAccessClass must name a real class; otherwise a local
 			// ShippingCapacityDataAccess is used.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ServicesProxyTier)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new ShippingCapacityDataAccess();

@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Utilities.VS;
 
 namespace Synergy.WebData.Business
 {

@@ -4,7 +4,6 @@ using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main;
 
 using System.ComponentModel;
-using MiraLix.MM.Main.Utilities.VS;
 namespace Synergy.WebData.Business
 {
 	/// <summary>

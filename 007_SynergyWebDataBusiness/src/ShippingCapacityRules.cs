@@ -1,12 +1,9 @@
 using System;
-using Synergy.Services;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Utilities;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Utilities.VS;
 namespace Synergy.WebData.Business
 {
 	/// <summary>

@@ -3,7 +3,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using Synergy.Services;
 
 namespace Synergy.WebData.Business
 {
@@ -90,7 +89,7 @@ namespace Synergy.WebData.Business
 		{
 			// In services proxy mode the factory builds the data access object named by
 			// RemoteDataAccessClass; otherwise a local ShippingLogDataAccess is created.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ServicesProxyTier)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new ShippingLogDataAccess();

@@ -95,7 +95,7 @@ namespace Synergy.WebData.Business
         {
             // In Factory mode the class is resolved by name through the application factory.
             // Otherwise the local data access class is created directly.
-            return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Factory
+            return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF
                        ? mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName)
                        : new SkillTypeDataAccess();
         }

@@ -130,7 +130,7 @@ namespace Synergy.WebData.Business
 		{
 			// In Remoting mode the data access object comes from the factory by class name.
 			// Otherwise a local instance is created directly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remoting)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

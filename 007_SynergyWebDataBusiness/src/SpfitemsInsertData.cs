@@ -1,6 +1,4 @@
 using System.Data;
-using Synergy.Data;
-using Synergy.Services;
 
 namespace Synergy.WebData.Business
 {

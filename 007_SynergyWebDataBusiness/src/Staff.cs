@@ -69,7 +69,7 @@ namespace Synergy.WebData.Business
         {
             // Remote mode builds the data access object by class name through the application
             // factory. Any other mode uses a local StaffDataAccess directly.
-            if (MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.Remote)
+            if (MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF)
             {
                 return MiraLix.MM.Main.mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Interfaces;
 
 namespace Synergy.WebData.Business
 	{

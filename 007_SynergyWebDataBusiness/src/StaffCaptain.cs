@@ -93,7 +93,7 @@ namespace Synergy.WebData.Business
 		{
 			// In connection-based mode the factory builds the class named in
 			// RemoteDataAccessClass; in any other mode a local StaffCaptainDataAccess is used.
-			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ConnectionBased)
+			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

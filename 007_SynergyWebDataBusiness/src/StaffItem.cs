@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 
-using Synergy.Services;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
@@ -83,7 +82,7 @@ namespace Synergy.WebData.Business
 			// In server-side mode the framework factory builds the data access object from its
 			// class name, which must match RemoteDataAccessClass; otherwise a local instance is
 			// used.
-			if(mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.ServerSide)
+			if(mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new StaffItemDataAccess();

@@ -1,12 +1,9 @@
 using log4net;
-using MiraLix.MM.DataAccess.SqlClient;
 using Synergy.WebData.Business;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.DataAccess;
 using Synergy.WebData.DataAccess;
-using Synergy.WebData.DataAccess.Provider;
 
 namespace Synergy.WebData.Business
 {

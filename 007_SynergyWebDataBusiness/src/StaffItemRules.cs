@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using MiraLix.MM.DataAccess.SqlClient;
 using Synergy.WebData.Business;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;

@@ -1,7 +1,6 @@
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM2013.Interfaces;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -91,7 +90,7 @@ namespace Synergy.WebData.Business
         {
             // In proxy mode the data access object comes from the factory by class name, so
             // RemoteDataAccessClass must keep matching the StaffPackageDataAccess type name.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.ProxyDataAccess)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new StaffPackageDataAccess();

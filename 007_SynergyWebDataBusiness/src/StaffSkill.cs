@@ -106,7 +106,7 @@ namespace Synergy.WebData.Business
         /// <returns>mmDataAccessBase reference to data access object of assigned class</returns>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteData)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 // Remote mode resolves the class by name; local mode always uses the SQL class
                 // directly.

@@ -81,7 +81,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the data access object is built by the factory from the class name
             // set in the constructor; otherwise a local instance is used.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

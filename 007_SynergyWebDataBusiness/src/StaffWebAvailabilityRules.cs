@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Synergy.MM.Common;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;

@@ -68,7 +68,7 @@ namespace Synergy.WebData.Business
 
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new StatusDataAccess();

@@ -1,7 +1,6 @@
 using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Excep;
 
 namespace Synergy.WebData.Business
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Business.Interfaces;
 using MiraLix.MM.Main.Collections;
 
 namespace Synergy.WebData.Business

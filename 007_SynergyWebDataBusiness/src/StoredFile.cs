@@ -65,7 +65,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the data access class is created by name through the factory using
             // RemoteDataAccessClass. Otherwise it is created locally.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
@@ -167,7 +167,7 @@ namespace Synergy.WebData.Business
                 entity.FileData = GetFileContents(fileNameWithPath);
                 entity.CreatedBy = mmAppBase.UserMgr.GetUserLanId();
 
-                if (SaveEntity(entity) == mmSaveDataResult.DataSaved)
+                if (SaveEntity(entity) == mmSaveDataResult.RulesPassed)
                 {
                     // Entity-centric save: after SaveEntity the Entity property is bound to the
                     // saved row, so its key is the new primary key. The method returns 0 when the
@@ -198,7 +198,7 @@ namespace Synergy.WebData.Business
                 entity.Created = Utility.Now;
                 entity.CreatedBy = mmAppBase.UserMgr.GetUserLanId();
 
-                if (SaveEntity(entity) == mmSaveDataResult.DataSaved)
+                if (SaveEntity(entity) == mmSaveDataResult.RulesPassed)
                 {
                     ret = Entity.StoredFilesPk;
                 }
@@ -513,7 +513,7 @@ namespace Synergy.WebData.Business
                 storedFile.Entity.Tags = "Photo";
                 storedFile.Entity.Description = $"Photo for {type} with ID {id}";
 
-                if (storedFile.SaveEntity() != mmSaveDataResult.DataSaved)
+                if (storedFile.SaveEntity() != mmSaveDataResult.RulesPassed)
                 {
                     errorMessage = "Unable to save photo: " + filename + Environment.NewLine + storedFile.SaveErrorMessage;
                     return 0;

@@ -101,7 +101,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the data access class is made by name through the factory, so
             // RemoteDataAccessClass must match a class the factory can create.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteDataAccess)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -29,6 +29,25 @@ namespace Synergy.WebData.Business
             return !s.IsEmpty();
         }
 
+        /// <summary>
+        /// mmType's data-row conversions in extension form: DBNull reads as null (or as the empty
+        /// value of dataType), and null is written as DBNull.
+        /// </summary>
+        public static object GetNullableDbValue(this object value)
+        {
+            return mmType.GetNullableDbValue(value);
+        }
+
+        public static object GetNonNullableDbValue(this object value, string dataType)
+        {
+            return mmType.GetNonNullableDbValue(value, dataType);
+        }
+
+        public static object SetNullableDbValue(this object value)
+        {
+            return mmType.SetNullableDbValue(value);
+        }
+
         public static string Left(this string s, int numberOfChars)
         {
             return s == null || s.Length <= numberOfChars ? s : s.Substring(0, numberOfChars);

@@ -3,7 +3,6 @@ namespace Synergy.WebData.Business {
     using System.ComponentModel;
     using MiraLix.MM.Main;
     using MiraLix.MM.Main.Business;
-    using Synergy.Classes;
 
 
     /// <summary>

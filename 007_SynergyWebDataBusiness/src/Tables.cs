@@ -79,7 +79,7 @@ namespace Synergy.WebData.Business
 
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			
 			return new TablesDataAccess();

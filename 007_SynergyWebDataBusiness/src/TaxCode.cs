@@ -78,7 +78,7 @@ namespace Synergy.WebData.Business
 		{
 			// Remote mode builds the data access object by class name through the factory.
 			// Otherwise TaxCodeDataAccess is created directly, whatever name is passed in.
-			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else			
 				return new TaxCodeDataAccess();

@@ -7,11 +7,8 @@ namespace Synergy.WebData.Business
 
     using MiraLix.MM.Main;
     using MiraLix.MM.Main.Data;
-    using MiraLix.MM.Main.DataAccessLayer;
     using MiraLix.MM.Main.Exceptions;
 
-    using InformationServices.Providers;
-    using InformationServices.Configuration;
 
 	/// <summary>
 	/// Data access for the tax table, done entirely through stored procedures; every command is

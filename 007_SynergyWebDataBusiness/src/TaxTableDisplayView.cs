@@ -2,8 +2,6 @@ namespace Synergy.WebData.Business
 {
     using System;
     
-    using MiraLix.MM.Main.DataAccessLayer;
-    using MiraLix.MM.Main.Evaluators;
     using MiraLix.MM.Main;
 
     using System.Diagnostics.CodeAnalysis;

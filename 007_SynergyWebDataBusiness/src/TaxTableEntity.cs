@@ -4,7 +4,6 @@ namespace Synergy.WebData.Business
     
     using MiraLix.MM.Main;
     using System.ComponentModel;
-    using MiraLix.MM.Main.DataAccessLayer;
 	
 
     /// <summary>

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
-using MiraLix.MM.Interfaces;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Core;
 
 namespace Synergy.WebData.Business
 {

@@ -8,7 +8,6 @@ using Microsoft.ApplicationBlocks.ExceptionManagement;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Core;
 using MiraLix.MM.Main.Data;
 
 namespace Synergy.WebData.Business
@@ -101,7 +100,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the data access class is created by name through the factory, so
             // RemoteDataAccessClass must match that class name.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
@@ -174,7 +173,7 @@ namespace Synergy.WebData.Business
 
             mmSaveDataResult result = SaveEntity(entity);
 
-            if (result == mmSaveDataResult.Saved)
+            if (result == mmSaveDataResult.RulesPassed)
             {
                 return true;
             }
@@ -230,7 +229,7 @@ namespace Synergy.WebData.Business
                     // goes on with the next message.
                     var result = await Task.Run(() => SaveEntity(entity));
 
-                    if (result != mmSaveDataResult.Saved)
+                    if (result != mmSaveDataResult.RulesPassed)
                     {
                         ExceptionManager.Publish(
                                                  new ApplicationException("Error saving history: " + SaveErrorMessage),

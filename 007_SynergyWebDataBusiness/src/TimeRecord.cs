@@ -85,7 +85,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the data access object is created by name through the factory, so
 			// RemoteDataAccessClass must match an available class.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteDataAccessObject)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -103,7 +103,7 @@ namespace Synergy.WebData.Business
 			mmDataAccessBase dataAccessObj = null;
 			// In remote mode the framework's factory builds the object from its class name;
 			// otherwise a local TraceLogDataAccess is created.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				dataAccessObj = mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

@@ -112,7 +112,7 @@ namespace Synergy.WebData.Business
         {
             // In MtDns mode the data access object comes from the factory by class name; in every
             // other mode a local TravelZoneDataAccess is built directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.MtDns)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new TravelZoneDataAccess();

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.ExceptionManagement;
 
 namespace Synergy.WebData.Business
 {

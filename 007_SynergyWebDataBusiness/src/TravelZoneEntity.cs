@@ -5,9 +5,6 @@ namespace Synergy.WebData.Business
     using MiraLix.MM.Main;
     using MiraLix.MM.Main.Business;
     using MiraLix.MM.Main.Collections;
-    using MiraLix.MM.Main.ExceptionManagement;
-    using MiraLix.MM.Main.Localization;
-    using MiraLix.MM.Main.Resources;
 
     /// <summary>
     /// Entity Class.

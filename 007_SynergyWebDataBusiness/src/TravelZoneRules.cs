@@ -3,8 +3,6 @@ using Microsoft.ApplicationBlocks.ExceptionManagement;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Localization;
-using MiraLix.MM.Main.Resources;
 
 namespace Synergy.WebData.Business
 {

@@ -106,7 +106,7 @@ namespace Synergy.WebData.Business
         {
             // In MtDns mode the data access object comes from the factory; otherwise a
             // TruckNumberDataAccess is built locally.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.MtDns)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new TruckNumberDataAccess();

@@ -3,9 +3,7 @@ using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Constants;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Interfaces.Business;
 
 namespace Synergy.WebData.Business
 {

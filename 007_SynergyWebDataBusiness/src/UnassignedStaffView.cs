@@ -4,7 +4,6 @@ using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 
 using Synergy.WebData.Business;
-using Synergy.WebData.Data;
 
 namespace Synergy.WebData.Business {
 	/// <summary>

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using Synergy.WebData.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Interface;
-using MiraLix.MM.Main.Types;
 
 namespace Synergy.WebData.Business
 {
@@ -123,7 +120,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the factory builds the object from its class name. Otherwise a local
             // UserDataAccess is created directly.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

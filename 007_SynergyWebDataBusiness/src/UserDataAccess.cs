@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
-using Synergy.WebData.Data;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Interface;
-using MiraLix.MM.Main.Types;
 
 namespace Synergy.WebData.Business
 {

@@ -1,4 +1,3 @@
-using Synergy.Services;
 using System;
 using System.ComponentModel;
 

@@ -79,7 +79,7 @@ namespace Synergy.WebData.Business
     {
       // In factory mode the class name set in RemoteDataAccessClass picks the data access object.
       // Otherwise a local UserPreferenceDataAccess is always used.
-      if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Factory)
+      if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
       {
         return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
       }

@@ -1,6 +1,4 @@
 using MiraLix.MM.Main;
-using MiraLix.MM2013.Framework;
-using MiraLix.MM2013.WCF;
 using System;
 using System.ComponentModel;
 

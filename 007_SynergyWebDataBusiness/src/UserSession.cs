@@ -2,7 +2,6 @@ using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using Synergy.WebData.Entities;
 
 namespace Synergy.WebData.Business
 {
@@ -10,15 +9,15 @@ namespace Synergy.WebData.Business
     /// Business object for the session table.
 	/// </summary>
 
-	public class UserSession : ABusinessObjectGeneric<Synergy.WebData.Entities.UserSessionEntity>
+	public class UserSession : ABusinessObjectGeneric<UserSessionEntity>
 	{
 		#region Overridden Properties
 
 		/// <summary>
 		/// Returns the entity bound to the current data row.		/// </summary>
 
-		Synergy.WebData.Entities.UserSessionEntity _entity=null;
-		public override Synergy.WebData.Entities.UserSessionEntity Entity
+		UserSessionEntity _entity=null;
+		public override UserSessionEntity Entity
 		{
 			get
 			{
@@ -101,7 +100,7 @@ namespace Synergy.WebData.Business
 		{
             // In factory mode the class is resolved by name, so the name passed in must match a
             // registered data access class.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Factory)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
@@ -119,7 +118,7 @@ namespace Synergy.WebData.Business
 		#endregion
 
  		#region Entity Methods
- 		protected override void HookSetDefaultValues(Entities.UserSessionEntity entity)
+ 		protected override void HookSetDefaultValues(UserSessionEntity entity)
 		{
 			// String fields start as empty strings, not null, and numeric keys start at zero. The
 			// exception is ses_gstcnt, which starts at 1.
@@ -279,7 +278,7 @@ namespace Synergy.WebData.Business
 		/// <returns>An instance of the object containing the results of the operation.</returns>
 		public mmSaveDataResult SaveEntityList(bool checkRules)
 		{
-            mmSaveDataResult retval = (mmSaveDataResult)MiraLix.MM.Main.Business.mmSaveDataResult.UndefinedError;
+            mmSaveDataResult retval = (mmSaveDataResult)MiraLix.MM.Main.Business.mmSaveDataResult.Exception;
             // True does not force rule checks on; the list is saved under the current
             // AutoCheckRules setting. False turns checks off for this save and then puts back the
             // earlier setting.

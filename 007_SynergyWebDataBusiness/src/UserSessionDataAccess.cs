@@ -7,9 +7,7 @@ namespace Synergy.WebData.Business
     using System.Data.OleDb;
     using System.Data.SqlClient;
     using MiraLix.MM.Main.Data;
-    using MiraLix.MM.Main.Entity;
     using MiraLix.MM.Main.Business;
-    using MiraLix.MM.Main.Data.Config;
     
     /// <summary>
     /// Reads and writes session records through the dbo.usp_session* stored procedures; all column

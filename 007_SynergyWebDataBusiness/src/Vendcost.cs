@@ -5,6 +5,7 @@ namespace Synergy.WebData.Business
 
     using MiraLix.MM.Main;
     using MiraLix.MM.Main.Business;
+    using MiraLix.MM.Main.Data;
     #endregion
 
     #region Vendcost
@@ -105,7 +106,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return  mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new VendcostDataAccess();

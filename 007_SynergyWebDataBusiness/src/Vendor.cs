@@ -90,7 +90,7 @@ namespace Synergy.WebData.Business
         {
             // The class name is used only in remote mode. Local mode always builds a
             // VendorDataAccess, whatever name is passed.
-            return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote ? mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName) : new VendorDataAccess();
+            return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF ? mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName) : new VendorDataAccess();
         }
 
         protected override mmBusinessRule CreateBusinessRuleObject()

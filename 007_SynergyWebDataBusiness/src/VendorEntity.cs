@@ -4,8 +4,6 @@ using System.Linq;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.Error;
-using MiraLix.MM.Main.Validation;
 
 namespace Synergy.WebData.Business
 {

@@ -3,7 +3,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using Synergy.Services;
 using Synergy.WebData.Business;
 
 
@@ -103,7 +102,7 @@ namespace Synergy.WebData.Business
 
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

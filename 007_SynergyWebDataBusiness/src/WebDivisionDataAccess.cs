@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
-using Synergy.Services;
 using Synergy.WebData.Business;
 
 namespace Synergy.WebData.Business

@@ -7,7 +7,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.JavaScript;
 
 
 namespace Synergy.WebData.Business
@@ -98,7 +97,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the application factory builds the data access object by class name,
             // which is why RemoteDataAccessClass is set in the constructor.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 // Call the default data access object creation method defined by the application.
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

@@ -3,7 +3,6 @@ using System.ComponentModel;
 
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Web.Controls;
 using MiraLix.MM.Main.Security;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;

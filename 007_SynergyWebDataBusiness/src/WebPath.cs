@@ -84,7 +84,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remote mode the factory builds the data access object by name; any other mode
 			// news one up locally.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteWebService)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService)
      	       {return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);}
 			else
 			{

@@ -79,7 +79,7 @@ namespace Synergy.WebData.Business
         {
             // In factory mode the class name in RemoteDataAccessClass decides the data access
             // type; otherwise WebReportDataAccess is created directly.
-            if (MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.Factory)
+            if (MiraLix.MM.Main.mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF)
                 return MiraLix.MM.Main.mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return new WebReportDataAccess();

@@ -3,22 +3,8 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.EntityHelpers;
 using MiraLix.MM.Main.Exceptions;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM2013.Interfaces.Business;
-using MiraLix.MM2013.Interfaces.DataObjects;
-using MiraLix.MM2013.Interfaces.DataObjectData;
-using MiraLix.MM2013.Interfaces.Logging;
-using MiraLix.MM2013.Interfaces.Logging.Exceptions;
-using MiraLix.MM2013.Interfaces.Reporting;
-using MiraLix.MM2013.Interfaces.Security;
-using MiraLix.MM2013.Interfaces.Search;
-using MiraLix.MM2013.Interfaces.Services;
-using MiraLix.MM2013.Interfaces.Types;
-using MiraLix.MM2013.Interfaces.WebRequestFactory;
-using MiraLix.MM2013.Interfaces.WorkFlow;
-using MiraLix.MM2013.Main.Caching;
 
 
 namespace Synergy.WebData.Business

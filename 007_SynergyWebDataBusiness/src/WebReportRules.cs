@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.EntityHelpers;
 using MiraLix.MM.Main.Exceptions;
 using MiraLix.MM.Main.Business;
 

@@ -99,7 +99,7 @@ namespace Synergy.WebData.Business
     {
       // Remote mode resolves the class by name through the factory; local mode constructs it
       // directly.
-      if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.RemoteDataAccess)
+      if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
       {
         return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
       }

@@ -2,8 +2,8 @@ using System.Data;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
+using MiraLix.MM.Main.Data;
 using SqlDbType = System.Data.SqlDbType;
-using SortOrder = MiraLix.MM.Main.Collections.SortOrder;
 
 namespace Synergy.WebData.Business {
     /// <summary>
@@ -72,7 +72,7 @@ namespace Synergy.WebData.Business {
         protected override mmDataAccessBase CreateDataAccessObject(string	dataAccessClassName) {
             // Remote mode resolves the data access class by name through the factory, so the name
             // must stay registered.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote) {
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF) {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
             

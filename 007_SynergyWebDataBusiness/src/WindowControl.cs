@@ -73,7 +73,7 @@ namespace Synergy.WebData.Business {
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) {
             // In remote mode the data access object comes from the application factory by class
             // name, so RemoteDataAccessClass must match a registered class name.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote) {
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF) {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
 

@@ -3,7 +3,6 @@ using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Utility;
 using MiraLix.MM.Main.Collections;
 
 
@@ -36,7 +35,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remoting mode the factory creates the data access object by class name; otherwise
 			// a local instance is built directly.
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remoting)
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

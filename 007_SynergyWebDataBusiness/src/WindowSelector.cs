@@ -3,7 +3,6 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Data.MiraLixMM;
 
 namespace Synergy.WebData.Business
 {
@@ -72,7 +71,7 @@ namespace Synergy.WebData.Business
 		{
 			// For distributed applications                        
 
-			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)                            
+			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)                            
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);                
 			else				
 				return new WindowSelectorDataAccess(); 

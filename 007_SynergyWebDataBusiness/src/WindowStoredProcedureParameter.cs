@@ -49,7 +49,7 @@ namespace Synergy.WebData.Business
         {
             // In WCF proxy mode the factory builds the data access object by class name, which is
             // why RemoteDataAccessClass must match the data access type's name.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WcfProxy)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }

@@ -8,7 +8,6 @@ using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Exceptions;
 using MiraLix.MM.Main.Security;
-using MiraLix.MM.Main.Helpers;
 
 namespace Synergy.WebData.Business
 {
@@ -104,7 +103,7 @@ namespace Synergy.WebData.Business
 		{
 			// In remoting mode the factory builds the data access object from the class name;
 			// otherwise a local WindowsDataAccess is created and dataAccessClassName is ignored.
-			if (mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.Remoting)
+			if (mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF)
 			{
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

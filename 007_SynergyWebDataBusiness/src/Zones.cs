@@ -89,7 +89,7 @@ namespace Synergy.WebData.Business
         {
             // In remote mode the factory builds the data access object by name; otherwise a local
             // ZonesDataAccess is created.
-            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+            if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             else
                 return (MMDataAccess)new ZonesDataAccess();

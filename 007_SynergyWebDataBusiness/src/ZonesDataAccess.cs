@@ -10,7 +10,6 @@ using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
 
-using MMDbCommandType = MiraLix.MM.Main.mmDbCommandType;
 
 // Implementation file for the ZonesDataAccess class. 
 // Contains ADO.NET code to implement CRUD operations.

@@ -76,7 +76,7 @@ namespace Synergy.WebData.Business
 		{
 			// Remote mode resolves the class by name through RemoteDataAccessClass; local mode
 			// ignores the name.
-			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.Remote)
+			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			else
 				return new StateDataAccess();

@@ -1,5 +1,17 @@
 namespace Synergy.WebData.Business.Avalara
 {
+    /// <summary>
+    /// The kind of document a transaction is recorded as; an order is a quote that is not
+    /// stored, an invoice is kept.
+    /// </summary>
+    public enum DocumentType
+    {
+        SalesOrder,
+        SalesInvoice,
+        ReturnOrder,
+        ReturnInvoice
+    }
+
     public enum AuthenticationTypeId
     {
         None,

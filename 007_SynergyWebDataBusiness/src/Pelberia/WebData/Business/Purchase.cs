@@ -5,7 +5,7 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
-using MiraLix.MM.Main.xsdDataSets;
+using Synergy.WebData.Business;
 #endregion
 
 namespace Pelberia.WebData.Business
@@ -100,7 +100,7 @@ namespace Pelberia.WebData.Business
 		{
 			// In remote mode the data access object comes from the framework factory by class
 			// name, so RemoteDataAccessClass has to name a class the factory can create.
-			if(mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.Remote)
+			if(mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF)
 			{
 				return (mmDataAccessBase)mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}
@@ -123,36 +123,36 @@ namespace Pelberia.WebData.Business
 		/// </summary>
 		protected override void HookSetDefaultValues(PurchaseEntity entity)
 		{
-			// Text fields start as mmType.Empty and amounts start at zero, so a new row never
+			// Text fields start as string.Empty and amounts start at zero, so a new row never
 			// carries nulls in these columns.
-			entity.adr1_bill = (string)mmType.Empty;
-			entity.adr1_ship = (string)mmType.Empty;
-			entity.adr2_bill = (string)mmType.Empty;
-			entity.adr2_ship = (string)mmType.Empty;
+			entity.adr1_bill = (string)string.Empty;
+			entity.adr1_ship = (string)string.Empty;
+			entity.adr2_bill = (string)string.Empty;
+			entity.adr2_ship = (string)string.Empty;
 			entity.all_recvd = false;
-			entity.city_bill = (string)mmType.Empty;
-			entity.city_ship = (string)mmType.Empty;
-			entity.costcenter = (string)mmType.Empty;
-			entity.desc = (string)mmType.Empty;
+			entity.city_bill = (string)string.Empty;
+			entity.city_ship = (string)string.Empty;
+			entity.costcenter = (string)string.Empty;
+			entity.desc = (string)string.Empty;
 			entity.IsActive = true;
-			entity.itemtype = (string)mmType.Empty;
-			entity.po_recvd = (string)mmType.Empty;
-			entity.po_sent = (string)mmType.Empty;
-			entity.prod_cstcn = (string)mmType.Empty;
-			entity.pur_arefno = (string)mmType.Empty;
+			entity.itemtype = (string)string.Empty;
+			entity.po_recvd = (string)string.Empty;
+			entity.po_sent = (string)string.Empty;
+			entity.prod_cstcn = (string)string.Empty;
+			entity.pur_arefno = (string)string.Empty;
 			// pur_create and pur_date both take the time the default values are set.
 			entity.pur_create = Utility.Now;
-			entity.pur_cuser = (string)mmType.Empty;
+			entity.pur_cuser = (string)string.Empty;
 			entity.pur_date = Utility.Now;
-			entity.pur_desc = (string)mmType.Empty;
-			entity.spec_proc = (string)mmType.Empty;
-			entity.stat_bill = (string)mmType.Empty;
-			entity.stat_ship = (string)mmType.Empty;
+			entity.pur_desc = (string)string.Empty;
+			entity.spec_proc = (string)string.Empty;
+			entity.stat_bill = (string)string.Empty;
+			entity.stat_ship = (string)string.Empty;
 			entity.total_pur = (decimal)0;
 			entity.ven_code = (decimal)0;
-			entity.veninvno = (string)mmType.Empty;
-			entity.zip_bill = (string)mmType.Empty;
-			entity.zip_ship = (string)mmType.Empty;
+			entity.veninvno = (string)string.Empty;
+			entity.zip_bill = (string)string.Empty;
+			entity.zip_ship = (string)string.Empty;
 		}
 
 		/// <summary>

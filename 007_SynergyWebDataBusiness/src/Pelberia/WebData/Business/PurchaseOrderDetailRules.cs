@@ -3,6 +3,7 @@ using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
+using Synergy.WebData.Business;
 #endregion
 
 namespace Pelberia.WebData.Business

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using Synergy.WebData.Business;
 
 namespace Synergy.WebData.DataAccess
 {
