@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using Synergy.WebData.Business;
 

@@ -317,8 +317,8 @@ namespace Synergy.WebData.Business
 		{
 			List<IOrderItem> result;
 
-			// Writes the entry trace only when tracing is at level 5.
-			if (Utility.Trace(5))
+			// Writes the entry trace only when event tracing is on.
+			if (Utility.Trace(TraceType.Event))
 			{
 				var tb = new TraceBag();
 				tb.Container = "Event";
@@ -381,16 +381,16 @@ namespace Synergy.WebData.Business
 					{
 						DepartmentType department;
 						// An unknown or empty department leaves the enum at its default value.
-						Enum.TryParse<DepartmentType>(dr.Field<String>("Department").GetNullableDbValue(), true, out department);
+						Enum.TryParse<DepartmentType>(dr.Field<String>("Department"), true, out department);
 						// An item counts as part of a package if it is a sub-package row ("Y") or
 						// carries any package code.
-						bool isPackageItem = (dr.Field<String>("SubPackage").GetNullableDbValue() == "Y" || dr.Field<String>("PackageCode").GetNullableDbValue().IsNotEmpty());
+						bool isPackageItem = (dr.Field<String>("SubPackage") == "Y" || dr.Field<String>("PackageCode").IsNotEmpty());
 						Int32 packageCode = 0;
 						// A non-numeric package code leaves packageCode at 0, so a package item
 						// can get PackageItemPk 0.
-						if (dr.Field<String>("PackageCode").GetNullableDbValue().IsNotEmpty())
+						if (dr.Field<String>("PackageCode").IsNotEmpty())
 						{
-							Int32.TryParse(dr.Field<String>("PackageCode").GetNullableDbValue(), out packageCode);
+							Int32.TryParse(dr.Field<String>("PackageCode"), out packageCode);
 						}
 						result.Add(
 							new OrderItem
@@ -410,7 +410,7 @@ namespace Synergy.WebData.Business
 								ProductionNotes = dr.Field<String>("ProductionNotes"),
 								Sequence = dr.Field<Decimal?>("Sequence") ?? 0.0M,
 								IsPackageItem = isPackageItem,
-								PackageItemIsExploded = (dr.Field<String>("SubPackage").GetNullableDbValue() != "Y"),
+								PackageItemIsExploded = (dr.Field<String>("SubPackage") != "Y"),
 								PackageItemPk = isPackageItem ? (Int32?)packageCode : null,
 								PackageName = dr.Field<String>("PackageName"),
 								PackageNumber = dr.Field<Int32?>("PackageNumber") ?? 0,

@@ -471,7 +471,7 @@ namespace Synergy.WebData.Business
 
                         item.PropertyBag = new RecipePropertyBag
                         {
-                            Scale = foodEntity.pfi_scale ?? decimal.Zero,
+                            Scale = foodEntity.pfi_scale ?? false,
                             EquipmentDescription = foodEntity.equdesc,
                             EquipmentQuantity = foodEntity.equ_qty ?? decimal.Zero,
                             MenuPage = foodEntity.page_break,

@@ -63,7 +63,7 @@ namespace Synergy.WebData.Business
             string retValue = null;
 
             // Trimmed check means a value of only spaces counts as missing.
-            if (mmType.IsEmpty(app_user, validateTrimmedStringEmpty: true))
+            if (mmType.IsEmpty(app_user))
             {
                 EntityPropertyDisplayName = "appuser";
                 retValue = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -93,7 +93,7 @@ namespace Synergy.WebData.Business
 
             // For a non-nullable int, emptiness is decided by mmType.IsEmpty on the int value
             // itself, since it can never be null.
-            if (mmType.IsEmpty(chk_eveid, validateTrimmedStringEmpty: true))
+            if (mmType.IsEmpty(chk_eveid))
             {
                 EntityPropertyDisplayName = "chkeveid";
                 retValue = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -122,7 +122,7 @@ namespace Synergy.WebData.Business
         {
             string retValue = null;
 
-            if (mmType.IsEmpty(chk_qty, validateTrimmedStringEmpty: true))
+            if (mmType.IsEmpty(chk_qty))
             {
                 EntityPropertyDisplayName = "chkqty";
                 retValue = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -165,7 +165,7 @@ namespace Synergy.WebData.Business
         {
             string retValue = null;
 
-            if (mmType.IsEmpty(chklstnote, validateTrimmedStringEmpty: true))
+            if (mmType.IsEmpty(chklstnote))
             {
                 EntityPropertyDisplayName = "chklstnote";
                 retValue = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -209,7 +209,7 @@ namespace Synergy.WebData.Business
         {
             string retValue = null;
 
-            if (mmType.IsEmpty(eck_cuser, validateTrimmedStringEmpty:true))
+            if (mmType.IsEmpty(eck_cuser))
             {
                 EntityPropertyDisplayName = "eckcuser";
                 retValue = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -239,7 +239,7 @@ namespace Synergy.WebData.Business
         {
             string retValue = null;
 
-            if (mmType.IsEmpty(prnt_ordr, validateTrimmedStringEmpty:true))
+            if (mmType.IsEmpty(prnt_ordr))
             {
                 EntityPropertyDisplayName = "prntordr";
                 retValue = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;

@@ -76,7 +76,7 @@ namespace Synergy.WebData.Business
 		public string Validateevt_code(string evt_code)
 		{
 			string errorMessage = null;
-			if (evt_code.IsEmpty(true))
+			if (mmType.IsEmpty(evt_code, true))
 			{
 				EntityPropertyDisplayName = "evtcode";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -88,7 +88,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_bap(string peq_bap)
 		{
 			string errorMessage = null;
-			if (peq_bap.IsEmpty(true))
+			if (mmType.IsEmpty(peq_bap, true))
 			{
 				EntityPropertyDisplayName = "peqbap";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -100,7 +100,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_bhr(string peq_bhr)
 		{
 			string errorMessage = null;
-			if (peq_bhr.IsEmpty(true))
+			if (mmType.IsEmpty(peq_bhr, true))
 			{
 				EntityPropertyDisplayName = "peqbhr";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -112,7 +112,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_bmin(string peq_bmin)
 		{
 			string errorMessage = null;
-			if (peq_bmin.IsEmpty(true))
+			if (mmType.IsEmpty(peq_bmin, true))
 			{
 				EntityPropertyDisplayName = "peqbmin";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -128,7 +128,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_clean(bool? peq_clean)
 		{
 			string errorMessage = null;
-			if (peq_clean.IsEmpty())
+			if (mmType.IsEmpty(peq_clean))
 			{
 				EntityPropertyDisplayName = "peqclean";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -141,7 +141,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_desc(string peq_desc)
 		{
 			string errorMessage = null;
-			if (peq_desc.IsEmpty(true))
+			if (mmType.IsEmpty(peq_desc, true))
 			{
 				EntityPropertyDisplayName = "peqdesc";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -153,7 +153,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_eap(string peq_eap)
 		{
 			string errorMessage = null;
-			if (peq_eap.IsEmpty(true))
+			if (mmType.IsEmpty(peq_eap, true))
 			{
 				EntityPropertyDisplayName = "peqeap";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -165,7 +165,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_ehr(string peq_ehr)
 		{
 			string errorMessage = null;
-			if (peq_ehr.IsEmpty(true))
+			if (mmType.IsEmpty(peq_ehr, true))
 			{
 				EntityPropertyDisplayName = "peqehr";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -177,7 +177,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_emin(string peq_emin)
 		{
 			string errorMessage = null;
-			if (peq_emin.IsEmpty(true))
+			if (mmType.IsEmpty(peq_emin, true))
 			{
 				EntityPropertyDisplayName = "peqemin";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -189,7 +189,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_fixed(decimal? peq_fixed)
 		{
 			string errorMessage = null;
-			if (peq_fixed.IsEmpty(true))
+			if (mmType.IsEmpty(peq_fixed, true))
 			{
 				EntityPropertyDisplayName = "peqfixed";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -205,7 +205,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_gcos(decimal peq_gcos)
 		{
 			string errorMessage = null;
-			if (((decimal?)peq_gcos).IsEmpty(true))
+			if (mmType.IsEmpty((decimal?)peq_gcos, true))
 			{
 				EntityPropertyDisplayName = "peqgcos";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -217,7 +217,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_ggrs(decimal peq_ggrs)
 		{
 			string errorMessage = null;
-			if (((decimal?)peq_ggrs).IsEmpty(true))
+			if (mmType.IsEmpty((decimal?)peq_ggrs, true))
 			{
 				EntityPropertyDisplayName = "peqggrs";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -229,7 +229,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_gpct(decimal peq_gpct)
 		{
 			string errorMessage = null;
-			if (((decimal?)peq_gpct).IsEmpty(true))
+			if (mmType.IsEmpty((decimal?)peq_gpct, true))
 			{
 				EntityPropertyDisplayName = "peqgpct";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -241,7 +241,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_gsel(decimal peq_gsel)
 		{
 			string errorMessage = null;
-			if (((decimal?)peq_gsel).IsEmpty(true))
+			if (mmType.IsEmpty((decimal?)peq_gsel, true))
 			{
 				EntityPropertyDisplayName = "peqgsel";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -253,7 +253,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_inv(bool? peq_inv)
 		{
 			string errorMessage = null;
-			if (peq_inv.IsEmpty())
+			if (mmType.IsEmpty(peq_inv))
 			{
 				EntityPropertyDisplayName = "peqinv";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -265,7 +265,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_lrent(bool? peq_lrent)
 		{
 			string errorMessage = null;
-			if (peq_lrent.IsEmpty())
+			if (mmType.IsEmpty(peq_lrent))
 			{
 				EntityPropertyDisplayName = "peqlrent";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -277,7 +277,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_note(string peq_note)
 		{
 			string errorMessage = null;
-			if (peq_note.IsEmpty(true))
+			if (mmType.IsEmpty(peq_note, true))
 			{
 				EntityPropertyDisplayName = "peqnote";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -289,7 +289,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_serv(decimal? peq_serv)
 		{
 			string errorMessage = null;
-			if (peq_serv.IsEmpty(true))
+			if (mmType.IsEmpty(peq_serv, true))
 			{
 				EntityPropertyDisplayName = "peqserv";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -301,7 +301,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_srent(bool? peq_srent)
 		{
 			string errorMessage = null;
-			if (peq_srent.IsEmpty())
+			if (mmType.IsEmpty(peq_srent))
 			{
 				EntityPropertyDisplayName = "peqsrent";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -313,7 +313,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_tcos(decimal peq_tcos)
 		{
 			string errorMessage = null;
-			if (((decimal?)peq_tcos).IsEmpty(true))
+			if (mmType.IsEmpty((decimal?)peq_tcos, true))
 			{
 				EntityPropertyDisplayName = "peqtcos";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -325,7 +325,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_tgrs(decimal peq_tgrs)
 		{
 			string errorMessage = null;
-			if (((decimal?)peq_tgrs).IsEmpty(true))
+			if (mmType.IsEmpty((decimal?)peq_tgrs, true))
 			{
 				EntityPropertyDisplayName = "peqtgrs";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -337,7 +337,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_tpct(decimal peq_tpct)
 		{
 			string errorMessage = null;
-			if (((decimal?)peq_tpct).IsEmpty(true))
+			if (mmType.IsEmpty((decimal?)peq_tpct, true))
 			{
 				EntityPropertyDisplayName = "peqtpct";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -349,7 +349,7 @@ namespace Synergy.WebData.Business
 		public string Validatepeq_tsel(decimal peq_tsel)
 		{
 			string errorMessage = null;
-			if (((decimal?)peq_tsel).IsEmpty(true))
+			if (mmType.IsEmpty((decimal?)peq_tsel, true))
 			{
 				EntityPropertyDisplayName = "peqtsel";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -381,7 +381,7 @@ namespace Synergy.WebData.Business
 		public string Validatepequid(int? pequid)
 		{
 			string errorMessage = null;
-			if (pequid.IsEmpty())
+			if (mmType.IsEmpty(pequid))
 			{
 				EntityPropertyDisplayName = "pequid";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -393,7 +393,7 @@ namespace Synergy.WebData.Business
 		public string Validaterent_fact(decimal? rent_fact)
 		{
 			string errorMessage = null;
-			if (rent_fact.IsEmpty(true))
+			if (mmType.IsEmpty(rent_fact, true))
 			{
 				EntityPropertyDisplayName = "rentfact";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -405,7 +405,7 @@ namespace Synergy.WebData.Business
 		public string Validatespe_setup(decimal? spe_setup)
 		{
 			string errorMessage = null;
-			if (spe_setup.IsEmpty(true))
+			if (mmType.IsEmpty(spe_setup, true))
 			{
 				EntityPropertyDisplayName = "spesetup";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -417,7 +417,7 @@ namespace Synergy.WebData.Business
 		public string Validatespe_takedo(decimal? spe_takedo)
 		{
 			string errorMessage = null;
-			if (spe_takedo.IsEmpty(true))
+			if (mmType.IsEmpty(spe_takedo, true))
 			{
 				EntityPropertyDisplayName = "spetakedo";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -429,7 +429,7 @@ namespace Synergy.WebData.Business
 		public string Validatespe_turnar(decimal? spe_turnar)
 		{
 			string errorMessage = null;
-			if (spe_turnar.IsEmpty(true))
+			if (mmType.IsEmpty(spe_turnar, true))
 			{
 				EntityPropertyDisplayName = "speturnar";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -441,7 +441,7 @@ namespace Synergy.WebData.Business
 		public string Validateunitid(decimal? unitid)
 		{
 			string errorMessage = null;
-			if (unitid.IsEmpty(true))
+			if (mmType.IsEmpty(unitid, true))
 			{
 				EntityPropertyDisplayName = "unitid";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
@@ -453,7 +453,7 @@ namespace Synergy.WebData.Business
 		public string Validateuse_rental(string use_rental)
 		{
 			string errorMessage = null;
-			if (use_rental.IsEmpty(true))
+			if (mmType.IsEmpty(use_rental, true))
 			{
 				EntityPropertyDisplayName = "userental";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;

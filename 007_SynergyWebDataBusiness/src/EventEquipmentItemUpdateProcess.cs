@@ -105,7 +105,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
     }
 
     public IOrderItem Update(EventEntity eventEntity, IOrderItem orderItem) {
-        if (Utility.Trace(TraceLevel.Entry)) {
+        if (Utility.Trace(TraceType.Event)) {
             TraceBag traceBag = new TraceBag {
                 Container = "EventEquipmentItemUpdateProcess",
                 Method = "Update",
@@ -174,7 +174,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
         // A quantity of exactly zero means delete the existing line; any other quantity, including
         // a negative one, updates it.
         if (orderItem.Quantity == 0) {
-            if (Utility.Trace(TraceLevel.Entry)) {
+            if (Utility.Trace(TraceType.Event)) {
                 TraceBag traceBag = new TraceBag {
                     Container = "EventEquipmentItemUpdateProcess",
                     Method = "UpdateExisting",
@@ -204,7 +204,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
             // Runs only after the line is deleted, so when the last equipment line of the event
             // goes, the event link and the event's equipment section are removed too.
             if (!_eventEquipmentItemController.RecordsExistForEvent(eventId)) {
-                if (Utility.Trace(TraceLevel.Entry)) {
+                if (Utility.Trace(TraceType.Event)) {
                     TraceBag traceBag = new TraceBag {
                         Container = "EventEquipmentItemUpdateProcess",
                         Method = "UpdateExisting",
@@ -236,7 +236,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
             }
         }
         else {
-            if (Utility.Trace(TraceLevel.Entry)) {
+            if (Utility.Trace(TraceType.Event)) {
                 TraceBag traceBag = new TraceBag {
                     Container = "EventEquipmentItemUpdateProcess",
                     Method = "UpdateExisting",
@@ -398,7 +398,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
         CurrentEvent.equipkg = "YES";
         CurrentEvent.evx_spefk = speqipPk.Value;
         if (speqipPk.Value == 0) {
-            if (Utility.Trace(TraceLevel.Entry)) {
+            if (Utility.Trace(TraceType.Event)) {
                 TraceBag traceBag = new TraceBag {
                     Container = "EventEquipmentItemUpdateProcess",
                     Method = "InsertSpequipRecord",

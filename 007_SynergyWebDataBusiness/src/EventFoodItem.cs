@@ -362,7 +362,7 @@ namespace Synergy.WebData.Business
             const string sqlExec = "SELECT MAX(pkg_num) FROM spfitems WHERE menid = @EventId";
             // MAX returns NULL when the event has no items, which becomes 0, so the first package
             // is 1. With packages up to 3 the next one is 4.
-            return (mmType.GetNullableDbValue(ExecScalar(sqlExec, CreateParameter("@EventId", eventID))) ?? 0) + 1;
+            return ((int?)mmType.GetNullableDbValue(ExecScalar(sqlExec, CreateParameter("@EventId", eventID))) ?? 0) + 1;
         }
 
         public void UpdatePrices(int eventId, string EventCode, string userLanId = "")
@@ -385,7 +385,7 @@ namespace Synergy.WebData.Business
             });
 
             // A NULL price from the procedure becomes 0.
-            return mmType.GetNullableDbValue(result) ?? 0;
+            return (decimal?)mmType.GetNullableDbValue(result) ?? 0;
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ namespace Synergy.WebData.Business
             var result = ExecScalar(SQL_STMT, CreateParameter("@EventId", eventId), CreateParameter("RecipePk", recipePk), CreateParameter("@Quantity", quantity));
             // This returns null when no row matches the event, recipe and exact quantity. If
             // several rows match, ExecScalar gives only the first column of the first row.
-            return mmType.GetNullableDbValue(result);
+            return (int?)mmType.GetNullableDbValue(result);
         }
 
         public List<EventItemView> GetEventItemViewsByEvent(int eventId)
@@ -484,7 +484,7 @@ namespace Synergy.WebData.Business
         {
             var result = ExecScalar("SELECT menid FROM spfitems WHERE sfi_pk = @EventFoodItemPk", CreateParameter("@EventFoodItemPk", eventFoodItemPk));
             // An unknown item key gives 0 rather than an error.
-            return mmType.GetNullableDbValue(result) ?? 0;
+            return (int?)mmType.GetNullableDbValue(result) ?? 0;
         }
 
         public bool SequenceExists(decimal sequence, int eventId)
@@ -511,7 +511,7 @@ namespace Synergy.WebData.Business
 
             var result = ExecScalar(SQL_STMT, CreateParameter("@EventId", eventId));
             // The CASE returns a BIT, which reads as a bool. A NULL would read as false.
-            return mmType.GetNullableDbValue(result) ?? false;
+            return (bool?)mmType.GetNullableDbValue(result) ?? false;
         }
 
         public List<EventProposalLayoutView> GetRecipeProposalLayoutViews(int eventId)

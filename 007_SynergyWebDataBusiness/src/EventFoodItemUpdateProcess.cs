@@ -299,7 +299,7 @@ namespace Synergy.WebData.Business
 				}
 				if ((eventFoodDepartmentPk ?? 0) == 0)
 				{
-					if (Utility.Trace(TraceProcess.Event))
+					if (Utility.Trace(TraceType.Event))
 					{
 						Utility.LogTrace(new TraceBag
 						{

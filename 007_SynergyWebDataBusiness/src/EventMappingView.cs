@@ -132,5 +132,19 @@ namespace Synergy.WebData.Business
 			get { return _willCall; }
 			set { if (_willCall != value) { _willCall = value; OnPropertyChanged("WillCall"); } }
 		}
+
+		private decimal _latitude;
+		public decimal Latitude
+		{
+			get { return _latitude; }
+			set { if (_latitude != value) { _latitude = value; OnPropertyChanged("Latitude"); } }
+		}
+
+		private decimal _longtitude;
+		public decimal Longtitude
+		{
+			get { return _longtitude; }
+			set { if (_longtitude != value) { _longtitude = value; OnPropertyChanged("Longtitude"); } }
+		}
 	}
 }

@@ -561,7 +561,7 @@ namespace Synergy.WebData.Business
                                           IsPackageItem = false,
                                           IsTaxable = false,
                                           ItemPk = miscEntity.misid,
-                                          Notes = distance == decimal.MinValue ? "Fixed delivery charge" : "{0:n2} miles".FormatString(distance),
+                                          Notes = distance == decimal.MinValue ? "Fixed delivery charge" : string.Format("{0:n2} miles", distance),
                                           Price = price,
                                           PriceChange = false,
                                           PrintItem = miscEntity.print_prop ?? false,
@@ -733,7 +733,7 @@ namespace Synergy.WebData.Business
 
                     // This is only reached when the setting does not parse as an integer. pamPk is
                     // then 0, so the message always shows 0, not the bad setting text.
-                    throw new PaymentAdjustmentMiscPkException("PaymentAdjustmentMiscPk AppSetting is invalid: {0}".FormatString(pamPk));
+                    throw new PaymentAdjustmentMiscPkException(string.Format("PaymentAdjustmentMiscPk AppSetting is invalid: {0}", pamPk));
                 }
             }
 
@@ -756,7 +756,7 @@ namespace Synergy.WebData.Business
                 var miscItem = misc.GetByPk(ccFinanceChargeMiscArtikelPk);
                 if (!miscItem.HasValues)
                 {
-                    throw new PaymentAdjustmentMiscPkException("CreditCardFinanceChargeMiscPk No misc item for: {0}".FormatString(ccFinanceChargeMiscArtikelPk));
+                    throw new PaymentAdjustmentMiscPkException(string.Format("CreditCardFinanceChargeMiscPk No misc item for: {0}", ccFinanceChargeMiscArtikelPk));
                 }
 
                 return new OrderItem
@@ -780,7 +780,7 @@ namespace Synergy.WebData.Business
 
             // As above, the message shows 0 because TryParse failed. The eventId argument is not
             // used in this method.
-            throw new PaymentAdjustmentMiscPkException("CreditCardFinanceChargeMiscPk AppSetting is invalid: {0}".FormatString(ccFinanceChargeMiscArtikelPk));
+            throw new PaymentAdjustmentMiscPkException(string.Format("CreditCardFinanceChargeMiscPk AppSetting is invalid: {0}", ccFinanceChargeMiscArtikelPk));
         }
 
         public decimal GetCreditCardFinanceChargeByEventAndTime(int eventId, DateTime date)

@@ -139,7 +139,7 @@ namespace Synergy.WebData.Business {
 				// department record is removed. This keeps evx_spmfk from pointing at an empty
 				// record.
 				if(!_eventMiscellaneousItemController.RecordsExistForEvent(eventId)) {
-					if(Utility.Trace(7)) {
+					if(Utility.Trace(TraceType.Event)) {
 						Utility.LogTrace(new TraceBag {
 							Container = "EventMiscellaneousItemUpdateProcess",
 							Method = "UpdateExisting",
@@ -220,7 +220,7 @@ namespace Synergy.WebData.Business {
 			// This returns 0 when the save failed. The caller then uses 0 as the item's smi_spmfk,
 			// and that case is traced.
 			var retVal = CurrentEvent.evx_spmfk = spmiscPk.GetValueOrDefault();
-			if(spmiscPk.GetValueOrDefault() == 0 && Utility.Trace(7)) {
+			if(spmiscPk.GetValueOrDefault() == 0 && Utility.Trace(TraceType.Event)) {
 				Utility.LogTrace(new TraceBag() {
 					Container = "EventMiscellaneousItemUpdateProcess",
 					Method = "InsertSpmiscRecord",

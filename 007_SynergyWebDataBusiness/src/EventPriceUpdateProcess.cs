@@ -116,8 +116,8 @@ namespace Synergy.WebData.Business
             var db = _eventController.GetDataAccessObject();
 
             return
-                db.ExecSprocScalar("GetPriceValues", db.CreateParameter("@lcMasterid", itemId),
-                    db.CreateParameter("@tcType", type), db.CreateParameter("@tcpricefield", priceField)).GetNullableDbValue<decimal>().GetValueOrDefault();
+                ((decimal?)db.ExecSprocScalar("GetPriceValues", new[] { db.CreateParameter("@lcMasterid", itemId),
+                    db.CreateParameter("@tcType", type), db.CreateParameter("@tcpricefield", priceField) }).GetNullableDbValue()).GetValueOrDefault();
         }
 
         /// <summary>

@@ -152,7 +152,7 @@ namespace Synergy.WebData.Business
             // Looked up only so its e-mail can be added as a CC address below.
             SalespersonEntity salespersonEnt = _salespersonController.GetByEventId(response.EventID);
 
-            Support.EmailHelper email = new Support.EmailHelper("EventResponse");
+            EmailHelper email = new EmailHelper("EventResponse");
             if (email.EmailHelperIsReady)
             {
                 // Responded.Value cannot be null here, because Process sets it before the response
@@ -194,7 +194,7 @@ namespace Synergy.WebData.Business
 
                         if (email.SendMail())
                         {
-                            Support.EmailSent emailLog = new Support.EmailSent();
+                            EmailSent emailLog = new EmailSent();
                             // The address and subject are cut to 100 and 200 characters before
                             // logging. Only successful sends are logged.
                             emailLog.LogEmail(email.ToAddresses.Left(100), email.Subject.Left(200), string.Empty, "Events", response.EventID);

@@ -351,8 +351,8 @@ namespace Synergy.WebData.Business
         public bool RecordsExistForEvent(int eventId)
         {
             // The query always returns exactly one row, 1 or 0, so the result is never null.
-            return mmType.GetNonNullableDbValue<int>(ExecScalar(@"SELECT CASE WHEN EXISTS (SELECT 'x' FROM spsitems WHERE pstaid = @EventId) THEN 1 ELSE 0 END", 
-                CreateParameter("@EventId",eventId))) == 1;
+            return (int)mmType.GetNonNullableDbValue(ExecScalar(@"SELECT CASE WHEN EXISTS (SELECT 'x' FROM spsitems WHERE pstaid = @EventId) THEN 1 ELSE 0 END", 
+                CreateParameter("@EventId",eventId)), "System.Int32") == 1;
         }
 
         public bool CanDelete(int spsitemsPk)
@@ -510,7 +510,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         public string GetDescriptnForPackages(int skillTypePk)
         {
-            return mmType.GetNullableDbValue<string>(ExecScalar(@"SELECT descriptn FROM sktypes WHERE sktid = @SkillTypePk",
+            return (string)mmType.GetNullableDbValue(ExecScalar(@"SELECT descriptn FROM sktypes WHERE sktid = @SkillTypePk",
                 CreateParameter("@SkillTypePk", skillTypePk)));
         }
 

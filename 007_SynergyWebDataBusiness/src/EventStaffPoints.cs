@@ -114,7 +114,7 @@ namespace Synergy.WebData.Business
         {
             // New records start active with zero points, stamped with the current user's LAN ID
             // and time.
-            entity.CreatedBy = MiraLix.MM2013.Framework.SynergyExtensions.GetUserLanId(mmAppBase.UserMgr);
+            entity.CreatedBy = mmAppBase.UserMgr.GetUserLanId();
             entity.Created = Utility.Now;
             entity.IsActive = true;
             entity.Points = 0;

@@ -53,14 +53,14 @@ namespace Synergy.WebData.Business
                     string problemMsg;
                     if (bUseSpFix)
                     {
-                        problemMsg = @"Problem skill Types: " + problemSkillTypes.StringListToCommaDelimitedString() + ".";
+                        problemMsg = @"Problem skill Types: " + string.Join(", ", problemSkillTypes) + ".";
                         responseMessage += problemMsg + Environment.NewLine;
                     }
                     else
                     {
                         // This branch adds a second line break, leaving a blank line after the
                         // message.
-                        problemMsg = @"Skill types not processed due to schedule start mismatches: " + problemSkillTypes.StringListToCommaDelimitedString() + "." + Environment.NewLine;
+                        problemMsg = @"Skill types not processed due to schedule start mismatches: " + string.Join(", ", problemSkillTypes) + "." + Environment.NewLine;
                         responseMessage += problemMsg + Environment.NewLine;
                     }
 

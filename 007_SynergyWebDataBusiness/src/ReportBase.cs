@@ -149,7 +149,7 @@ namespace Synergy.WebData.Business
                 _utility.CreateSqlParameter("@WebReportFk", webReportPk),
                 _utility.CreateSqlParameter("@ReportFormat", reportFormat),
                 _utility.CreateSqlParameter("@Created", Utility.Now),
-                _utility.CreateSqlParameter("@CreatedBy", AppMain.UserMgr.GetUserLanId()));
+                _utility.CreateSqlParameter("@CreatedBy", mmAppBase.UserMgr.GetUserLanId()));
 
             if (ReportError.IsNotEmpty())
             {

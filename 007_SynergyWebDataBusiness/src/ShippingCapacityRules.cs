@@ -230,7 +230,7 @@ namespace Synergy.WebData.Business
 					// value finds no match and the duplicate passes.
 					string sql = @"SELECT 'x' FROM [ShippingCapacity] WHERE [ShippingDate] = @ShippingDate";
 					DataSet ds = new DataSet();
-					dataAccess.FillDataSet(ds, sql, "Check", CommandType.Text, dataAccess.CreateParameter("@ShippingDate", entity.ShippingDate.Value));
+					dataAccess.FillDataSet(ds, sql, "Check", CommandType.Text, new[] { dataAccess.CreateParameter("@ShippingDate", entity.ShippingDate.Value) }, true);
 					// Any row returned means another record has this date; for example, a second
 					// row dated the same day returns one row and is rejected.
 					if(ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 )

@@ -42,7 +42,7 @@ namespace Synergy.WebData.Business
 			// only a fallback. The field can lag behind if the row is edited directly.
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["CreatedBy"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["CreatedBy"]);
 				return _createdBy;
 			}
 			// The setter writes both the row, if present, and the field, so switching between
@@ -66,7 +66,7 @@ namespace Synergy.WebData.Business
 			{
 				// Non-nullable columns go through GetNonNullableDbValue with the type name, so a
 				// DBNull in the row is converted rather than returned as null.
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNonNullableDbValue<System.DateTime>(Row["CreatedOn"], "System.DateTime");
+				if (Row != null) return (System.DateTime)MiraLix.MM.Main.mmType.GetNonNullableDbValue(Row["CreatedOn"], "System.DateTime");
 				return _createdOn;
 			}
 			set
@@ -87,7 +87,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["CustomerContact"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["CustomerContact"]);
 				return _customerContact;
 			}
 			set
@@ -106,7 +106,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["CustomerName"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["CustomerName"]);
 				return _customerName;
 			}
 			set
@@ -125,7 +125,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["CustomerPhone"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["CustomerPhone"]);
 				return _customerPhone;
 			}
 			set
@@ -144,7 +144,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["DestinationPhone"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["DestinationPhone"]);
 				return _destinationPhone;
 			}
 			set
@@ -165,7 +165,7 @@ namespace Synergy.WebData.Business
 			{
 				// Edited is the one nullable DateTime, so a row with no edit yet reads back as
 				// null instead of a default date.
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.DateTime?>(Row["Edited"]);
+				if (Row != null) return (System.DateTime?)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["Edited"]);
 				return _edited;
 			}
 			set
@@ -186,7 +186,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["EditedBy"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["EditedBy"]);
 				return _editedBy;
 			}
 			set
@@ -206,7 +206,7 @@ namespace Synergy.WebData.Business
 			get
 			{
 				// EventId is an int. An unbound entity that was never assigned reports 0.
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNonNullableDbValue<System.Int32>(Row["EventId"], "System.Int32");
+				if (Row != null) return (System.Int32)MiraLix.MM.Main.mmType.GetNonNullableDbValue(Row["EventId"], "System.Int32");
 				return _eventId;
 			}
 			set
@@ -225,7 +225,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["EventName"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["EventName"]);
 				return _eventName;
 			}
 			set
@@ -246,7 +246,7 @@ namespace Synergy.WebData.Business
 			{
 				// IsNotify is non-nullable. An unbound entity that was never assigned reports
 				// false.
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNonNullableDbValue<System.Boolean>(Row["IsNotify"], "System.Boolean");
+				if (Row != null) return (System.Boolean)MiraLix.MM.Main.mmType.GetNonNullableDbValue(Row["IsNotify"], "System.Boolean");
 				return _isNotify;
 			}
 			set
@@ -265,7 +265,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["ShipAddress1"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["ShipAddress1"]);
 				return _shipAddress1;
 			}
 			set
@@ -284,7 +284,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["ShipAddress2"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["ShipAddress2"]);
 				return _shipAddress2;
 			}
 			set
@@ -303,7 +303,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["ShipAddress3"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["ShipAddress3"]);
 				return _shipAddress3;
 			}
 			set
@@ -322,7 +322,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["ShipCity"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["ShipCity"]);
 				return _shipCity;
 			}
 			set
@@ -341,7 +341,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["ShipCountry"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["ShipCountry"]);
 				return _shipCountry;
 			}
 			set
@@ -362,7 +362,7 @@ namespace Synergy.WebData.Business
 			{
 				// The key is held like any other column. The update and delete commands send it as
 				// @ShippingLogPK, so it must be set before those run.
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNonNullableDbValue<System.Int32>(Row["ShippingLogPK"], "System.Int32");
+				if (Row != null) return (System.Int32)MiraLix.MM.Main.mmType.GetNonNullableDbValue(Row["ShippingLogPK"], "System.Int32");
 				return _shippingLogPk;
 			}
 			set
@@ -381,7 +381,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["ShipPostalCode"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["ShipPostalCode"]);
 				return _shipPostalCode;
 			}
 			set
@@ -400,7 +400,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["ShipState"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["ShipState"]);
 				return _shipState;
 			}
 			set
@@ -419,7 +419,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["ShipVia"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["ShipVia"]);
 				return _shipVia;
 			}
 			set
@@ -438,7 +438,7 @@ namespace Synergy.WebData.Business
 		{
 			get
 			{
-				if (Row != null) return MiraLix.MM.Main.mmType.GetNullableDbValue<System.String>(Row["CustomerEmail"]);
+				if (Row != null) return (System.String)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["CustomerEmail"]);
 				return _customerEmail;
 			}
 			set

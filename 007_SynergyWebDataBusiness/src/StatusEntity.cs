@@ -70,7 +70,7 @@ namespace Synergy.WebData.Business
 				// The row value wins over the cached field, so a row edited elsewhere is seen here
 				// immediately.
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<bool>(this.Row["deltimereq"]);
+					return (bool?)mmType.GetNullableDbValue(this.Row["deltimereq"]);
 				} else {
 					return _deltimereq;
 				}
@@ -92,7 +92,7 @@ namespace Synergy.WebData.Business
 		public int? CallbackFk {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<int>(this.Row["CallbackFk"]);
+					return (int?)mmType.GetNullableDbValue(this.Row["CallbackFk"]);
 				} else {
 					return _callbackFk;
 				}
@@ -110,7 +110,7 @@ namespace Synergy.WebData.Business
 		public bool? DispatchFilter {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<bool>(this.Row["DispatchFilter"]);
+					return (bool?)mmType.GetNullableDbValue(this.Row["DispatchFilter"]);
 				} else {
 					return _dispatchFilter;
 				}
@@ -128,7 +128,7 @@ namespace Synergy.WebData.Business
 		public string DisplayColor {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<string>(this.Row["DisplayColor"]);
+					return (string)mmType.GetNullableDbValue(this.Row["DisplayColor"]);
 				} else {
 					return _displayColor;
 				}
@@ -146,7 +146,7 @@ namespace Synergy.WebData.Business
 		public string eve_stat {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<string>(this.Row["eve_stat"]);
+					return (string)mmType.GetNullableDbValue(this.Row["eve_stat"]);
 				} else {
 					return _eve_stat;
 				}
@@ -166,7 +166,7 @@ namespace Synergy.WebData.Business
 				if (this.Row != null) {
 					// Reading the non-nullable columns goes through GetNonNullableDbValue, so a
 					// DBNull in the row does not reach the bool return type as a null.
-					return mmType.GetNonNullableDbValue<bool>(this.Row["IsAcctExport"], "System.Boolean");
+					return (bool)mmType.GetNonNullableDbValue(this.Row["IsAcctExport"], "System.Boolean");
 				} else {
 					return _isAcctExport;
 				}
@@ -186,7 +186,7 @@ namespace Synergy.WebData.Business
 		public bool IsActive {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNonNullableDbValue<bool>(this.Row["IsActive"], "System.Boolean");
+					return (bool)mmType.GetNonNullableDbValue(this.Row["IsActive"], "System.Boolean");
 				} else {
 					return _isActive;
 				}
@@ -204,7 +204,7 @@ namespace Synergy.WebData.Business
 		public bool IsElectInvoice {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNonNullableDbValue<bool>(this.Row["IsElectInvoice"], "System.Boolean");
+					return (bool)mmType.GetNonNullableDbValue(this.Row["IsElectInvoice"], "System.Boolean");
 				} else {
 					return _isElectInvoice;
 				}
@@ -222,7 +222,7 @@ namespace Synergy.WebData.Business
 		public bool IsFinanceCharge {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNonNullableDbValue<bool>(this.Row["IsFinanceCharge"], "System.Boolean");
+					return (bool)mmType.GetNonNullableDbValue(this.Row["IsFinanceCharge"], "System.Boolean");
 				} else {
 					return _isFinanceCharge;
 				}
@@ -240,7 +240,7 @@ namespace Synergy.WebData.Business
 		public bool IsWebEnabled {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNonNullableDbValue<bool>(this.Row["IsWebEnabled"], "System.Boolean");
+					return (bool)mmType.GetNonNullableDbValue(this.Row["IsWebEnabled"], "System.Boolean");
 				} else {
 					return _isWebEnabled;
 				}
@@ -258,7 +258,7 @@ namespace Synergy.WebData.Business
 		public bool? IsPreBill {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<bool>(this.Row["IsPreBill"]);
+					return (bool?)mmType.GetNullableDbValue(this.Row["IsPreBill"]);
 				} else {
 					return _isPreBill;
 				}
@@ -276,7 +276,7 @@ namespace Synergy.WebData.Business
 		public bool? Returns {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<bool>(this.Row["Returns"]);
+					return (bool?)mmType.GetNullableDbValue(this.Row["Returns"]);
 				} else {
 					return _returns;
 				}
@@ -296,7 +296,7 @@ namespace Synergy.WebData.Business
 				if (this.Row != null) {
 					// The type name tells the helper what to convert a DBNull in the row to for
 					// this non-nullable column.
-					return mmType.GetNonNullableDbValue<DateTime>(this.Row["sta_create"], "System.DateTime");
+					return (DateTime)mmType.GetNonNullableDbValue(this.Row["sta_create"], "System.DateTime");
 				} else {
 					return _sta_create;
 				}
@@ -314,7 +314,7 @@ namespace Synergy.WebData.Business
 		public string sta_cuser {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<string>(this.Row["sta_cuser"]);
+					return (string)mmType.GetNullableDbValue(this.Row["sta_cuser"]);
 				} else {
 					return _sta_cuser;
 				}
@@ -332,7 +332,7 @@ namespace Synergy.WebData.Business
 		public DateTime? sta_edit {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<DateTime>(this.Row["sta_edit"]);
+					return (DateTime?)mmType.GetNullableDbValue(this.Row["sta_edit"]);
 				} else {
 					return _sta_edit;
 				}
@@ -350,7 +350,7 @@ namespace Synergy.WebData.Business
 		public string sta_euser {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<string>(this.Row["sta_euser"]);
+					return (string)mmType.GetNullableDbValue(this.Row["sta_euser"]);
 				} else {
 					return _sta_euser;
 				}
@@ -368,7 +368,7 @@ namespace Synergy.WebData.Business
 		public string stat_code {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNullableDbValue<string>(this.Row["stat_code"]);
+					return (string)mmType.GetNullableDbValue(this.Row["stat_code"]);
 				} else {
 					return _stat_code;
 				}
@@ -390,7 +390,7 @@ namespace Synergy.WebData.Business
 		public int stat_id {
 			get {
 				if (this.Row != null) {
-					return mmType.GetNonNullableDbValue<int>(this.Row["stat_id"], "System.Int32");
+					return (int)mmType.GetNonNullableDbValue(this.Row["stat_id"], "System.Int32");
 				} else {
 					return _stat_id;
 				}

@@ -296,7 +296,7 @@ namespace Synergy.WebData.Business
 		{
 			string brokenRule = null; 
 
-			if (created.IsEmpty())
+			if (mmType.IsEmpty(created))
 			{ 
 				// EntityPropertyDisplayName is shared state. It is set just before the message is
 				// built so that each message names its own field.
@@ -339,7 +339,7 @@ namespace Synergy.WebData.Business
 
 			// The check is on the bool itself; which bool values IsEmpty treats as missing is
 			// decided by the IsEmpty extension.
-			if (messageSent.IsEmpty())
+			if (mmType.IsEmpty(messageSent))
 			{ 
 				this.EntityPropertyDisplayName = "Message Sent";
 				brokenRule = this.RequiredFieldMessagePrefix + EntityPropertyDisplayName + this.RequiredFieldMessageSuffix;

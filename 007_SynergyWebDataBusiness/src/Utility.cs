@@ -41,6 +41,14 @@ namespace Synergy.WebData.Business
         }
 
         /// <summary>
+        /// Reads the setting through the given AppSetting business object; without one, as above.
+        /// </summary>
+        public static string GetAppSetting(string appSetting, string defaultValue, AppSetting appSettingController)
+        {
+            return appSettingController == null ? GetAppSetting(appSetting, defaultValue) : appSettingController.GetAppSettingValue(appSetting, defaultValue);
+        }
+
+        /// <summary>
         /// True for "true", "yes", "y" or "1" in any case; anything else, or no setting, is false.
         /// </summary>
         public static bool GetBooleanAppSetting(string appSetting)

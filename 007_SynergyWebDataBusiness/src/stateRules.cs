@@ -47,7 +47,7 @@ namespace Synergy.WebData.Business
 		{
 			    string errMsg = null;
 			// active
-			if(active.IsEmpty()) 
+			if(mmType.IsEmpty(active)) 
 			{ 
 				this.EntityPropertyDisplayName = "active";
 				errMsg = this.RequiredFieldMessagePrefix + this.EntityPropertyDisplayName + this.RequiredFieldMessageSuffix;

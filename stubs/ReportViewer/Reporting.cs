@@ -308,6 +308,7 @@ namespace Microsoft.Reporting.WebForms
         public ProcessingMode ProcessingMode { get; set; }
         public LocalReport LocalReport { get; } = new LocalReport();
         public ServerReport ServerReport { get; } = new ServerReport();
+        public bool ShowParameterPrompts { get; set; } = true;
         public event ZoomChangeEventHandler ZoomChange;
 
         public void RefreshReport()
@@ -330,6 +331,7 @@ namespace Microsoft.Reporting.WebForms
         public ProcessingMode ProcessingMode { get; set; }
         public LocalReport LocalReport { get; } = new LocalReport();
         public ServerReport ServerReport { get; } = new ServerReport();
+        public bool ShowParameterPrompts { get; set; } = true;
     }
 #endif
 }
