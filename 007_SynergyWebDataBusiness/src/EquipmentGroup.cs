@@ -177,8 +177,6 @@ namespace Synergy.WebData.Business
         {
             var sql = "SELECT 1 FROM equigrps WHERE egp_code = @egp_code";
             var isAlreadyUse = (int?)ExecScalar(sql
-                , CommandType.Text
-                , DatabaseKey
                 , CreateParameter("@egp_code", equipmentGroupCode)
                 ) == 1;
             return isAlreadyUse;

@@ -9,10 +9,10 @@ namespace Synergy.WebData.Business
 	/// </summary>
 	public class OpenEdgeCreditCard : IProcessCard
 	{
-		private readonly string _costCenter;
+		private readonly Costcenter _costCenter;
 		private readonly Utility _utility;
 
-		public OpenEdgeCreditCard(string costCenter, Utility utility)
+		public OpenEdgeCreditCard(Costcenter costCenter, Utility utility)
 		{
 			_costCenter = costCenter;
 			_utility = utility;

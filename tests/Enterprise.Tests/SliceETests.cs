@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Net.Mail;
+using MiraLix.MM.Main;
+using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Collections;
+using MiraLix.MM.Main.Patterns;
+using Synergy.WebData.Business;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Rules of the E business objects (email templates), on entities built as the program builds them.
+    /// </summary>
+    public class SliceETests
+    {
+        public SliceETests()
+        {
+            if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
+        }
+
+        private static List<string> BrokenProperties<T>(mmBusinessRule rules, T entity, out mmSaveDataResult result)
+        {
+            result = rules.CheckRules(new mmBindingList<T>(new List<T> { entity }));
+            var names = new List<string>();
+            for (int i = 0; i < rules.ErrorProviderBrokenRuleCount; i++)
+                names.Add(rules.GetErrorProviderRule(i).EntityPropertyName);
+            return names;
+        }
+
+        [Theory]
+        [InlineData("Welcome", "Body", null)]
+        [InlineData(null, "Body", "Email")]
+        [InlineData("Welcome", null, "Message")]
+        public void Email_template_needs_a_name_and_a_message(string name, string message, string brokenProperty)
+        {
+            var bo = new Email();
+            var entity = new EmailEntity { Email = name, Message = message, eml_create = DateTime.Today, eml_cuser = "jdoe", Priority = MailPriority.Normal };
+            var broken = BrokenProperties(bo.BusinessRuleObj, entity, out var result);
+            if (brokenProperty == null)
+            {
+                Assert.Equal(mmSaveDataResult.RulesPassed, result);
+                Assert.Empty(broken);
+            }
+            else
+            {
+                Assert.Equal(mmSaveDataResult.RulesBroken, result);
+                Assert.Equal(new[] { brokenProperty }, broken);
+            }
+        }
+
+        // The time clock's supervisor edit (StaffTimeClockEditWindow) saves a loaded time record; an
+        // edited record must name its staff member, and a record left unchanged is not checked.
+        [Theory]
+        [InlineData(41, true, null)]
+        [InlineData(null, true, "staid")]
+        [InlineData(null, false, null)]
+        public void Time_record_edit_needs_its_staff_member(int? staid, bool edited, string brokenProperty)
+        {
+            var table = new DataTable("evntstff");
+            foreach (var c in new[] { "evs_pk", "eveid", "staid" }) table.Columns.Add(c, typeof(int));
+            table.Columns.Add("Accepted", typeof(bool));
+            table.Columns.Add("Bonus", typeof(decimal));
+            foreach (var c in new[] { "actstart", "actend", "last_actn" }) table.Columns.Add(c, typeof(string));
+            table.Rows.Add(7, 1200, (object)staid ?? DBNull.Value, true, 0m, "08:00", "16:00", "");
+            table.AcceptChanges();
+            var record = new EventStaffEntity();
+            record.SetDataRow(table.Rows[0]);
+            if (edited)
+            {
+                record.actend = "16:30";
+                record.last_actn = "Supervisor update";
+            }
+
+            var broken = BrokenProperties(new EventStaff().Rules, record, out var result);
+
+            Assert.Equal(brokenProperty == null ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
+            Assert.Equal(brokenProperty == null ? new string[0] : new[] { brokenProperty }, broken);
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using MiraLix.MM.Main;
+using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Collections;
+using MiraLix.MM.Main.Patterns;
+using Synergy.WebData.Business;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Rules of the S-Z business objects on entities made by the business object's NewEntity (with
+    /// its default values), as the program makes them; the table schema is given in place of the
+    /// database's.
+    /// </summary>
+    public class SliceSZTests
+    {
+        public SliceSZTests()
+        {
+            if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
+        }
+
+        private static DataSet Schema(string table, Type type, params string[] columns)
+        {
+            var t = new DataSet().Tables.Add(table);
+            foreach (var c in columns)
+            {
+                // "name:type" for the columns that are not of the common type.
+                var parts = c.Split(':');
+                t.Columns.Add(parts[0], parts.Length == 1 ? type : Type.GetType("System." + parts[1]));
+            }
+            return t.DataSet;
+        }
+
+        private static string[] Broken<T>(mmBusinessRule rules, T entity, out mmSaveDataResult result)
+        {
+            result = rules.CheckRules(new mmBindingList<T>(new List<T> { entity }));
+            return Enumerable.Range(0, rules.ErrorProviderBrokenRuleCount).Select(i => rules.GetErrorProviderRule(i).EntityPropertyName).ToArray();
+        }
+
+        // A report needs a name and at least one copy; one that is printed (not e-mail only) also
+        // needs its data source, orientation, RDLC file and select.
+        [Theory]
+        [InlineData("TimeClock", 1, false, true, new string[0])]
+        [InlineData("TimeClock", 0, false, true, new[] { "DefaultCopyCount" })]
+        [InlineData("", 1, false, true, new[] { "ReportName" })]
+        [InlineData("Notice", 1, true, false, new string[0])]
+        [InlineData("Notice", 1, false, false, new[] { "DataSourceCount", "DataSource1", "Orientation", "RdlcFile", "Select1" })]
+        public void WebReport_rules(string name, int copies, bool emailOnly, bool printSetup, string[] broken)
+        {
+            var bo = new WebReport();
+            bo.SetCurrentDataSet(Schema("WebReports", typeof(string), "WebReportsPk:Int32", "Category", "DataSource1", "DataSourceCount:Int32",
+                "DefaultCopyCount:Int32", "Description", "IsActive:Boolean", "IsCompoundReport:Boolean", "IsEventResponse:Boolean", "IsInvoice:Boolean",
+                "IsReportServerReport:Boolean", "IsSubReport:Boolean", "NoReportEmailOnly:Boolean", "OrderBy", "Orientation", "Parameters", "RdlcFile",
+                "ReportName", "rpt_create:DateTime", "rpt_cuser", "Select1", "UseSubReports:Boolean"), "WebReports", false, false, 0);
+            var report = bo.NewEntity();
+            report.ReportName = name;
+            report.Description = "Time clock";
+            report.DefaultCopyCount = copies;
+            report.NoReportEmailOnly = emailOnly;
+            if (printSetup)
+            {
+                report.DataSourceCount = 1;
+                report.DataSource1 = "TimeClock";
+                report.Orientation = "P";
+                report.RdlcFile = "TimeClock.rdlc";
+                report.Select1 = "usp_TimeClockReport";
+            }
+
+            var result = Broken(bo.Rules, report, out var outcome);
+
+            Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, outcome);
+            Assert.Equal(broken, result);
+        }
+
+        // A new time record starts with no staff, department, type or creator, which must be set;
+        // its end must come after its start.
+        [Theory]
+        [InlineData(7, "ann", 480, new string[0])]
+        [InlineData(0, "", 480, new[] { "CreatedBy", "DepartmentFk", "StaffFk", "TypeFk" })]
+        [InlineData(7, "ann", 0, new[] { "TimeEnd" })]
+        public void TimeRecord_rules(int key, string createdBy, int minutesWorked, string[] broken)
+        {
+            var bo = new TimeRecord();
+            bo.SetCurrentDataSet(Schema("TimeRecord", typeof(int), "TimeRecordPk", "Created:DateTime", "CreatedBy:String", "Date:DateTime",
+                "DepartmentFk", "StaffFk", "TypeFk", "TimeStart:DateTime", "TimeEnd:DateTime"), "TimeRecord", false, false, 0);
+            var record = bo.NewEntity();
+            if (key != 0)
+            {
+                record.StaffFk = key;
+                record.DepartmentFk = key;
+                record.TypeFk = key;
+            }
+            record.CreatedBy = createdBy;
+            record.TimeStart = new DateTime(2024, 5, 6, 9, 0, 0);
+            record.TimeEnd = record.TimeStart.Value.AddMinutes(minutesWorked);
+
+            var result = Broken(bo.Rules, record, out var outcome);
+
+            Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, outcome);
+            Assert.Equal(broken, result);
+        }
+    }
+}
