@@ -3,6 +3,9 @@ using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
 using Xunit;
 
+// Tests swap process-wide settings (mmAppBase.AppSettingsMgr, the settings cache), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Enterprise.Tests
 {
     public class CollectionsTests

@@ -1,17 +1,31 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
+using MiraLix.MM.Main.Data;
+using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
 
 namespace Enterprise.Tests
 {
+    // The card test swaps the framework's factory and data access mode, so this class runs alone.
+    [CollectionDefinition("Card processing", DisableParallelization = true)]
+    public class CardProcessingCollection { }
+
     /// <summary>
     /// Rules of the A-D business objects, on entities built as the program builds them.
     /// </summary>
+    [Collection("Card processing")]
     public class SliceADTests
     {
+        public SliceADTests()
+        {
+            if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
+        }
+
         private static List<string> BrokenProperties<T>(mmBusinessRule rules, T entity, out mmSaveDataResult result)
         {
             result = rules.CheckRules(new mmBindingList<T>(new List<T> { entity }));
@@ -55,6 +69,49 @@ namespace Enterprise.Tests
             var entity = new ChefProductionEntity { recid = 5, sfp_prddat = DateTime.Today, prod_qty = -1m };
             var broken = BrokenProperties(bo.BusinessRuleObj, entity, out var result);
             Assert.Equal(new[] { "prod_qty" }, broken);
+        }
+
+        // Credentials for the card processor, as the cost-center lookup returns them, with no server behind it.
+        private class CredentialsDataAccess : mmDataAccessSql
+        {
+            public override void FillDataSet(DataSet ds, string command, string tableName, CommandType cmdType, IDbDataParameter[] dataParms, bool clearOnFill)
+            {
+                var table = ds.Tables.Add(tableName);
+                table.Columns.Add("ClientId");
+                table.Columns.Add("Password");
+                table.Columns.Add("MerchantId");
+                table.Rows.Add("client", "secret", "merchant");
+            }
+        }
+
+        private class CredentialsFactory : mmFactory
+        {
+            public override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return new CredentialsDataAccess(); }
+        }
+
+        [Fact]
+        public void A_card_charge_through_the_chosen_processor_is_declined_by_default()
+        {
+            var factory = mmAppBase.Factory;
+            var mode = mmAppBase.DefaultDataAccessMode;
+            mmAppBase.Factory = new CredentialsFactory();
+            mmAppBase.DefaultDataAccessMode = mmDataAccessMode.WCF;
+            try
+            {
+                var processing = new CreditCardProcessing(CardProcessingService.GetProcessor("FirstData"));
+                var card = new DTCConnReturnValues
+                {
+                    Action = CreditCardActionType.AUTHORIZEONLINE, DataSource = CreditCardDataSourceType.ECOM, NameOnCard = "Ann Lee",
+                    AccountNumber = "4111111111111111", ExpirationDate = "12/30", CardType = "VISA", TransactionAmount = 25m
+                };
+                var message = processing.ProcessTransaction(card, new EventEntity { eveid = 7, cusid = 3, costcenter = "01" });
+                Assert.Equal("Event ID 7 - Unable to process card: 00:Do Not Honor", message);
+            }
+            finally
+            {
+                mmAppBase.Factory = factory;
+                mmAppBase.DefaultDataAccessMode = mode;
+            }
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
+using MiraLix.MM.Main.Managers;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
@@ -15,11 +16,32 @@ namespace Enterprise.Tests
     /// Rules of the Q-R business objects on entities made by the business object's NewEntity, as the
     /// program makes them; the table schema is given in place of the database's.
     /// </summary>
-    public class SliceQRTests
+    public class SliceQRTests : IDisposable
     {
+        // Configuration with a few test keys; every other key is read as before.
+        private sealed class TestSettings : mmAppSettingsManager
+        {
+            public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
+            public mmAppSettingsManager Previous;
+
+            public override string GetSetting(string key, string defaultValue) =>
+                Values.TryGetValue(key, out var value) ? value : Previous.GetSetting(key, defaultValue);
+        }
+
+        private readonly TestSettings _settings = new TestSettings();
+
         public SliceQRTests()
         {
             if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
+            _settings.Previous = mmAppBase.AppSettingsMgr;
+            mmAppBase.AppSettingsMgr = _settings;
+            Utility.ClearAppSettingCache();
+        }
+
+        public void Dispose()
+        {
+            mmAppBase.AppSettingsMgr = _settings.Previous;
+            Utility.ClearAppSettingCache();
         }
 
         private static DataSet Schema(string table, params (string Name, Type Type)[] columns)
@@ -98,6 +120,32 @@ namespace Enterprise.Tests
             r.rts_cuser = creator;
 
             var result = bo.Rules.CheckRules(List(r));
+
+            Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
+            Assert.Equal(broken, Broken(bo.Rules));
+        }
+        // A new recipe needs its description; the alternate description is held to 50 characters
+        // unless the setting RecipeAltDescriptionToMaxLength allows more.
+        [Theory]
+        [InlineData("Chicken Marsala", 50, "No", new string[0])]
+        [InlineData("Chicken Marsala", 51, "No", new[] { "secrdesc" })]
+        [InlineData("Chicken Marsala", 51, "Yes", new string[0])]
+        [InlineData("", 10, "No", new[] { "recdesc" })]
+        public void Recipe_rules(string description, int altLength, string allowLong, string[] broken)
+        {
+            _settings.Values["RecipeAltDescriptionToMaxLength"] = allowLong;
+            var bo = new Recipe();
+            bo.DataSet = Schema("Recipes", typeof(RecipeEntity).GetProperties().Where(p => p.DeclaringType == typeof(RecipeEntity))
+                .Select(p => (p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType)).ToArray());
+            var recipe = bo.NewEntity();
+            recipe.recdesc = description;
+            recipe.secrdesc = new string('a', altLength);
+            recipe.master = "M";
+            recipe.rgp_code = "ENT";
+            recipe.runit = recipe.rtunit = "EA";
+            recipe.rec_port = recipe.rec_serv = recipe.rec_yld = 1;
+
+            var result = bo.Rules.CheckRules(List(recipe));
 
             Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
             Assert.Equal(broken, Broken(bo.Rules));
