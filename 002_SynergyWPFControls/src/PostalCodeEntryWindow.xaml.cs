@@ -2,6 +2,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
 using MiraLix.MM.Main;
+using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.WPF;
 using Synergy.WebData.Business;
 using Telerik.Windows.Controls;

@@ -226,7 +226,11 @@ namespace Synergy.WebData.Business
 
         Miscellaneous,
 
-        Menu
+        Menu,
+
+        Ingredient,
+
+        LastDepartment
     }
     #endregion
 

@@ -598,10 +598,23 @@ namespace Synergy.WebData.Business
         /// </summary>
         public SqlDataReader GetDataReaderSql(string sql, params IDbDataParameter[] parameters)
         {
+            return GetDataReader(sql, CommandType.Text, parameters);
+        }
+
+        /// <summary>
+        /// A reader over a stored procedure; disposing it closes its connection. Errors are thrown.
+        /// </summary>
+        public SqlDataReader GetDataReaderSP(string storedProcedure, params IDbDataParameter[] parameters)
+        {
+            return GetDataReader(storedProcedure, CommandType.StoredProcedure, parameters);
+        }
+
+        private SqlDataReader GetDataReader(string commandText, CommandType commandType, IDbDataParameter[] parameters)
+        {
             SqlConnection connection = CreateConnection();
             try
             {
-                SqlCommand command = CreateCommand(connection, sql, CommandType.Text, parameters);
+                SqlCommand command = CreateCommand(connection, commandText, commandType, parameters);
                 connection.Open();
                 return command.ExecuteReader(CommandBehavior.CloseConnection);
             }
