@@ -91,7 +91,7 @@ namespace Synergy.WebData.Business
             return ruleMessage;
         }
 
-        public string ValidateEventId(int eventId)
+        public string ValidateEventId(int? eventId)
         {
             string ruleMessage = null;
             if (mmType.IsEmpty(eventId))

@@ -11,14 +11,14 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The card test swaps the framework's factory and data access mode, so this class runs alone.
-    [CollectionDefinition("Card processing", DisableParallelization = true)]
-    public class CardProcessingCollection { }
+    // Tests that swap mmAppBase's factory or data access mode join this collection, which runs alone.
+    [CollectionDefinition("Framework globals", DisableParallelization = true)]
+    public class FrameworkGlobalsCollection { }
 
     /// <summary>
     /// Rules of the A-D business objects, on entities built as the program builds them.
     /// </summary>
-    [Collection("Card processing")]
+    [Collection("Framework globals")]
     public class SliceADTests
     {
         public SliceADTests()
