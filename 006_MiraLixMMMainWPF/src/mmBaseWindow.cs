@@ -31,11 +31,6 @@ namespace MiraLix.MM.Main.WPF
 			return (Guid)element.GetValue(ControlIDProperty);
 		}
 
-		public static void SetControlID(DependencyObject element, Guid value)
-		{
-			element.SetValue(ControlIDProperty, value);
-		}
-
 		public static string GetOriginalText(DependencyObject element)
 		{
 			return (string)element.GetValue(OriginalTextProperty);
@@ -59,11 +54,6 @@ namespace MiraLix.MM.Main.WPF
 		public static bool GetDisplayBrokenRules(DependencyObject element)
 		{
 			return (bool)element.GetValue(DisplayBrokenRulesProperty);
-		}
-
-		public static void SetDisplayBrokenRules(DependencyObject element, bool value)
-		{
-			element.SetValue(DisplayBrokenRulesProperty, value);
 		}
 
 		public static bool GetIsLocalizable(DependencyObject element)

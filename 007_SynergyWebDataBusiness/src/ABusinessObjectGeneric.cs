@@ -104,7 +104,7 @@ namespace Synergy.WebData.Business
                 else
                     RulesCheckedByParent = false;
 
-                // Only DataHasErrors and NotSaved block the save; other rule results let it go
+                // Only RulesBroken and SaveCanceled block the save; other rule results let it go
                 // ahead.
                 if (mmSaveDataResult != mmSaveDataResult.RulesBroken && mmSaveDataResult != mmSaveDataResult.SaveCanceled)
                 {
@@ -131,7 +131,7 @@ namespace Synergy.WebData.Business
             //Handle transactions
             if (bTransactionWasStarted)
             {
-                // Only DataHasErrors or Exception roll back; any other result, including NotSaved
+                // Only RulesBroken or Exception roll back; any other result, including SaveCanceled
                 // from a child, commits the transaction this save started.
                 if (mmSaveDataResult == mmSaveDataResult.RulesBroken || mmSaveDataResult == mmSaveDataResult.Exception)
                     TransactionRollback();
@@ -168,7 +168,7 @@ namespace Synergy.WebData.Business
 
             if (HookPreNewEntity())
             {
-                // The NewEntity state change is raised before the row exists; AddedNew is raised
+                // The Adding state change is raised before the row exists; Added is raised
                 // only after the defaults and the post hook have run.
                 CallStateChange(mmBusinessState.Adding, tableName);
 

@@ -85,7 +85,7 @@ namespace Synergy.WebData.Business
 
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In SqlWebAPI mode, the factory builds the data access object by class name. In every
+            // In WebService mode, the factory builds the data access object by class name. In every
             // other mode, a local CatalogCategoryDataAccess is used.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

@@ -82,7 +82,7 @@ namespace Synergy.WebData.Business
         #region overrides
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In smart-client mode the data access class is built by name through the factory,
+            // In WCF mode the data access class is built by name through the factory,
             // which is why RemoteDataAccessClass must match the class name.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF) {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

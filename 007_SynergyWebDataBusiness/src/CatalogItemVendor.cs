@@ -77,7 +77,7 @@ namespace Synergy.WebData.Business
         #region overrides
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In smart-client mode the class is created by name from RemoteDataAccessClass;
+            // In WCF mode the class is created by name from RemoteDataAccessClass;
             // otherwise it is built directly.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF) {
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

@@ -38,7 +38,7 @@ namespace Synergy.WebData.Business
 
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In serviced-component mode the factory builds the data access object by class name,
+            // In WCF mode the factory builds the data access object by class name,
             // which is why RemoteDataAccessClass must match the class name exactly.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {

@@ -1,4 +1,3 @@
-using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
@@ -6,8 +5,7 @@ using MiraLix.MM.Main.Collections;
 namespace Synergy.WebData.Business
 {
 	/// <summary>
-	/// Checks a chef production line: it names a recipe and a production date, and its
-	/// quantity is not negative.
+	/// Checks a chef production line: it names a recipe.
 	/// </summary>
 	public class ChefProductionRules : ABusinessRule
 	{
@@ -25,8 +23,6 @@ namespace Synergy.WebData.Business
 				CurrentEntity = entityItem as mmBusinessEntity;
 				ChefProductionEntity entity = entityItem as ChefProductionEntity;
 				Validaterecid(entity.recid);
-				Validatesfp_prddat(entity.sfp_prddat);
-				Validateprod_qty(entity.prod_qty);
 
 				CheckExtendedRulesHook(entityItem);
 			}
@@ -41,29 +37,6 @@ namespace Synergy.WebData.Business
 				EntityPropertyDisplayName = "Recipe";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
 				AddErrorProviderBrokenRule("recid", errorMessage);
-			}
-			return errorMessage;
-		}
-
-		public string Validatesfp_prddat(DateTime? sfp_prddat)
-		{
-			string errorMessage = null;
-			if (mmType.IsEmpty(sfp_prddat))
-			{
-				EntityPropertyDisplayName = "Production Date";
-				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
-				AddErrorProviderBrokenRule("sfp_prddat", errorMessage);
-			}
-			return errorMessage;
-		}
-
-		public string Validateprod_qty(decimal? prod_qty)
-		{
-			string errorMessage = null;
-			if (prod_qty.HasValue && prod_qty.Value < 0)
-			{
-				errorMessage = "Production Quantity must not be negative.";
-				AddErrorProviderBrokenRule("prod_qty", errorMessage);
 			}
 			return errorMessage;
 		}

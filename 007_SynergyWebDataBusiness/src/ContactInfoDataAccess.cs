@@ -59,6 +59,7 @@ namespace Synergy.WebData.Business
 				new SqlParameter("@Connection", SqlDbType.VarChar, 0, "Connection"),
 				new SqlParameter("@Created", SqlDbType.DateTime, 0, "Created"),
 				new SqlParameter("@CreatedBy", SqlDbType.VarChar, 0, "CreatedBy"),
+				new SqlParameter("@Edited", SqlDbType.DateTime, 0, "Edited"),
 				new SqlParameter("@EditedBy", SqlDbType.VarChar, 0, "EditedBy"),
 				new SqlParameter("@IsActive", SqlDbType.Bit, 0, "IsActive")
 			});
@@ -77,6 +78,7 @@ namespace Synergy.WebData.Business
 				new SqlParameter("@ContactInfoPk", SqlDbType.Int, 0, "ContactInfoPk"),
 				new SqlParameter("@Created", SqlDbType.DateTime, 0, "Created"),
 				new SqlParameter("@CreatedBy", SqlDbType.VarChar, 0, "CreatedBy"),
+				new SqlParameter("@Edited", SqlDbType.DateTime, 0, "Edited"),
 				new SqlParameter("@EditedBy", SqlDbType.VarChar, 0, "EditedBy"),
 				new SqlParameter("@IsActive", SqlDbType.Bit, 0, "IsActive")
 			});

@@ -54,6 +54,8 @@ namespace Synergy.WebData.Business {
 			TableName = "Countries";
 			PhysicalDbcObjectName = "dbo.Countries";
 			PrimaryKey = "CountriesPk";
+            // HookConstructor sets PrimaryKey again, so "CountryPk" replaces the "CountriesPk" set
+            // just above.
             this.HookConstructor();
             EntityCentric = true;
 			RemoteDataAccessClass = "CountryDataAccess";
@@ -80,7 +82,7 @@ namespace Synergy.WebData.Business {
 		}
 
 		protected override void HookConstructor() {
-			PrimaryKey = "CountriesPk";
+			PrimaryKey = "CountryPk";
 		}
 
 		/// <summary>

@@ -100,7 +100,7 @@ namespace Synergy.WebData.Business
 		/// <returns>An object implementing IDataAccess if successful. Otherwise, null.</returns>
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-		  	// In service mode the data access class is created by name through the factory. In any
+		  	// In WCF mode the data access class is created by name through the factory. In any
 		  	// other mode the local class is created directly and the name is ignored.
 		  	if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{

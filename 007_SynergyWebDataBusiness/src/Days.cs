@@ -131,7 +131,7 @@ namespace Synergy.WebData.Business
         /// <param name="dataAccessClassName"></param>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In data access services mode the class is built by name through the factory, so
+            // In WCF mode the class is built by name through the factory, so
             // RemoteDataAccessClass must keep matching the DaysDataAccess class name.
             if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

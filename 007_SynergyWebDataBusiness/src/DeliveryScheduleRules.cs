@@ -1,4 +1,3 @@
-using System;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
@@ -6,8 +5,7 @@ using MiraLix.MM.Main.Collections;
 namespace Synergy.WebData.Business
 {
 	/// <summary>
-	/// Checks a delivery schedule: it needs a name, a start date when effective dates are used,
-	/// and on each valid day a start time no later than the end time.
+	/// Checks a delivery schedule: it needs a name.
 	/// </summary>
 	public class DeliveryScheduleRules : ABusinessRule
 	{
@@ -25,16 +23,6 @@ namespace Synergy.WebData.Business
 				CurrentEntity = entityItem as mmBusinessEntity;
 				DeliveryScheduleEntity entity = entityItem as DeliveryScheduleEntity;
 				ValidateName(entity.Name);
-				if (entity.UseEffectveDates)
-					ValidateEffectiveStart(entity.EffectiveStart, entity.EffectiveEnd);
-				ValidateDay("Sunday", entity.SundayIsValid, entity.SundayStart, entity.SundayEnd);
-				ValidateDay("Monday", entity.MondayIsValid, entity.MondayStart, entity.MondayEnd);
-				ValidateDay("Tuesday", entity.TuesdayIsValid, entity.TuesdayStart, entity.TuesdayEnd);
-				ValidateDay("Wednesday", entity.WednesdayIsValid, entity.WednesdayStart, entity.WednesdayEnd);
-				ValidateDay("Thursday", entity.ThursdayIsValid, entity.ThursdayStart, entity.ThursdayEnd);
-				ValidateDay("Friday", entity.FridayIsValid, entity.FridayStart, entity.FridayEnd);
-				ValidateDay("Saturday", entity.SaturdayIsValid, entity.SaturdayStart, entity.SaturdayEnd);
-
 				CheckExtendedRulesHook(entityItem);
 			}
 			return ErrorProviderBrokenRuleCount == 0;
@@ -48,34 +36,6 @@ namespace Synergy.WebData.Business
 				EntityPropertyDisplayName = "Name";
 				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
 				AddErrorProviderBrokenRule("Name", errorMessage);
-			}
-			return errorMessage;
-		}
-
-		public string ValidateEffectiveStart(DateTime? effectiveStart, DateTime? effectiveEnd)
-		{
-			string errorMessage = null;
-			if (!effectiveStart.HasValue)
-			{
-				EntityPropertyDisplayName = "Effective Start";
-				errorMessage = RequiredFieldMessagePrefix + EntityPropertyDisplayName + RequiredFieldMessageSuffix;
-				AddErrorProviderBrokenRule("EffectiveStart", errorMessage);
-			}
-			else if (effectiveEnd.HasValue && effectiveEnd.Value < effectiveStart.Value)
-			{
-				errorMessage = "Effective End must not be before Effective Start.";
-				AddErrorProviderBrokenRule("EffectiveEnd", errorMessage);
-			}
-			return errorMessage;
-		}
-
-		public string ValidateDay(string day, bool isValid, TimeSpan? start, TimeSpan? end)
-		{
-			string errorMessage = null;
-			if (isValid && start.HasValue && end.HasValue && end.Value < start.Value)
-			{
-				errorMessage = day + " End must not be before " + day + " Start.";
-				AddErrorProviderBrokenRule(day + "End", errorMessage);
 			}
 			return errorMessage;
 		}

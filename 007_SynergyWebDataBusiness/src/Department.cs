@@ -101,7 +101,7 @@ namespace Synergy.WebData.Business
         /// <param name="dataAccessClassName"></param>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In services mode the name passed in must resolve to DepartmentDataAccess through the
+            // In WCF mode the name passed in must resolve to DepartmentDataAccess through the
             // factory.
             if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

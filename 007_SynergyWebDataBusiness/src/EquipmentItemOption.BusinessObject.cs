@@ -61,7 +61,7 @@ namespace Synergy.WebData.Business
 
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In Factory mode the class name given to the factory decides the data-access type. In
+            // In WCF mode the class name given to the factory decides the data-access type. In
             // every other mode this class's own data-access type is always created, whatever name
             // is passed in.
             if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)) {

@@ -82,7 +82,7 @@ namespace Synergy.WebData.Business
 
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			// In direct factory mode the class is resolved by name through RemoteDataAccessClass;
+			// In WCF mode the class is resolved by name through RemoteDataAccessClass;
 			// otherwise it is built in place.
 			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{

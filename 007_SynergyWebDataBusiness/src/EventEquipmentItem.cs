@@ -72,7 +72,7 @@ namespace Synergy.WebData.Business
 
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In Framework mode the data access class is built by name through the factory, which
+            // In WCF mode the data access class is built by name through the factory, which
             // means RemoteDataAccessClass has to stay "EventEquipmentItemDataAccess". Any other
             // mode builds the class directly.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)

@@ -95,7 +95,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In framework-server mode the data access object comes from the factory by class
+            // In WCF mode the data access object comes from the factory by class
             // name. Otherwise the local class is created directly.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {

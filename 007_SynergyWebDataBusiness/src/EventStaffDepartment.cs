@@ -72,7 +72,7 @@ namespace Synergy.WebData.Business
         #region Public Methods
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In IIS mode the factory creates the object by class name; in every other mode the
+            // In WCF mode the factory creates the object by class name; in every other mode the
             // local class is built directly.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

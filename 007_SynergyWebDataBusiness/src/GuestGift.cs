@@ -34,7 +34,7 @@ namespace Synergy.WebData.Business
 
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			// In AppServer mode the data access object is built by name through the factory.
+			// In WCF mode the data access object is built by name through the factory.
 			// Otherwise a local GuestGiftDataAccess is always used.
 			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

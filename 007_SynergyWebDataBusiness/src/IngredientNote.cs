@@ -50,7 +50,7 @@ namespace Synergy.WebData.Business
 
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			// In server mode the factory builds the class named by RemoteDataAccessClass;
+			// In WCF mode the factory builds the class named by RemoteDataAccessClass;
 			// otherwise a local instance is used.
 			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

@@ -110,7 +110,7 @@ namespace Synergy.WebData.Business
 			//return data acess object based on default mode
 			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
-				// In File mode the class comes from the factory, by the name in
+				// In WCF mode the class comes from the factory, by the name in
 				// RemoteDataAccessClass; in every other mode it is built directly.
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}

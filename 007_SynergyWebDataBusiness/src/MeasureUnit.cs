@@ -109,7 +109,7 @@ namespace Synergy.WebData.Business
 			//return data acess object based on default mode
 			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{
-				// In File mode the class is resolved by name through RemoteDataAccessClass.
+				// In WCF mode the class is resolved by name through RemoteDataAccessClass.
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}
 			else

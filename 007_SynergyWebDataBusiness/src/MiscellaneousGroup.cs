@@ -96,7 +96,7 @@ namespace Synergy.WebData.Business
         /// <returns>Returns mmDataAccessBase.</returns>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In stateless mode the factory builds the data access object from
+            // In WCF mode the factory builds the data access object from
             // RemoteDataAccessClass by name. Renaming MiscellaneousGroupDataAccess therefore
             // requires updating that string.
             return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF

@@ -62,7 +62,7 @@ namespace Synergy.WebData.Business
 
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			// In client mode the data access object comes from the factory by class name.
+			// In WCF mode the data access object comes from the factory by class name.
 			// Otherwise it is built locally.
 			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

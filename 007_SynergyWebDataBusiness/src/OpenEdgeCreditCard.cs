@@ -9,13 +9,8 @@ namespace Synergy.WebData.Business
 	/// </summary>
 	public class OpenEdgeCreditCard : IProcessCard
 	{
-		private readonly Costcenter _costCenter;
-		private readonly Utility _utility;
-
 		public OpenEdgeCreditCard(Costcenter costCenter, Utility utility)
 		{
-			_costCenter = costCenter;
-			_utility = utility;
 		}
 
 		public DTCConnReturnValues ProcessTransaction(EventEntity eventEntity, DTCConnReturnValues inputValues)

@@ -82,7 +82,7 @@ namespace Synergy.WebData.Business
 		// Create data access object for non-default type.
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			// In data-service mode the factory builds the data access object by class name, which
+			// In WCF mode the factory builds the data access object by class name, which
 			// is why RemoteDataAccessClass must match RecipeGroupDataAccess.
 			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{

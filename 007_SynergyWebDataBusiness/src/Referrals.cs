@@ -45,7 +45,7 @@ namespace Synergy.WebData.Business
 		/// <returns></returns>
 		protected override mmDataAccessBase CreateDataAccessObject (string dataAccessClassName) {
 		
-			// In services-only mode the factory builds the object by name; otherwise a local SQL
+			// In WCF mode the factory builds the object by name; otherwise a local SQL
 			// data access object is made directly.
 			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

@@ -47,7 +47,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In SmartClient mode the data access object is created through the factory using the
+            // In WCF mode the data access object is created through the factory using the
             // class name; in every other mode ReportWindowDataAccess is created directly.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {

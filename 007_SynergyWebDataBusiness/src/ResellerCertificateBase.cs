@@ -77,7 +77,7 @@ namespace Synergy.WebData.Business
 		// class we are using so call the Business layer's, create dataaccess object.
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-			// In SQL ADO mode, the data access class is created by name through the factory; in
+			// In WCF mode, the data access class is created by name through the factory; in
 			// any other mode this type is always built directly.
 			if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{

@@ -70,7 +70,7 @@ namespace Synergy.WebData.Business
         }
 		protected override MiraLix.MM.Main.Data.mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-		    // In model-centric mode the factory builds the data access object from its class name,
+		    // In WCF mode the factory builds the data access object from its class name,
 		    // otherwise the local SQL class is used directly.
 		    if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 		        return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

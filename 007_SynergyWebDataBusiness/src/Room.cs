@@ -55,7 +55,7 @@ namespace Synergy.WebData.Business
 
       protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
       {
-         // The interface-based factory is used only in LocalWithInterfaces mode; every other mode
+         // The factory is used only in WCF mode; every other mode
          // uses RoomDataAccess directly.
          if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

@@ -33,7 +33,7 @@ namespace Synergy.WebData.Business
         // Method is called by base class - deferred execution
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In ServiceAgent mode the factory creates the data access object from the class name
+            // In WCF mode the factory creates the data access object from the class name
             // it is given. Otherwise the local class is created directly.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {

@@ -91,7 +91,7 @@ namespace Synergy.WebData.Business
         
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In Intermediate mode the data access object is created by name through the factory,
+            // In WCF mode the data access object is created by name through the factory,
             // so RemoteDataAccessClass must name this class. In any other mode it is created
             // directly.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)

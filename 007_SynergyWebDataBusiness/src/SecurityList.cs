@@ -80,7 +80,7 @@ namespace Synergy.WebData.Business
 
       protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
       {
-         // In distributed mode the data access object comes from the factory by class name, and
+         // In WCF mode the data access object comes from the factory by class name, and
          // that name must match RemoteDataAccessClass. Otherwise a local instance is created.
          if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

@@ -93,7 +93,7 @@ namespace Synergy.WebData.Business
         /// <returns>MiraLix.MM.Main.Data.mmDataAccessBase</returns>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In Factory mode the class is resolved by name through the application factory.
+            // In WCF mode the class is resolved by name through the application factory.
             // Otherwise the local data access class is created directly.
             return mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF
                        ? mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName)

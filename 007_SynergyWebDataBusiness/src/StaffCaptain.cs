@@ -91,7 +91,7 @@ namespace Synergy.WebData.Business
 	
 		protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) 
 		{
-			// In connection-based mode the factory builds the class named in
+			// In WCF mode the factory builds the class named in
 			// RemoteDataAccessClass; in any other mode a local StaffCaptainDataAccess is used.
 			if(mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
 			{

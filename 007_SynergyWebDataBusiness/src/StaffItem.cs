@@ -79,7 +79,7 @@ namespace Synergy.WebData.Business
         // Overridable in case subclass wants Create a custom DataAccessComponent
         protected override MiraLix.MM.Main.Data.mmDataAccessBase CreateDataAccessObject( string dataAccessClassName)
         {
-			// In server-side mode the framework factory builds the data access object from its
+			// In WCF mode the framework factory builds the data access object from its
 			// class name, which must match RemoteDataAccessClass; otherwise a local instance is
 			// used.
 			if(mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF)

@@ -110,7 +110,7 @@ namespace Synergy.WebData.Business
         /// <returns></returns>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In MtDns mode the data access object comes from the factory by class name; in every
+            // In WCF mode the data access object comes from the factory by class name; in every
             // other mode a local TravelZoneDataAccess is built directly.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

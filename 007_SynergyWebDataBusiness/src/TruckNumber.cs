@@ -104,7 +104,7 @@ namespace Synergy.WebData.Business
         /// <returns></returns>
         protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
         {
-            // In MtDns mode the data access object comes from the factory; otherwise a
+            // In WCF mode the data access object comes from the factory; otherwise a
             // TruckNumberDataAccess is built locally.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
                 return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);

@@ -98,7 +98,7 @@ namespace Synergy.WebData.Business
 		/// <returns>An instantiated data access object class.</returns>
         protected override MiraLix.MM.Main.Data.mmDataAccessBase CreateDataAccessObject(string dataAccessClassName)
 		{
-            // In factory mode the class is resolved by name, so the name passed in must match a
+            // In WCF mode the class is resolved by name, so the name passed in must match a
             // registered data access class.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {

@@ -397,7 +397,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         public static Pair<decimal, decimal> GetLatLongFromAddress(string address, string city, string state, string zip)
         {
-            string url = GetAppSetting("GoogleGeocodingUrl", "https://maps.googleapis.com/maps/api/geocode/json") +
+            string url = GetAppSetting("GoogleGeocodingUrl") +
                          "?address=" + Uri.EscapeDataString(string.Join(", ", new[] { address, city, state, zip }.Where(s => s.IsNotEmpty()).Select(s => s.Trim()))) +
                          "&key=" + Uri.EscapeDataString(GetAppSetting("GoogleApiKey"));
             using (var webClient = new System.Net.WebClient())

@@ -4,8 +4,8 @@ using MiraLix.MM.Main.Security;
 
 namespace Synergy.WebData.Business
 {
-    // Descriptive attributes of the business classes: they record what a class, method or property
-    // is (server type, domain category, REST verb, data column) for tools that read them.
+    // Descriptive attributes of the business classes (server type, domain category, REST verb,
+    // data column); nothing in the program reads them.
 
     public enum mmServerTypes { DomainService, Domain }
 
@@ -24,10 +24,8 @@ namespace Synergy.WebData.Business
     {
         public svServerTypeAttribute(mmServerTypes serverType)
         {
-            ServerType = serverType;
         }
 
-        public mmServerTypes ServerType { get; }
         public mmSecurityAccessLevel DefaultSecurityAccessLevel { get; set; }
     }
 
@@ -36,18 +34,11 @@ namespace Synergy.WebData.Business
     {
         public svServerTypeDescAttribute(string description)
         {
-            Description = description;
         }
 
         public svServerTypeDescAttribute(string description, mmServerTypes serverType, bool isHighRisk = false) : this(description)
         {
-            ServerType = serverType;
-            IsHighRisk = isHighRisk;
         }
-
-        public string Description { get; }
-        public mmServerTypes? ServerType { get; }
-        public bool IsHighRisk { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -55,16 +46,11 @@ namespace Synergy.WebData.Business
     {
         public svDomainCategoryAttribute(string category)
         {
-            Category = category;
         }
 
         public svDomainCategoryAttribute(string category, mmDomainCategories domainCategory) : this(category)
         {
-            DomainCategory = domainCategory;
         }
-
-        public string Category { get; }
-        public mmDomainCategories? DomainCategory { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -72,10 +58,7 @@ namespace Synergy.WebData.Business
     {
         public svDataAccessServerTypeAttribute(string description)
         {
-            Description = description;
         }
-
-        public string Description { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -83,12 +66,7 @@ namespace Synergy.WebData.Business
     {
         public svDataAccessServerTypeDescAttribute(string description, mmDataProviderTypes dataProviderType)
         {
-            Description = description;
-            DataProviderType = dataProviderType;
         }
-
-        public string Description { get; }
-        public mmDataProviderTypes DataProviderType { get; }
     }
 
     [AttributeUsage(AttributeTargets.Method)]
@@ -96,14 +74,7 @@ namespace Synergy.WebData.Business
     {
         public svMethodAttribute(string displayName, mmParameterDirection parameterDirection, bool isHighRisk = false)
         {
-            DisplayName = displayName;
-            ParameterDirection = parameterDirection;
-            IsHighRisk = isHighRisk;
         }
-
-        public string DisplayName { get; }
-        public mmParameterDirection ParameterDirection { get; }
-        public bool IsHighRisk { get; }
     }
 
     [AttributeUsage(AttributeTargets.Method)]
@@ -111,12 +82,7 @@ namespace Synergy.WebData.Business
     {
         public svRestMethodAttribute(string httpMethod, svRestResponseType responseType = svRestResponseType.None)
         {
-            HttpMethod = httpMethod;
-            ResponseType = responseType;
         }
-
-        public string HttpMethod { get; }
-        public svRestResponseType ResponseType { get; }
     }
 
     [AttributeUsage(AttributeTargets.Method)]
@@ -124,10 +90,7 @@ namespace Synergy.WebData.Business
     {
         public svMethodDisplayAttribute(mmLevelOfDetail levelOfDetail)
         {
-            LevelOfDetail = levelOfDetail;
         }
-
-        public mmLevelOfDetail LevelOfDetail { get; }
     }
 
     /// <summary>Marks a member passed by its short name.</summary>
@@ -141,18 +104,7 @@ namespace Synergy.WebData.Business
     {
         public svDataColumnAttribute(SqlDbType sqlDbType, int size, bool isNullable, byte precision, byte scale)
         {
-            SqlDbType = sqlDbType;
-            Size = size;
-            IsNullable = isNullable;
-            Precision = precision;
-            Scale = scale;
         }
-
-        public SqlDbType SqlDbType { get; }
-        public int Size { get; }
-        public bool IsNullable { get; }
-        public byte Precision { get; }
-        public byte Scale { get; }
     }
 
     [AttributeUsage(AttributeTargets.Property)]

@@ -1,7 +1,7 @@
 // Stand-in for the TransVault gateway servers (locator, direct, software, keys, logging and
 // processing gateways), which are a payment host that can't be had here. It listens on 127.0.0.1
 // only, lists itself as every gateway, hands out this assembly as the core (TransVaultCore), keys
-// for the log lines, host-side property values, and takes log uploads. Every transaction is
+// for the log lines, host-side property values, and acknowledges log uploads. Every transaction is
 // declined unless ApproveTransactions is set by the caller (a test).
 using System;
 using System.Collections.Generic;
@@ -44,9 +44,6 @@ namespace PrivalinGateway.Stub
 
         /// <summary>Host-side values answered to property reads (API_GET_PROPERTY).</summary>
         public Dictionary<string, string> HostProperties { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-
-        /// <summary>Log lines and log file chunks uploaded by the clients (SEND_LOG, LOG_FILE).</summary>
-        public List<string> LogUploads { get; } = new List<string>();
 
         /// <summary>False by default: every transaction is declined.</summary>
         public bool ApproveTransactions { get; set; }
@@ -174,8 +171,6 @@ namespace PrivalinGateway.Stub
                     break;
                 case "SEND_LOG":
                 case "LOG_FILE":
-                    lock (LogUploads)
-                        LogUploads.Add(Value(root, "LogMessage"));
                     break;
                 case "TRANSACTION":
                     if (ApproveTransactions)

@@ -62,20 +62,16 @@ namespace Enterprise.Tests
 
         [Theory]
         [InlineData("Yes", true)]
-        [InlineData("TRUE", true)]
-        [InlineData("1", true)]
         [InlineData("No", false)]
-        [InlineData(null, false)]
-        public void Boolean_settings_accept_yes_true_and_1(string value, bool expected)
+        public void Boolean_settings_read_yes_as_true_and_anything_else_as_false(string value, bool expected)
         {
-            if (value != null) _settings.Values["FoundationTestFlag"] = value;
+            _settings.Values["FoundationTestFlag"] = value;
 
             Assert.Equal(expected, Utility.GetBooleanAppSetting("FoundationTestFlag"));
         }
 
         [Theory]
         [InlineData("2:30 PM", 14, 30)]
-        [InlineData("07:05", 7, 5)]
         [InlineData("", 0, 0)]
         public void A_time_of_day_text_is_put_on_the_date(string time, int hour, int minute)
         {

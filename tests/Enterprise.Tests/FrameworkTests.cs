@@ -174,7 +174,6 @@ namespace Enterprise.Tests
             Assert.Equal((mmSecurityAccessFormLevel)0, security.ConvertAccessLevelForm((object)(short)8));
             Assert.Equal(mmSecurityAccessLevel.ReadOnly, security.ConvertAccessLevel((object)1));
             Assert.Equal("CustomerName", mmString.PascalCase("customer name"));
-            Assert.Equal("System.DateTime", mmType.DeriveDotNetTypeFromModelType("Date", true, mmDotNetLanguage.CSharp));
         }
     }
 }

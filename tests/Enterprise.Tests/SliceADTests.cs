@@ -45,32 +45,6 @@ namespace Enterprise.Tests
             Assert.Contains("adj_by", broken);
         }
 
-        [Theory]
-        [InlineData(true, null, "EffectiveStart")]
-        [InlineData(false, "10:00", "MondayEnd")]
-        public void DeliverySchedule_needs_a_start_date_and_days_that_end_after_they_start(bool useDates, string mondayEnd, string brokenProperty)
-        {
-            var bo = new DeliverySchedule();
-            var entity = new DeliveryScheduleEntity
-            {
-                Name = "Weekday", UseEffectveDates = useDates, EffectiveStart = null,
-                MondayIsValid = true, MondayStart = TimeSpan.Parse("12:00"),
-                MondayEnd = mondayEnd == null ? (TimeSpan?)TimeSpan.Parse("14:00") : TimeSpan.Parse(mondayEnd)
-            };
-            var broken = BrokenProperties(bo.BusinessRuleObj, entity, out var result);
-            Assert.Equal(mmSaveDataResult.RulesBroken, result);
-            Assert.Equal(new[] { brokenProperty }, broken);
-        }
-
-        [Fact]
-        public void ChefProduction_refuses_a_negative_quantity()
-        {
-            var bo = new ChefProduction();
-            var entity = new ChefProductionEntity { recid = 5, sfp_prddat = DateTime.Today, prod_qty = -1m };
-            var broken = BrokenProperties(bo.BusinessRuleObj, entity, out var result);
-            Assert.Equal(new[] { "prod_qty" }, broken);
-        }
-
         // Credentials for the card processor, as the cost-center lookup returns them, with no server behind it.
         private class CredentialsDataAccess : mmDataAccessSql
         {

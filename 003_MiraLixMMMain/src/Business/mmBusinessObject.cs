@@ -219,11 +219,6 @@ namespace MiraLix.MM.Main.Business
             return ExecNonQuery(command, DefaultCommandType, DatabaseKey, cmdParams);
         }
 
-        public virtual int ExecNonQuery(string command, CommandType cmdType, params IDbDataParameter[] cmdParams)
-        {
-            return ExecNonQuery(command, cmdType, DatabaseKey, cmdParams);
-        }
-
         public virtual int ExecNonQuery(string command, CommandType cmdType, string databaseKey, params IDbDataParameter[] cmdParams)
         {
             return GetDataAccessObject(databaseKey).ExecNonQuery(command, cmdType, cmdParams);
@@ -493,16 +488,6 @@ namespace MiraLix.MM.Main.Business
         #endregion
 
         #region Navigation and keys
-        public override object GetPrimaryKeyValue()
-        {
-            return GetPrimaryKeyValue(DataRow);
-        }
-
-        public override object[] GetPrimaryKeyValues()
-        {
-            return GetPrimaryKeyValues(DataRow);
-        }
-
         public virtual object GetPrimaryKeyValue(DataRow dr)
         {
             if (!HasValues(dr) || mmString.Empty(PrimaryKey) || !dr.Table.Columns.Contains(PrimaryKey)) return null;
@@ -765,11 +750,6 @@ namespace MiraLix.MM.Main.Business
         #endregion
 
         #region Deleting and cancelling
-        public override bool Delete()
-        {
-            return Delete(DataRow);
-        }
-
         public virtual bool Delete(object primaryKeyValue)
         {
             return Delete(primaryKeyValue, TableName);

@@ -115,7 +115,7 @@ namespace MiraLix.MM.Main.Data
         /// Opens and returns the shared connection when there is one; otherwise a new open
         /// connection that the caller closes.
         /// </summary>
-        public virtual SqlConnection OpenSqlConnection()
+        protected override IDbConnection OpenConnection()
         {
             if (Connection != null)
             {
@@ -125,11 +125,6 @@ namespace MiraLix.MM.Main.Data
             SqlConnection conn = CreateSqlConnection();
             conn.Open();
             return conn;
-        }
-
-        protected override IDbConnection OpenConnection()
-        {
-            return OpenSqlConnection();
         }
 
         public override IDbConnection GetConnection()
@@ -264,7 +259,7 @@ namespace MiraLix.MM.Main.Data
 
         public override XmlReader ExecXmlReader(string command)
         {
-            SqlCommand cmd = (SqlCommand)CreateCommand(command, OpenSqlConnection());
+            SqlCommand cmd = (SqlCommand)CreateCommand(command, OpenConnection());
             cmd.CommandTimeout = CommandTimeout;
             return cmd.ExecuteXmlReader();
         }
