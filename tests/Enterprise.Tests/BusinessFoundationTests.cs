@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Managers;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
@@ -16,32 +15,11 @@ namespace Enterprise.Tests
     /// </summary>
     public class BusinessFoundationTests : IDisposable
     {
-        // Configuration with a few test keys; every other key is read as before.
-        private sealed class TestSettings : mmAppSettingsManager
-        {
-            public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
-            public mmAppSettingsManager Previous;
-
-            public override string GetSetting(string key, string defaultValue)
-            {
-                return Values.TryGetValue(key, out var value) ? value : Previous.GetSetting(key, defaultValue);
-            }
-        }
-
         private readonly TestSettings _settings = new TestSettings();
-
-        public BusinessFoundationTests()
-        {
-            if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
-            _settings.Previous = mmAppBase.AppSettingsMgr;
-            mmAppBase.AppSettingsMgr = _settings;
-            Utility.ClearAppSettingCache();
-        }
 
         public void Dispose()
         {
-            mmAppBase.AppSettingsMgr = _settings.Previous;
-            Utility.ClearAppSettingCache();
+            _settings.Dispose();
         }
 
         [Fact]

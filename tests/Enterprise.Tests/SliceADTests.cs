@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
@@ -26,21 +24,12 @@ namespace Enterprise.Tests
             if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
         }
 
-        private static List<string> BrokenProperties<T>(mmBusinessRule rules, T entity, out mmSaveDataResult result)
-        {
-            result = rules.CheckRules(new mmBindingList<T>(new List<T> { entity }));
-            var names = new List<string>();
-            for (int i = 0; i < rules.ErrorProviderBrokenRuleCount; i++)
-                names.Add(rules.GetErrorProviderRule(i).EntityPropertyName);
-            return names;
-        }
-
         [Fact]
         public void Adjustment_without_the_adjuster_breaks_the_required_rule()
         {
             var bo = new Adjustment();
             var entity = new AdjustmentEntity { adj_by = "", adj_date = DateTime.Today, CostCenter = "01", item = "Chair", reason = "Broken", unit = "EA", quantity = 1, cost = 1, eveid = 1 };
-            var broken = BrokenProperties(bo.BusinessRuleObj, entity, out var result);
+            var broken = RuleCheck.BrokenProperties(bo.BusinessRuleObj, entity, out var result);
             Assert.Equal(mmSaveDataResult.RulesBroken, result);
             Assert.Contains("adj_by", broken);
         }

@@ -1,10 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Net.Mail;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
@@ -21,15 +19,6 @@ namespace Enterprise.Tests
             if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
         }
 
-        private static List<string> BrokenProperties<T>(mmBusinessRule rules, T entity, out mmSaveDataResult result)
-        {
-            result = rules.CheckRules(new mmBindingList<T>(new List<T> { entity }));
-            var names = new List<string>();
-            for (int i = 0; i < rules.ErrorProviderBrokenRuleCount; i++)
-                names.Add(rules.GetErrorProviderRule(i).EntityPropertyName);
-            return names;
-        }
-
         [Theory]
         [InlineData("Welcome", "Body", null)]
         [InlineData(null, "Body", "Email")]
@@ -38,7 +27,7 @@ namespace Enterprise.Tests
         {
             var bo = new Email();
             var entity = new EmailEntity { Email = name, Message = message, eml_create = DateTime.Today, eml_cuser = "jdoe", Priority = MailPriority.Normal };
-            var broken = BrokenProperties(bo.BusinessRuleObj, entity, out var result);
+            var broken = RuleCheck.BrokenProperties(bo.BusinessRuleObj, entity, out var result);
             if (brokenProperty == null)
             {
                 Assert.Equal(mmSaveDataResult.RulesPassed, result);
@@ -74,7 +63,7 @@ namespace Enterprise.Tests
                 record.last_actn = "Supervisor update";
             }
 
-            var broken = BrokenProperties(new EventStaff().Rules, record, out var result);
+            var broken = RuleCheck.BrokenProperties(new EventStaff().Rules, record, out var result);
 
             Assert.Equal(brokenProperty == null ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
             Assert.Equal(brokenProperty == null ? new string[0] : new[] { brokenProperty }, broken);

@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Managers;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
@@ -17,40 +14,11 @@ namespace Enterprise.Tests
     /// </summary>
     public class SliceFPTests : IDisposable
     {
-        private sealed class TestSettings : mmAppSettingsManager
-        {
-            public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
-            public mmAppSettingsManager Previous;
-
-            public override string GetSetting(string key, string defaultValue)
-            {
-                return Values.TryGetValue(key, out var value) ? value : Previous.GetSetting(key, defaultValue);
-            }
-        }
-
         private readonly TestSettings _settings = new TestSettings();
-
-        public SliceFPTests()
-        {
-            if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
-            _settings.Previous = mmAppBase.AppSettingsMgr;
-            mmAppBase.AppSettingsMgr = _settings;
-            Utility.ClearAppSettingCache();
-        }
 
         public void Dispose()
         {
-            mmAppBase.AppSettingsMgr = _settings.Previous;
-            Utility.ClearAppSettingCache();
-        }
-
-        private static List<string> BrokenProperties<T>(mmBusinessRule rules, T entity, out mmSaveDataResult result)
-        {
-            result = rules.CheckRules(new mmBindingList<T>(new List<T> { entity }));
-            var names = new List<string>();
-            for (int i = 0; i < rules.ErrorProviderBrokenRuleCount; i++)
-                names.Add(rules.GetErrorProviderRule(i).EntityPropertyName);
-            return names;
+            _settings.Dispose();
         }
 
         [Theory]
@@ -83,7 +51,7 @@ namespace Enterprise.Tests
             entity.paynotapplied = 0;
             entity.payusrfk = "TEST";
 
-            var broken = BrokenProperties(payment.Rules, entity, out var result);
+            var broken = RuleCheck.BrokenProperties(payment.Rules, entity, out var result);
 
             if (brokenProperty == null)
             {
@@ -113,7 +81,7 @@ namespace Enterprise.Tests
                 pro_adres1 = "1 Main St", pro_city = null, pro_st = "NY", pro_zip = "10001"
             };
 
-            var broken = BrokenProperties(new ProspectRules(null), entity, out var result);
+            var broken = RuleCheck.BrokenProperties(new ProspectRules(null), entity, out var result);
 
             Assert.Equal(brokenProperties.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
             Assert.Equal(brokenProperties, broken);

@@ -5,7 +5,6 @@ using System.Linq;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
-using MiraLix.MM.Main.Managers;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
@@ -18,30 +17,11 @@ namespace Enterprise.Tests
     /// </summary>
     public class SliceQRTests : IDisposable
     {
-        // Configuration with a few test keys; every other key is read as before.
-        private sealed class TestSettings : mmAppSettingsManager
-        {
-            public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
-            public mmAppSettingsManager Previous;
-
-            public override string GetSetting(string key, string defaultValue) =>
-                Values.TryGetValue(key, out var value) ? value : Previous.GetSetting(key, defaultValue);
-        }
-
         private readonly TestSettings _settings = new TestSettings();
-
-        public SliceQRTests()
-        {
-            if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
-            _settings.Previous = mmAppBase.AppSettingsMgr;
-            mmAppBase.AppSettingsMgr = _settings;
-            Utility.ClearAppSettingCache();
-        }
 
         public void Dispose()
         {
-            mmAppBase.AppSettingsMgr = _settings.Previous;
-            Utility.ClearAppSettingCache();
+            _settings.Dispose();
         }
 
         private static DataSet Schema(string table, params (string Name, Type Type)[] columns)
@@ -53,9 +33,6 @@ namespace Enterprise.Tests
         }
 
         private static mmBindingList<T> List<T>(T entity) => new mmBindingList<T>(new List<T> { entity });
-
-        private static string[] Broken(mmBusinessRule rules) =>
-            Enumerable.Range(0, rules.ErrorProviderBrokenRuleCount).Select(i => rules.GetErrorProviderRule(i).EntityPropertyName).ToArray();
 
         // A report parameter needs its creator, its name and its report; rows already saved and
         // unchanged are not checked again.
@@ -79,7 +56,7 @@ namespace Enterprise.Tests
             var result = bo.Rules.CheckRules(List(p));
 
             Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
-            Assert.Equal(broken, Broken(bo.Rules));
+            Assert.Equal(broken, RuleCheck.BrokenProperties(bo.Rules));
         }
 
         // A new reporting period starts with number and year 0, which must be set before saving, and
@@ -102,7 +79,7 @@ namespace Enterprise.Tests
             var result = bo.Rules.CheckRules(List(period));
 
             Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
-            Assert.Equal(broken, Broken(bo.Rules));
+            Assert.Equal(broken, RuleCheck.BrokenProperties(bo.Rules));
         }
 
         // A route needs a name (blank is not one), a description and its creator.
@@ -122,7 +99,7 @@ namespace Enterprise.Tests
             var result = bo.Rules.CheckRules(List(r));
 
             Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
-            Assert.Equal(broken, Broken(bo.Rules));
+            Assert.Equal(broken, RuleCheck.BrokenProperties(bo.Rules));
         }
         // A new recipe needs its description; the alternate description is held to 50 characters
         // unless the setting RecipeAltDescriptionToMaxLength allows more.
@@ -148,7 +125,7 @@ namespace Enterprise.Tests
             var result = bo.Rules.CheckRules(List(recipe));
 
             Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
-            Assert.Equal(broken, Broken(bo.Rules));
+            Assert.Equal(broken, RuleCheck.BrokenProperties(bo.Rules));
         }
     }
 }

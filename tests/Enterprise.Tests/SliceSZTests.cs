@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
-using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
@@ -33,12 +30,6 @@ namespace Enterprise.Tests
                 t.Columns.Add(parts[0], parts.Length == 1 ? type : Type.GetType("System." + parts[1]));
             }
             return t.DataSet;
-        }
-
-        private static string[] Broken<T>(mmBusinessRule rules, T entity, out mmSaveDataResult result)
-        {
-            result = rules.CheckRules(new mmBindingList<T>(new List<T> { entity }));
-            return Enumerable.Range(0, rules.ErrorProviderBrokenRuleCount).Select(i => rules.GetErrorProviderRule(i).EntityPropertyName).ToArray();
         }
 
         // A report needs a name and at least one copy; one that is printed (not e-mail only) also
@@ -70,7 +61,7 @@ namespace Enterprise.Tests
                 report.Select1 = "usp_TimeClockReport";
             }
 
-            var result = Broken(bo.Rules, report, out var outcome);
+            var result = RuleCheck.BrokenProperties(bo.Rules, report, out var outcome);
 
             Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, outcome);
             Assert.Equal(broken, result);
@@ -98,7 +89,7 @@ namespace Enterprise.Tests
             record.TimeStart = new DateTime(2024, 5, 6, 9, 0, 0);
             record.TimeEnd = record.TimeStart.Value.AddMinutes(minutesWorked);
 
-            var result = Broken(bo.Rules, record, out var outcome);
+            var result = RuleCheck.BrokenProperties(bo.Rules, record, out var outcome);
 
             Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, outcome);
             Assert.Equal(broken, result);
