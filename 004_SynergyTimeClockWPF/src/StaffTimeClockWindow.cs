@@ -274,6 +274,7 @@ namespace Synergy.TimeClock.WPF {
                 txtMessage.Text = "Going on break";
                 OnBreak = true;
             }
+            CanCheckOut = !OnBreak;
         } 
 
         private void btnCheckOut_Click(object sender, RoutedEventArgs e) {
