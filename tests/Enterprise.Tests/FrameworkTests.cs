@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using MiraLix.MM.Main;
@@ -54,6 +55,60 @@ namespace Enterprise.Tests
         public class SprocObject : ILBusinessObject
         {
             protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return new NoServerDataAccess(); }
+        }
+
+        // Data access answering from memory: a save logs each added or changed row, after giving
+        // new rows the next key when the key is retrieved.
+        public class MemoryDataAccess : mmDataAccessSql
+        {
+            public List<string> Log;
+            private int _nextKey = 7;
+
+            public override int SaveDataSet(DataSet ds, string tableName, string primaryKeyName, bool retrieveAutoIncrementPK, IDbDataAdapter dbAdapter)
+            {
+                DataRow[] rows = ds.Tables[tableName].Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent);
+                foreach (DataRow row in rows)
+                {
+                    if (retrieveAutoIncrementPK && row.RowState == DataRowState.Added) row[primaryKeyName] = _nextKey++;
+                    Log.Add(tableName + ":" + string.Join(",", row.ItemArray));
+                }
+                ds.Tables[tableName].AcceptChanges();
+                return rows.Length;
+            }
+
+            public override void TransactionBegin(out IDbConnection conn, out IDbTransaction trx, out bool connOpen)
+            {
+                conn = null;
+                trx = null;
+                connOpen = false;
+            }
+        }
+
+        public class MemoryObject : ILBusinessObject
+        {
+            public Func<mmDataAccessBase> Da;
+            protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return Da(); }
+        }
+
+        public class MemoryEntityObject : mmBusinessObjectGeneric<NameEntity>
+        {
+            public Func<mmDataAccessBase> Da;
+            protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return Da(); }
+        }
+
+        // The WCF data service called in this process, its data access answering from memory.
+        public class MemoryDataService : mmWCFDataService, IDisposable
+        {
+            public readonly MemoryDataAccess Memory = new MemoryDataAccess { Log = new List<string>() };
+            protected override void InitDataAccessObject(string dataAccessClass, string databaseSetKey, string databaseKey) { DataAccessObject = Memory; }
+            public void Dispose() { }
+        }
+
+        public class MemoryServiceClient : mmDataAccessWCFSql
+        {
+            private readonly MemoryDataService _service;
+            public MemoryServiceClient(MemoryDataService service) : base("memory") { _service = service; }
+            public override ImmWCFDataService CreateWCFProxy() { return _service; }
         }
 
         public FrameworkTests()
@@ -145,24 +200,65 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void Child_takes_the_parent_key_from_its_state_change_into_its_rows()
+        public void Child_saved_with_its_parent_takes_the_key_of_the_parent_row_saved()
         {
-            var parent = new ILBusinessObject { TableName = "Orders", PrimaryKey = "OrderId" };
-            var child = new ILBusinessObject { TableName = "Lines", PrimaryKey = "LineId", ForeignParentKeyField = "OrderId" };
-            parent.RegisterChildBizObj(child);
-            var lines = Table("Lines", "LineId", "OrderId");
-            lines.Tables[0].Rows.Add(1, null);
-            lines.Tables[0].Rows.Add(2, 3);
-            child.SetCurrentDataSet(lines, "Lines");
+            var log = new List<string>();
+            var orders = new MemoryEntityObject { TableName = "Orders", PrimaryKey = "Id", RetrieveAutoIncrementPK = true, Da = () => new MemoryDataAccess { Log = log } };
+            var lines = new MemoryEntityObject { TableName = "Lines", PrimaryKey = "Id", ForeignParentKeyField = "OrderId", AutoSaveOnParentSaved = true, Da = () => new MemoryDataAccess { Log = log } };
+            orders.RegisterChildBizObj(lines);
+            var loaded = Table("Orders", "Id", "Name");
+            loaded.Tables[0].Rows.Add(5, "old");
+            loaded.AcceptChanges();
+            orders.SetCurrentDataSet(loaded, "Orders", false, true, 0);
+            lines.SetCurrentDataSet(Table("Lines", "Id", "OrderId", "Item"), "Lines");
+            orders.NewEntity(new { Id = -1, Name = "new" });
+            lines.NewEntity(new { Id = 1, Item = "cake" });
+            Assert.Equal(mmSaveDataResult.RulesPassed, orders.SaveEntityList());
 
-            var orders = Table("Orders", "OrderId");
-            orders.Tables[0].Rows.Add(9);
-            parent.SetCurrentDataSet(orders, "Orders", false, true, 0);
-            child.PopulateForeignParentKeyField();
+            lines.SetCurrentDataSet(Table("Lines", "Id", "OrderId", "Item"), "Lines");
+            lines.NewEntity(new { Id = 2, Item = "tea" });
+            Assert.Equal(mmSaveDataResult.RulesPassed, orders.SaveEntity(orders.EntityList[0]));
+            Assert.Equal(new[] { "Orders:7,new", "Lines:1,7,cake", "Lines:2,5,tea" }, log);
+        }
 
-            Assert.Same(parent, child.ParentBizObj);
-            Assert.Equal(mmBusinessState.Retrieved, child.ParentState);
-            Assert.Equal(new object[] { 9, 9 }, new[] { lines.Tables[0].Rows[0]["OrderId"], lines.Tables[0].Rows[1]["OrderId"] });
+        [Fact]
+        public void Dataset_parent_saves_its_child_with_its_key_once_the_child_rules_pass()
+        {
+            var log = new List<string>();
+            var orders = new MemoryObject { TableName = "Orders", PrimaryKey = "OrderId", Da = () => new MemoryDataAccess { Log = log } };
+            var lines = new MemoryObject { TableName = "Lines", PrimaryKey = "LineId", ForeignParentKeyField = "OrderId", AutoSaveOnParentSaved = true, Da = () => new MemoryDataAccess { Log = log } };
+            orders.RegisterChildBizObj(lines);
+            lines.BusinessRuleObj.AddRequiredField("Item");
+            var lineSet = Table("Lines", "LineId", "OrderId", "Item");
+            var line = lineSet.Tables[0].Rows.Add(1, null, null);
+            lines.SetCurrentDataSet(lineSet, "Lines");
+            var orderSet = Table("Orders", "OrderId");
+            orderSet.Tables[0].Rows.Add(40);
+            orders.SetCurrentDataSet(orderSet, "Orders", false, true, 0);
+
+            Assert.Equal(mmSaveDataResult.RulesBroken, orders.SaveRow());
+            line["Item"] = "cake";
+            Assert.Equal(mmSaveDataResult.RulesPassed, orders.SaveRow());
+            Assert.Equal(new[] { "Orders:40", "Lines:1,40,cake" }, log);
+        }
+
+        [Fact]
+        public void Over_wcf_every_parent_save_sends_the_child_lines()
+        {
+            var service = new MemoryDataService();
+            var orders = new MemoryObject { TableName = "Orders", PrimaryKey = "OrderId", AutoUseTransactions = true, RetrieveAutoIncrementPK = true, Da = () => new MemoryServiceClient(service) };
+            var lines = new MemoryObject { TableName = "Lines", PrimaryKey = "LineId", ForeignParentKeyField = "OrderId", AutoSaveOnParentSaved = true, Da = () => new MemoryServiceClient(service) };
+            orders.RegisterChildBizObj(lines);
+            foreach (var name in new[] { "first", "second" })
+            {
+                orders.SetCurrentDataSet(Table("Orders", "OrderId", "Name"), "Orders");
+                lines.SetCurrentDataSet(Table("Lines", "LineId", "OrderId", "Item"), "Lines");
+                orders.NewRow(orders.DataSet, "Orders", new { Name = name });
+                lines.NewRow(lines.DataSet, "Lines", new { LineId = 1, Item = name });
+                Assert.Equal(mmSaveDataResult.RulesPassed, orders.SaveRow());
+            }
+            Assert.Equal(new[] { "Orders:7,first", "Lines:1,7,first", "Orders:8,second", "Lines:1,8,second" }, service.Memory.Log);
+            Assert.True(lines.AutoSaveOnParentSaved);
         }
 
         [Fact]

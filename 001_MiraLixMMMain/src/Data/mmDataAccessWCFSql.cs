@@ -176,6 +176,7 @@ namespace MiraLix.MM.Main.Data
 
 		public override void TransactionClear()
 		{
+			BusinessObject.AutoSaveOnParentSaved = mmWCFDataServiceHelper.TransactionCommit(AutoSaveOnParentSaved);
 		}
 
 		#endregion

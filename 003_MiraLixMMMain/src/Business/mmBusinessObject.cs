@@ -149,6 +149,7 @@ namespace MiraLix.MM.Main.Business
             foreach (mmBusinessObject child in businessObject.RefBizObj)
             {
                 if (!child.AutoSaveOnParentSaved) continue;
+                if (child.BusinessRuleObj.AutoClearRules) child.BusinessRuleObj.ClearAll();
                 mmSaveDataResult childResult = child.CheckRules();
                 child.RulesCheckedByParent = childResult != mmSaveDataResult.RulesBroken;
                 if (childResult == mmSaveDataResult.RulesBroken || (childResult == mmSaveDataResult.RuleWarnings && result == mmSaveDataResult.RulesPassed))
@@ -561,8 +562,6 @@ namespace MiraLix.MM.Main.Business
             DataRow dr = NewTableRow(dt);
             DataSet = ds;
             CurrentTableName = tableName;
-            DataRow = dr;
-            RowNum = dt.Rows.IndexOf(dr);
             HookSetDefaultValues(dr);
 
             CallStateChange(mmBusinessState.Added, tableName, dr);
@@ -570,7 +569,8 @@ namespace MiraLix.MM.Main.Business
         }
 
         /// <summary>
-        /// Adds a row to the table, setting each column that DefaultValues has a property for.
+        /// Adds a row to the table, setting each column that DefaultValues has a property for,
+        /// and makes it the DataRow.
         /// </summary>
         public virtual DataRow NewTableRow(DataTable dt)
         {
@@ -583,6 +583,8 @@ namespace MiraLix.MM.Main.Business
                 }
             }
             dt.Rows.Add(dr);
+            DataRow = dr;
+            RowNum = dt.Rows.IndexOf(dr);
             HookPostAddNewRow(dr);
             return dr;
         }
@@ -627,6 +629,7 @@ namespace MiraLix.MM.Main.Business
         public virtual mmSaveDataResult SaveDataSet(DataSet ds, string tableName)
         {
             mmSaveDataResult result = mmSaveDataResult.RulesPassed;
+            PopulateForeignParentKeyField();
             if (!RulesCheckedByParent)
             {
                 if (BusinessRuleObj.AutoClearRules) BusinessRuleObj.ClearAll();

@@ -2150,7 +2150,7 @@ namespace MiraLix.MM.Main.Business
                         }
                         else
                         {
-                            CallStateChange(mmBusinessState.Saved, TableName);
+                            CallStateChange(mmBusinessState.Saved, TableName, entity.GetDataRow());
                         }
 
                         saveResult              = SaveChildBusinessObjects(saveResult);
