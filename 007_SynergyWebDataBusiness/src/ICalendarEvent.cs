@@ -78,9 +78,8 @@ namespace Synergy.WebData.Business
                 if (this.UseAlarm)
                 {
                     sb.Append("BEGIN:VALARM\n");
-                    // PT15M is a positive offset, so the reminder fires fifteen minutes after the
-                    // start, not before it.
-                    sb.Append("TRIGGER:PT15M\n");
+                    // The negative offset makes the reminder fire fifteen minutes before the start.
+                    sb.Append("TRIGGER:-PT15M\n");
                     sb.Append("ACTION:DISPLAY\n");
                     sb.Append("DESCRIPTION:Reminder\n");
                     sb.Append("PRIORITY:5\n");

@@ -26,17 +26,25 @@ namespace Synergy.WebData.Business
         #region Settings
 
         // Raw values by setting name; null marks a name found nowhere, so it is not looked up again.
+        // The answer of a failed query is not stored, so the next call asks again.
         private static readonly ConcurrentDictionary<string, string> AppSettingCache =
             new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
         /// A setting is taken from the configuration file first, then from the AppSettings table
         /// for the configured WebSite (decrypted when it is stored encrypted). Values are cached
-        /// until ClearAppSettingCache; a setting found nowhere gives defaultValue.
+        /// until ClearAppSettingCache; a setting found nowhere, or whose query failed, gives defaultValue.
         /// </summary>
         public static string GetAppSetting(string appSetting, string defaultValue = "")
         {
-            string value = AppSettingCache.GetOrAdd(appSetting, ReadAppSetting);
+            string value;
+            bool queryFailed;
+            if (!AppSettingCache.TryGetValue(appSetting, out value))
+            {
+                value = ReadAppSetting(appSetting, out queryFailed);
+                if (!queryFailed)
+                    AppSettingCache.TryAdd(appSetting, value);
+            }
             return value ?? defaultValue;
         }
 
@@ -70,8 +78,9 @@ namespace Synergy.WebData.Business
             AppSettingCache.Clear();
         }
 
-        private static string ReadAppSetting(string appSetting)
+        private static string ReadAppSetting(string appSetting, out bool queryFailed)
         {
+            queryFailed = false;
             string value = mmAppBase.AppSettingsMgr.GetSetting(appSetting, null);
             if (value != null)
                 return value;
@@ -90,6 +99,7 @@ namespace Synergy.WebData.Business
                 return null;
             }
 
+            queryFailed = dataSet == null;
             if (dataSet == null || dataSet.Tables.Count == 0 || dataSet.Tables[0].Rows.Count == 0)
                 return null;
 

@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Collections;
+using MiraLix.MM.Main.Managers;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
@@ -36,6 +40,37 @@ namespace Enterprise.Tests
             Assert.Equal("TimeClock", Utility.GetAppSetting("FoundationTestReport"));
             Utility.ClearAppSettingCache();
             Assert.Equal("Payroll", Utility.GetAppSetting("FoundationTestReport"));
+        }
+
+        // Points the business layer's queries at a server that drops every connection.
+        private class DroppingDatabase : mmDatabaseManager
+        {
+            public int Port;
+            public override string GetConnectionString(string databaseKey)
+            {
+                return "Data Source=127.0.0.1," + Port + ";User ID=u;Password=p;Connect Timeout=5;Pooling=false";
+            }
+        }
+
+        [Fact]
+        public void A_setting_whose_query_failed_is_asked_for_again()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() => { try { while (true) listener.AcceptTcpClient().Close(); } catch (Exception) { } }) { IsBackground = true }.Start();
+            var databases = mmAppBase.DatabaseMgr;
+            mmAppBase.DatabaseMgr = new DroppingDatabase { Port = ((IPEndPoint)listener.LocalEndpoint).Port };
+            try
+            {
+                Assert.Equal("<default>", Utility.GetAppSetting("FoundationTestKey", "<default>"));
+                _settings.Values["FoundationTestKey"] = "key";
+                Assert.Equal("key", Utility.GetAppSetting("FoundationTestKey", "<default>"));
+            }
+            finally
+            {
+                mmAppBase.DatabaseMgr = databases;
+                listener.Stop();
+            }
         }
 
         [Theory]

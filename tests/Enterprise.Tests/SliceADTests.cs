@@ -1,9 +1,11 @@
 using System;
 using System.Data;
+using CardGateway.Stub;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Patterns;
+using Synergy.Services.FirstData;
 using Synergy.WebData.Business;
 using Xunit;
 
@@ -52,28 +54,47 @@ namespace Enterprise.Tests
             public override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return new CredentialsDataAccess(); }
         }
 
-        [Fact]
-        public void A_card_charge_through_the_chosen_processor_is_declined_by_default()
+        [Theory]
+        [InlineData("FirstData", "00:Do Not Honor")]
+        [InlineData("FirstDataRest", "00:Do Not Honor")]
+        [InlineData("OpenEdge", "2:DECLINED")]
+        public void A_card_charge_through_the_chosen_processor_is_declined_by_default_and_approved_only_when_the_gateway_approves(string processor, string answer)
         {
             var factory = mmAppBase.Factory;
             var mode = mmAppBase.DefaultDataAccessMode;
             mmAppBase.Factory = new CredentialsFactory();
             mmAppBase.DefaultDataAccessMode = mmDataAccessMode.WCF;
-            try
+            using (var gateway = new CardGatewayStandIn())
+            using (var settings = new TestSettings())
             {
-                var processing = new CreditCardProcessing(CardProcessingService.GetProcessor("FirstData"));
-                var card = new DTCConnReturnValues
+                gateway.Start();
+                settings.Values["OpenEdgeDirectPostUrl"] = gateway.OpenEdgeDirectPostUrl;
+                settings.Values["FirstDataRestUrl"] = gateway.FirstDataRestUrl;
+                try
                 {
-                    Action = CreditCardActionType.AUTHORIZEONLINE, DataSource = CreditCardDataSourceType.ECOM, NameOnCard = "Ann Lee",
-                    AccountNumber = "4111111111111111", ExpirationDate = "12/30", CardType = "VISA", TransactionAmount = 25m
-                };
-                var message = processing.ProcessTransaction(card, new EventEntity { eveid = 7, cusid = 3, costcenter = "01" });
-                Assert.Equal("Event ID 7 - Unable to process card: 00:Do Not Honor", message);
-            }
-            finally
-            {
-                mmAppBase.Factory = factory;
-                mmAppBase.DefaultDataAccessMode = mode;
+                    var processing = new CreditCardProcessing(CardProcessingService.GetProcessor(processor));
+                    var card = new DTCConnReturnValues
+                    {
+                        Action = CreditCardActionType.AUTHORIZEONLINE, DataSource = CreditCardDataSourceType.ECOM, NameOnCard = "Ann Lee",
+                        AccountNumber = "4111111111111111", ExpirationDate = "12/30", CardType = "VISA", TransactionAmount = 25m
+                    };
+                    var eventEntity = new EventEntity { eveid = 7, cusid = 3, costcenter = "01" };
+                    var message = processing.ProcessTransaction(card, eventEntity);
+                    Assert.Equal("Event ID 7 - Unable to process card: " + answer, message);
+
+                    gateway.ApproveTransactions = Service.ApproveTransactions = true;
+                    var approved = CardProcessingService.GetProcessor(processor).ProcessTransaction(eventEntity, card);
+                    Assert.True(approved.Success);
+                    Assert.NotEmpty(approved.ApprovalCode);
+                    Assert.True(approved.AccountNumberIsToken);
+                    Assert.EndsWith("1111", approved.AccountNumber);
+                }
+                finally
+                {
+                    Service.ApproveTransactions = false;
+                    mmAppBase.Factory = factory;
+                    mmAppBase.DefaultDataAccessMode = mode;
+                }
             }
         }
     }

@@ -45,8 +45,8 @@ namespace iCalLibrary
 		{
 			var sb = new StringBuilder();
 			sb.AppendFormat("BEGIN:VALARM{0}", Environment.NewLine);
-			// Seconds are dropped. A trigger of 1 day 2 h 30 min 45 s renders as P1DT2H30M.
-			sb.AppendFormat("TRIGGER:P{0}DT{1}H{2}M{3}", Trigger.Days, Trigger.Hours, Trigger.Minutes,
+			// Seconds are dropped. A trigger of 1 day 2 h 30 min 45 s renders as -P1DT2H30M, before the start.
+			sb.AppendFormat("TRIGGER:-P{0}DT{1}H{2}M{3}", Trigger.Days, Trigger.Hours, Trigger.Minutes,
 				Environment.NewLine);
 			sb.AppendFormat("ACTION:{0}{1}", Action, Environment.NewLine);
 			sb.AppendFormat("DESCRIPTION:{0}{1}", iCalendar.Format(Description), Environment.NewLine);

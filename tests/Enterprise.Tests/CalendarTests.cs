@@ -1,0 +1,29 @@
+using System;
+using System.Text.RegularExpressions;
+using System.Xml;
+using Synergy.WebData.Business;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Calendar invites, as both writers of 007 write them.
+    /// </summary>
+    public class CalendarTests
+    {
+        // The alarm's TRIGGER, a duration from the event's start (RFC 5545).
+        private static TimeSpan Trigger(string invite)
+        {
+            return XmlConvert.ToTimeSpan(Regex.Match(invite, @"TRIGGER:(\S+)").Groups[1].Value);
+        }
+
+        [Fact]
+        public void An_invite_reminder_fires_before_the_start()
+        {
+            var start = new DateTime(2024, 5, 6, 18, 0, 0);
+
+            Assert.Equal(TimeSpan.FromMinutes(-10), Trigger(new iCalLibrary.iCalendar("Tasting", start, null, "Menu").ToString()));
+            Assert.Equal(TimeSpan.FromMinutes(-15), Trigger(new ICalendarEvent { StartTime = start, EndTime = start.AddHours(1) }.Output));
+        }
+    }
+}
