@@ -2,7 +2,9 @@
 // EM2KEcom.SSCC (web orders), which are a payment processor that can't be had here. Only the members
 // the program calls. Transact() declines every transaction (response code "05") unless a test's own
 // call sets ApproveTransactions; then it approves ("00") with an approval code and sequence number.
+// It works out CardType from the account number (or the number on the swiped track).
 using System;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace EM2Kcprr
@@ -54,6 +56,7 @@ namespace EM2Kcprr
             LocalTransactionDate = now.ToString("yyyyMMdd");
             LocalTransactionTime = now.ToString("HHmmss");
             OperationStatus = "COMPLETE";
+            CardType = TypeOfCard(Regex.Match(AccountNumber ?? CD1 ?? "", @"\d+").Value);
             if (Action != "VOIDTRANSACTION")
             {
                 TransactionSequenceNumber = sequence.ToString();
@@ -72,6 +75,17 @@ namespace EM2Kcprr
             ResponseText = "APPROVED";
             ApprovalCode = (sequence % 1000000).ToString("D6");
             AVSResultCode = string.IsNullOrEmpty(AVSZip) ? "N" : "Y";
+        }
+
+        /// <summary>The card brand by the number's leading digits (issuer ranges); "" when none fits.</summary>
+        static string TypeOfCard(string number)
+        {
+            if (Regex.IsMatch(number, "^4")) return "VISA";
+            if (Regex.IsMatch(number, "^(5[1-5]|2[2-7])")) return "MASTERCARD";
+            if (Regex.IsMatch(number, "^3[47]")) return "AMEX";
+            if (Regex.IsMatch(number, "^(6011|65|64[4-9])")) return "DISCOVER";
+            if (Regex.IsMatch(number, "^3(0[0-5]|[689])")) return "DINERS";
+            return "";
         }
     }
 

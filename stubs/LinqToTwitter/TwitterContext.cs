@@ -1,6 +1,6 @@
 // Stand-in for the LinqToTwitter library, which no package registry serves here. Only the members the program
 // calls: a single-user authorizer over in-memory credentials, and TwitterContext.TweetAsync, which posts the
-// status to BaseUrl + "statuses/update.json" as an OAuth 1.0a (HMAC-SHA1) signed request.
+// status to the service's fixed statuses/update.json address as an OAuth 1.0a (HMAC-SHA1) signed request.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -78,7 +78,7 @@ namespace LinqToTwitter
         public string ResponseJson { get; set; }
     }
 
-    public class TwitterContext : IDisposable
+    public class TwitterContext
     {
         private readonly IAuthorizer _authorizer;
 
@@ -87,11 +87,9 @@ namespace LinqToTwitter
             _authorizer = authorizer ?? throw new ArgumentNullException(nameof(authorizer));
         }
 
-        public string BaseUrl { get; set; } = "https://api.twitter.com/1.1/";
-
         public async Task<Status> TweetAsync(string status, TweetMode tweetMode)
         {
-            var url = BaseUrl + "statuses/update.json";
+            var url = "https://api.twitter.com/1.1/statuses/update.json";
             var parameters = new Dictionary<string, string>
             {
                 ["status"] = status,
@@ -110,7 +108,5 @@ namespace LinqToTwitter
                 }
             }
         }
-
-        public void Dispose() { }
     }
 }

@@ -1,8 +1,9 @@
 // Stand-in for the TransVault gateway servers (locator, direct, software, keys, logging and
 // processing gateways), which are a payment host that can't be had here. It listens on 127.0.0.1
-// only, lists itself as every gateway, hands out this assembly as the core (TransVaultCore), keys
-// for the log lines, host-side property values, and acknowledges log uploads. Every transaction is
-// declined unless ApproveTransactions is set by the caller (a test).
+// only, lists itself as every gateway, hands out this assembly as the core (TransVaultCore) with the
+// key and iv the client keeps it under (again, without the core, at GET_KEYS), keys for the log lines,
+// host-side property values, and acknowledges log uploads. Every transaction is declined unless
+// ApproveTransactions is set by the caller (a test); an approval carries an AccountToken.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,6 +42,8 @@ namespace PrivalinGateway.Stub
         readonly HttpListener _listener = new HttpListener();
         readonly byte[] _logKey;
         readonly byte[] _logIv;
+        readonly byte[] _coreKey;
+        readonly byte[] _coreIv;
 
         /// <summary>Host-side values answered to property reads (API_GET_PROPERTY).</summary>
         public Dictionary<string, string> HostProperties { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -49,6 +52,9 @@ namespace PrivalinGateway.Stub
         public bool ApproveTransactions { get; set; }
 
         public int Port { get; private set; }
+
+        /// <summary>How many times the core was handed out (GET_CORE).</summary>
+        public int CoresHandedOut { get; private set; }
 
         /// <summary>The value for the client's PrivalinGlsUrl setting.</summary>
         public string GlsUrl { get { return String.Format("http://127.0.0.1:{0}/Gls2/Handler.ashx", Port); } }
@@ -59,6 +65,11 @@ namespace PrivalinGateway.Stub
             {
                 _logKey = aes.Key;
                 _logIv = aes.IV;
+            }
+            using (Aes aes = Aes.Create())
+            {
+                _coreKey = aes.Key;
+                _coreIv = aes.IV;
             }
         }
 
@@ -155,12 +166,18 @@ namespace PrivalinGateway.Stub
                     response["Type"] = typeof(TransVaultCore).Name;
                     break;
                 case "GET_CORE":
-                    byte[] core = File.ReadAllBytes(typeof(TransVaultCore).Assembly.Location);
+                case "GET_KEYS":
                     Version version = typeof(TransVaultCore).Assembly.GetName().Version;
                     response["Type"] = typeof(TransVaultCore).Name;
                     response["MajorMinorVersion"] = String.Format("{0}.{1}", version.Major, version.Minor);
                     response["Version"] = version.ToString();
-                    response["Data"] = Convert.ToBase64String(Compress(core));
+                    response["Key"] = Convert.ToBase64String(_coreKey);
+                    response["Iv"] = Convert.ToBase64String(_coreIv);
+                    if (action == "GET_CORE")
+                    {
+                        response["Data"] = Convert.ToBase64String(Compress(File.ReadAllBytes(typeof(TransVaultCore).Assembly.Location)));
+                        CoresHandedOut++;
+                    }
                     break;
                 case "GET_LOG_KEYS":
                     response["Key"] = Convert.ToBase64String(_logKey);
@@ -178,6 +195,7 @@ namespace PrivalinGateway.Stub
                         text = "APPROVED";
                         response["ApprovalCode"] = new Random().Next(100000, 1000000).ToString();
                         response["PrivalinTransactionToken"] = Guid.NewGuid().ToString("N").ToUpper();
+                        response["AccountToken"] = Guid.NewGuid().ToString("N").ToUpper();
                     }
                     else
                     {

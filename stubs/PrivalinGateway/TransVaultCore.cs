@@ -2,9 +2,11 @@
 // payment host and can't be had here). GatewayStandIn serves this assembly as the core, and the
 // client's AssemblyManager loads it. It keeps each controller's properties, answers Login and
 // Logoff itself, and sends every other command to the Authorization gateway as a TRANSACTION,
-// copying the gateway's answer (declined unless the stand-in gateway approves) into the properties.
+// copying the gateway's answer (declined unless the stand-in gateway approves) into the properties;
+// a declined command is not executed. AvailableProperties lists the properties as "name,value;".
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Xml;
 
@@ -36,7 +38,10 @@ namespace PrivalinGateway.Stub
         {
             string value;
             lock (_controllers)
-                Properties(guid).TryGetValue(property, out value);
+                if (String.Equals(property, "AvailableProperties", StringComparison.OrdinalIgnoreCase))
+                    value = String.Concat(Properties(guid).Select(p => p.Key + "," + p.Value + ";"));
+                else
+                    Properties(guid).TryGetValue(property, out value);
             return value ?? "";
         }
 
@@ -79,7 +84,7 @@ namespace PrivalinGateway.Stub
 
         int Transaction(string guid, string command, out string description)
         {
-            foreach (string field in new[] { "ResponseCode", "ResponseText", "ApprovalCode", "PrivalinTransactionToken", "LocalTransactionDate", "LocalTransactionTime" })
+            foreach (string field in new[] { "ResponseCode", "ResponseText", "ApprovalCode", "PrivalinTransactionToken", "AccountToken", "LocalTransactionDate", "LocalTransactionTime" })
                 Set(guid, field, "");
             string responseXml = _gateway("TRANSACTION", new List<string>
             {
@@ -99,7 +104,7 @@ namespace PrivalinGateway.Stub
             foreach (XmlNode node in response.DocumentElement.ChildNodes)
                 Set(guid, node.Name, node.InnerText);
             description = Get(guid, "ResponseText");
-            return Success;
+            return Get(guid, "ResponseCode") == "00" ? Success : UnableToExecuteCommand;
         }
 
         Dictionary<string, string> Properties(string guid)

@@ -98,7 +98,9 @@ namespace Microsoft.Reporting.WebForms
 
     public delegate void SubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e);
 
+#if WINFORMS
     public delegate Stream CreateStreamCallback(string name, string extension, Encoding encoding, string mimeType, bool willSeek);
+#endif
 
     public abstract class Report
     {
@@ -172,13 +174,13 @@ namespace Microsoft.Reporting.WebForms
             throw NoEngine(format);
         }
 
+#if WINFORMS
         public void Render(string format, string deviceInfo, CreateStreamCallback createStream, out Warning[] warnings)
         {
             LoadDefinition();
             throw NoEngine(format);
         }
 
-#if WINFORMS
         public void ReleaseSandboxAppDomain()
         {
             // Reports run in no separate domain here, so there is none to release.

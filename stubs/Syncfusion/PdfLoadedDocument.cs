@@ -30,7 +30,7 @@ namespace Syncfusion.Pdf
 
 namespace Syncfusion.Pdf.Parsing
 {
-    public class PdfLoadedDocument : IDisposable
+    public class PdfLoadedDocument
     {
         private readonly byte[] _data;
 
@@ -52,7 +52,5 @@ namespace Syncfusion.Pdf.Parsing
         {
             stream.Write(_data, 0, _data.Length);
         }
-
-        public void Dispose() { }
     }
 }

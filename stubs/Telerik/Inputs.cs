@@ -52,9 +52,7 @@ namespace Telerik.Windows.Controls
 
     public enum InputMode
     {
-        DatePicker,
-        TimePicker,
-        DateTimePicker
+        DatePicker
     }
 
     /// <summary>

@@ -1507,7 +1507,7 @@ namespace PRIVALIN.TransVault.Controllers
 
                 csk = Encoding.Default.GetString(buffer);
                 data = Decrypt(csk, key, iv);
-                buffer = Encoding.Default.GetBytes(data);
+                buffer = Encoding.GetEncoding("iso-8859-1").GetBytes(data);
 
                 string cpu = "";
                 string clr = "";

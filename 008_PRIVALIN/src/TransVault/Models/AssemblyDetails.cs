@@ -93,8 +93,8 @@ namespace PRIVALIN.TransVault.Models
                 }
 
                 s.Seek(0x1e, SeekOrigin.Current);
-                uint PointerToRawData = reader.ReadUInt32();
                 uint VirtualAddress = reader.ReadUInt32();
+                uint PointerToRawData = reader.ReadUInt32();
                 // The 64-bit layout is 16 bytes longer at this point (0x44 against 0x34), so the
                 // data directory count is reached in both cases.
                 s.Seek((SizeOfOptionalHeader == 0x10b) ? 0x34 : 0x44, SeekOrigin.Current);
