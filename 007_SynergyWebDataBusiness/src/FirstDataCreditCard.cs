@@ -155,9 +155,7 @@ namespace Synergy.WebData.Business
 				transaction.Authorization_Num = inputValues.ApprovalCode;
 			}
 
-			var service = new Service();
-
-			var result = service.SendAndCommit(transaction);
+			var result = SendAndCommit(transaction);
 
 			// Every approved action except a refund must return a token, because the result
 			// replaces the account number with it.
@@ -188,6 +186,12 @@ namespace Synergy.WebData.Business
 		public async Task<DTCConnReturnValues> ProcessTransactionAsync(EventEntity eventEntity, DTCConnReturnValues inputValues)
 		{
 			return await Task.Run(() => ProcessTransaction(eventEntity, inputValues));
+		}
+
+		/// <summary>Sends the transaction to the gateway through the FirstData service.</summary>
+		protected virtual TransactionResult SendAndCommit(Transaction transaction)
+		{
+			return new Service().SendAndCommit(transaction);
 		}
 	}
 }

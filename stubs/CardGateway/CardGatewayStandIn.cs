@@ -117,22 +117,22 @@ namespace CardGateway.Stub
         // As the First Data gateway: code "00" with the bank's message, approved or declined.
         string FirstData(JObject transaction)
         {
-            if (String.IsNullOrEmpty((string)transaction["gateway_id"]) || String.IsNullOrEmpty((string)transaction["password"]))
+            if (String.IsNullOrEmpty((string)transaction["ExactID"]) || String.IsNullOrEmpty((string)transaction["Password"]))
                 return null;
             int tag = Interlocked.Increment(ref _tag);
             JObject result = new JObject
             {
-                ["transaction_approved"] = ApproveTransactions,
-                ["transaction_tag"] = tag.ToString(),
-                ["exact_resp_code"] = "00",
-                ["exact_message"] = "Transaction Normal",
-                ["bank_message"] = ApproveTransactions ? "Approved" : "Do Not Honor"
+                ["Transaction_Approved"] = ApproveTransactions,
+                ["Transaction_Tag"] = tag.ToString(),
+                ["EXact_Resp_Code"] = "00",
+                ["EXact_Message"] = "Transaction Normal",
+                ["Bank_Message"] = ApproveTransactions ? "Approved" : "Do Not Honor"
             };
             if (ApproveTransactions)
             {
-                result["authorization_num"] = (string)transaction["authorization_num"] ?? "ET" + (tag % 10000).ToString("D4");
-                result["avs"] = String.IsNullOrEmpty((string)transaction["cc_verification_str1"]) ? "N" : "Y";
-                result["transarmor_token"] = (string)transaction["transarmor_token"] ?? Token(tag, (string)transaction["cc_number"]);
+                result["Authorization_Num"] = (string)transaction["Authorization_Num"] ?? "ET" + (tag % 10000).ToString("D4");
+                result["AVS"] = String.IsNullOrEmpty((string)transaction["VerificationStr1"]) ? "N" : "Y";
+                result["TransarmorToken"] = (string)transaction["TransarmorToken"] ?? Token(tag, (string)transaction["Card_Number"]);
             }
             return result.ToString();
         }
