@@ -186,6 +186,7 @@ namespace MiraLix.MM.Main
 			String childForeignKey;
 			String parentTableName;
 			object childForeignKeyValue;
+			Dictionary<DataRow, object> savedRowKeys = new Dictionary<DataRow, object>();
 
 			if (autoUseTransactions)
 			{
@@ -194,6 +195,17 @@ namespace MiraLix.MM.Main
 
 			try
 			{
+				foreach (DataTable dataTable in ds.Tables) // Keys of the rows to save, before the save gives new rows theirs
+				{
+					foreach (DataRow row in dataTable.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
+					{
+						if (dataTable.Columns.Contains(Convert.ToString(dataTable.ExtendedProperties["PrimaryKeyName"])))
+						{
+							savedRowKeys[row] = row[dataTable.ExtendedProperties["PrimaryKeyName"].ToString()];
+						}
+					}
+				}
+
 				result = SaveDataTable(ds, ds.Tables[tableName], DataAccessObject);
 
 				additionalDataAccessObjects = new List<mmDataAccessBase>();
@@ -231,20 +243,25 @@ namespace MiraLix.MM.Main
 							childForeignKey = dataTable.ExtendedProperties["ForeignParentKeyField"].ToString().ToLower();
 							parentTableName = dataTable.ExtendedProperties["ParentTableName"].ToString().ToLower();
 
-							childForeignKeyValue = null;
-
-							foreach (DataTable parentTable in ds.Tables)
+							foreach (DataRow childRow in dataTable.Select())
 							{
-								if (parentTable.TableName.ToLower() == parentTableName)
+								childForeignKeyValue = null;
+								foreach (KeyValuePair<DataRow, object> savedRow in savedRowKeys) // A line takes the saved key of the parent row whose key it had, or of the first saved if it had none
 								{
-									childForeignKeyValue = parentTable.Rows[0][parentTable.ExtendedProperties["PrimaryKeyName"].ToString().ToLower()];
-									break;
+									if (savedRow.Key.Table.TableName.ToLower() == parentTableName && (savedRow.Value.Equals(childRow[childForeignKey]) || (childForeignKeyValue == null && childRow[childForeignKey] == DBNull.Value)))
+									{
+										childForeignKeyValue = savedRow.Key[savedRow.Key.Table.ExtendedProperties["PrimaryKeyName"].ToString()];
+										if (savedRow.Value.Equals(childRow[childForeignKey]))
+										{
+											break;
+										}
+									}
 								}
-							}
 
-							if (childForeignKeyValue != null)
-							{
-								PopulateKeyField(childForeignKey, childForeignKeyValue, dataTable);
+								if (childForeignKeyValue != null && !childForeignKeyValue.Equals(childRow[childForeignKey]))
+								{
+									childRow[childForeignKey] = childForeignKeyValue;
+								}
 							}
 						}
 

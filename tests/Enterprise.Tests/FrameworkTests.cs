@@ -249,15 +249,22 @@ namespace Enterprise.Tests
             var orders = new MemoryObject { TableName = "Orders", PrimaryKey = "OrderId", AutoUseTransactions = true, RetrieveAutoIncrementPK = true, Da = () => new MemoryServiceClient(service) };
             var lines = new MemoryObject { TableName = "Lines", PrimaryKey = "LineId", ForeignParentKeyField = "OrderId", AutoSaveOnParentSaved = true, Da = () => new MemoryServiceClient(service) };
             orders.RegisterChildBizObj(lines);
-            foreach (var name in new[] { "first", "second" })
-            {
-                orders.SetCurrentDataSet(Table("Orders", "OrderId", "Name"), "Orders");
-                lines.SetCurrentDataSet(Table("Lines", "LineId", "OrderId", "Item"), "Lines");
-                orders.NewRow(orders.DataSet, "Orders", new { Name = name });
-                lines.NewRow(lines.DataSet, "Lines", new { LineId = 1, Item = name });
-                Assert.Equal(mmSaveDataResult.RulesPassed, orders.SaveRow());
-            }
-            Assert.Equal(new[] { "Orders:7,first", "Lines:1,7,first", "Orders:8,second", "Lines:1,8,second" }, service.Memory.Log);
+            var loaded = Table("Orders", "OrderId", "Name");
+            loaded.Tables[0].Rows.Add(1, "old");
+            loaded.AcceptChanges();
+            orders.SetCurrentDataSet(loaded, "Orders");
+            lines.SetCurrentDataSet(Table("Lines", "LineId", "OrderId", "Item"), "Lines");
+            orders.NewRow(orders.DataSet, "Orders", new { Name = "first" });
+            lines.NewRow(lines.DataSet, "Lines", new { LineId = 1, Item = "first" });
+            Assert.Equal(mmSaveDataResult.RulesPassed, orders.SaveRow());
+            orders.NewRow(orders.DataSet, "Orders", new { OrderId = -1, Name = "second" });
+            lines.NewRow(lines.DataSet, "Lines", new { LineId = 2, OrderId = -1, Item = "second" });
+            Assert.Equal(mmSaveDataResult.RulesPassed, orders.SaveRow());
+            Assert.Equal(new[] { "Orders:7,first", "Lines:1,7,first", "Orders:8,second", "Lines:2,8,second" }, service.Memory.Log);
+            var saved = orders.DataSet.Tables["Orders"].Rows;
+            var savedLines = lines.DataSet.Tables["Lines"].Rows;
+            Assert.Equal(new object[] { 1, 7, 8 }, new[] { saved[0]["OrderId"], saved[1]["OrderId"], saved[2]["OrderId"] });
+            Assert.Equal(new[] { saved[1]["OrderId"], saved[2]["OrderId"] }, new[] { savedLines[0]["OrderId"], savedLines[1]["OrderId"] });
             Assert.True(lines.AutoSaveOnParentSaved);
         }
 
