@@ -1,5 +1,6 @@
 namespace Synergy.WebData.Business
 {
+	using System;
 	using System.Collections.Generic;
 	using System.Globalization;
 	using System.Linq;
@@ -34,6 +35,10 @@ namespace Synergy.WebData.Business
 		public DTCConnReturnValues ProcessTransaction(EventEntity eventEntity, DTCConnReturnValues inputValues)
 		{
 			var credentials = (_costCenter ?? new Costcenter()).GetCreditCardProcessorCredentials(eventEntity.costcenter, inputValues.DataSource);
+			if (credentials?["ClientId"] == null || credentials["Password"] == null)
+			{
+				throw new InvalidOperationException($"OpenEdge processor credentials not set up for cost center: {eventEntity.costcenter}, source type: {inputValues.DataSource}");
+			}
 			var parameters = new Dictionary<string, string>
 			{
 				{ "client_id", credentials["ClientId"] },

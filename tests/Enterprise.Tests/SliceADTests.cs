@@ -39,13 +39,15 @@ namespace Enterprise.Tests
         // Credentials for the card processor, as the cost-center lookup returns them, with no server behind it.
         private class CredentialsDataAccess : mmDataAccessSql
         {
+            public static bool None;
+
             public override void FillDataSet(DataSet ds, string command, string tableName, CommandType cmdType, IDbDataParameter[] dataParms, bool clearOnFill)
             {
                 var table = ds.Tables.Add(tableName);
                 table.Columns.Add("ClientId");
                 table.Columns.Add("Password");
                 table.Columns.Add("MerchantId");
-                table.Rows.Add("client", "secret", "merchant");
+                if (!None) table.Rows.Add("client", "secret", "merchant");
             }
         }
 
@@ -55,10 +57,10 @@ namespace Enterprise.Tests
         }
 
         [Theory]
-        [InlineData("FirstData", "00:Do Not Honor")]
-        [InlineData("FirstDataRest", "00:Do Not Honor")]
-        [InlineData("OpenEdge", "2:DECLINED")]
-        public void A_card_charge_through_the_chosen_processor_is_declined_by_default_and_approved_only_when_the_gateway_approves(string processor, string answer)
+        [InlineData("FirstData", "00:Do Not Honor", "First Data")]
+        [InlineData("FirstDataRest", "00:Do Not Honor", "First Data")]
+        [InlineData("OpenEdge", "2:DECLINED", "OpenEdge")]
+        public void A_card_charge_through_the_chosen_processor_is_declined_by_default_and_approved_only_when_the_gateway_approves(string processor, string answer, string name)
         {
             var factory = mmAppBase.Factory;
             var mode = mmAppBase.DefaultDataAccessMode;
@@ -88,10 +90,14 @@ namespace Enterprise.Tests
                     Assert.NotEmpty(approved.ApprovalCode);
                     Assert.True(approved.AccountNumberIsToken);
                     Assert.EndsWith("1111", approved.AccountNumber);
+
+                    CredentialsDataAccess.None = true;
+                    Assert.Equal("Event ID 7 - Unable to process card: " + name + " processor credentials not set up for cost center: 01, source type: ECOM", processing.ProcessTransaction(card, eventEntity));
                 }
                 finally
                 {
                     Service.ApproveTransactions = false;
+                    CredentialsDataAccess.None = false;
                     mmAppBase.Factory = factory;
                     mmAppBase.DefaultDataAccessMode = mode;
                 }
