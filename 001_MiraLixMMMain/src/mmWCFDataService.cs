@@ -197,11 +197,12 @@ namespace MiraLix.MM.Main
 			{
 				foreach (DataTable dataTable in ds.Tables) // Keys of the rows to save, before the save gives new rows theirs
 				{
-					foreach (DataRow row in dataTable.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
+					string primaryKeyName = Convert.ToString(dataTable.ExtendedProperties["PrimaryKeyName"]);
+					if (dataTable.Columns.Contains(primaryKeyName))
 					{
-						if (dataTable.Columns.Contains(Convert.ToString(dataTable.ExtendedProperties["PrimaryKeyName"])))
+						foreach (DataRow row in dataTable.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
 						{
-							savedRowKeys[row] = row[dataTable.ExtendedProperties["PrimaryKeyName"].ToString()];
+							savedRowKeys[row] = row[primaryKeyName];
 						}
 					}
 				}
@@ -248,10 +249,11 @@ namespace MiraLix.MM.Main
 								childForeignKeyValue = null;
 								foreach (KeyValuePair<DataRow, object> savedRow in savedRowKeys) // A line takes the saved key of the parent row whose key it had, or of the first saved if it had none
 								{
-									if (savedRow.Key.Table.TableName.ToLower() == parentTableName && (savedRow.Value.Equals(childRow[childForeignKey]) || (childForeignKeyValue == null && childRow[childForeignKey] == DBNull.Value)))
+									bool ownParent = savedRow.Value.Equals(childRow[childForeignKey]);
+									if (savedRow.Key.Table.TableName.ToLower() == parentTableName && (ownParent || (childForeignKeyValue == null && childRow[childForeignKey] == DBNull.Value)))
 									{
 										childForeignKeyValue = savedRow.Key[savedRow.Key.Table.ExtendedProperties["PrimaryKeyName"].ToString()];
-										if (savedRow.Value.Equals(childRow[childForeignKey]))
+										if (ownParent)
 										{
 											break;
 										}
