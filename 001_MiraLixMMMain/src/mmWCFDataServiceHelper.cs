@@ -82,9 +82,9 @@ namespace MiraLix.MM.Main
 		private System.Data.SqlClient.SqlCommand CreateCommand()
 		{
 			System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(this.CommandText);
-			// This reads the Command property, which is still being built at this point while
-			// _command is null, so the property calls back into this method before it returns.
-			cmd.CommandText = Command.CommandText;
+			// The text is taken from the copied field, since the Command property is still
+			// being built at this point while _command is null.
+			cmd.CommandText = this.CommandText;
 			cmd.CommandTimeout = this.CommandTimeout;
 			cmd.CommandType = this.CommandType;
 			return cmd;
@@ -225,7 +225,7 @@ namespace MiraLix.MM.Main
 					if(param.DbType == DbType.Guid)
 					{
 						GuidConverter conv = new GuidConverter();
-						param.Value = conv.ConvertFromString(nodeParam.InnerText);
+						param.Value = xmlValue != "[null]" ? conv.ConvertFromString(nodeParam.InnerText) : null;
 					}
 					else if(param.DbType == DbType.Binary)
 					{
