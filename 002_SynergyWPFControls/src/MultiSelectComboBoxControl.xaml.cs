@@ -16,30 +16,35 @@ namespace Synergy.WPF.Controls
     {
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(
             "ItemsSource", typeof (IList), typeof (MultiSelectComboBoxControl),
-            new UIPropertyMetadata(null));
+            new UIPropertyMetadata(null, (d, e) => ((MultiSelectComboBoxControl) d).OnItemsSourceChanged((IList) e.NewValue)));
 
         public IList ItemsSource
         {
             get { return (IList) GetValue(ItemsSourceProperty); }
-            set
+            set { SetValue(ItemsSourceProperty, value); }
+        }
+
+        private void OnItemsSourceChanged(IList value)
+        {
+            SetText();
+            if (SelectAllInitially && value != null)
             {
-                SetValue(ItemsSourceProperty, value);
+                // The selection list is built with the same concrete type as the source list,
+                // so that type needs a public parameterless constructor.
+                if (SelectedItems == null)
+                    SelectedItems = (IList) Activator.CreateInstance(value.GetType());
+                else
+                    SelectedItems.Clear();
+
+                // With select-all, a source of three items leaves SelectedItems holding those
+                // three, and Text then lists their names.
+                foreach (var item in value)
+                    SelectedItems.Add(item);
+
                 SetText();
-                if (SelectAllInitially)
-                {
-                    // The selection list is built with the same concrete type as the source list,
-                    // so that type needs a public parameterless constructor.
-                    if (SelectedItems == null)
-                        SelectedItems = (IList) Activator.CreateInstance(value.GetType());
-
-                    // With select-all, a source of three items leaves SelectedItems holding those
-                    // three, and Text then lists their names.
-                    foreach (var item in value)
-                        SelectedItems.Add(item);
-
-                    SetText();
-                }
             }
+            else if (value != null && SelectedItems == null)
+                SelectedItems = (IList) Activator.CreateInstance(value.GetType());
         }
 
         public static readonly DependencyProperty DisplayMemberPathProperty = DependencyProperty.Register(
@@ -128,7 +133,7 @@ namespace Synergy.WPF.Controls
                     // Only a public property named exactly by DisplayMemberPath and typed string
                     // supplies a name. Items without one are left out of the text but stay
                     // selected.
-                    var prop = o.GetType().GetProperty(DisplayMemberPath);
+                    var prop = DisplayMemberPath != null ? o.GetType().GetProperty(DisplayMemberPath) : null;
                     if (prop != null && prop.PropertyType == typeof (string))
                     {
                         var value = (string) prop.GetValue(o, null);
