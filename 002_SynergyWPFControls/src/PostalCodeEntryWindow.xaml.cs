@@ -55,9 +55,9 @@ namespace Synergy.WPF.Controls
         private bool PostCodeCityExists(PostalCodeEntity entity)
         {
             // City match ignores case and surrounding spaces, so "Austin " and "AUSTIN" count as
-            // one. A null city on either side throws here.
+            // one. A null city on either side counts as an empty city.
             return new PostalCode().GetByZipCode(entity.zip_code)
-                .Where(z => z.city.Trim().ToUpper() == entity.city.Trim().ToUpper()).Any();
+                .Where(z => (z.city ?? string.Empty).Trim().ToUpper() == (entity.city ?? string.Empty).Trim().ToUpper()).Any();
         }
 
         private void TxtZipCode_OnLostFocus(object sender, RoutedEventArgs e)
