@@ -306,7 +306,10 @@ namespace Synergy.WPF.Controls
                         currentDate = new DateTime(year, month, GetAdjustedDay(year, month, day));
                         do
                         {
-                            Dates.Add(currentDate);
+                            if (!_useEndDate || currentDate <= endDate)
+                            {
+                                Dates.Add(currentDate);
+                            }
                             // AddMonths clamps to the month's last day, and that clamped day would
                             // carry forward. Applying the requested day again restores it: day 31
                             // gives Jan 31, Feb 28, Mar 31, not Mar 28.
@@ -332,7 +335,7 @@ namespace Synergy.WPF.Controls
                         var nextDate = NthDayOfWeekInMonth(currentDate, dayOfWeek, ordinal);
                         do
                         {
-                            if (nextDate > currentDate)
+                            if (nextDate > currentDate && (!_useEndDate || nextDate <= endDate))
                             {
                                 Dates.Add(nextDate);
                             }
@@ -376,7 +379,7 @@ namespace Synergy.WPF.Controls
                             // A date on or after the start date is added, so a match on the start
                             // date itself counts. Earlier dates in the start year are skipped and
                             // not counted.
-                            if (nextDate >= currentDate)
+                            if (nextDate >= currentDate && (!_useEndDate || nextDate <= endDate))
                             {
                                 Dates.Add(nextDate);
                             }
@@ -394,7 +397,7 @@ namespace Synergy.WPF.Controls
                         var nextDate = NthDayOfWeekInMonth(new DateTime(currentDate.Year, month, 1), dayOfWeek, ordinal);
                         do
                         {
-                            if (nextDate > currentDate)
+                            if (nextDate > currentDate && (!_useEndDate || nextDate <= endDate))
                             {
                                 Dates.Add(nextDate);
                             }
