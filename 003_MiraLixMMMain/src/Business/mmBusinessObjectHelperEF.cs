@@ -244,11 +244,17 @@ namespace MiraLix.MM.Main.Business
                   businessObject.ImmediateDelete = false;
 
                   int entityCount = businessObject.EntityList.Count;
+                  int i = 0;
                   for (int x = 0; x < entityCount; x++)
                   {
-                     // Each successful DeleteEntity removes the entity from EntityList, so index 0
-                     // moves to the next entity on every pass.
-                     DeleteEntity<EntityType>(businessObject.EntityList[0], businessObject);
+                     // Each successful DeleteEntity removes the entity from EntityList. The read
+                     // index only advances when the entity stays in the list.
+                     EntityType entity = businessObject.EntityList[i];
+                     DeleteEntity<EntityType>(entity, businessObject);
+                     if (businessObject.EntityList.Contains(entity))
+                     {
+                        i++;
+                     }
                   }
 
                   businessObject.ImmediateDelete = currentImmediateDeleteState;        // Set ImmediateDelete back to its current state
@@ -275,8 +281,11 @@ namespace MiraLix.MM.Main.Business
                      }
                   }
 
-                  // Clear the EntityList
-                  businessObject.EntityList = businessObject.CreateEmptyEntityList<EntityType>();
+                  // Clear the EntityList when every entity was deleted
+                  if (i == 0)
+                  {
+                     businessObject.EntityList = businessObject.CreateEmptyEntityList<EntityType>();
+                  }
 
                   businessObject.HookPostDeleteEntityList();
                }
