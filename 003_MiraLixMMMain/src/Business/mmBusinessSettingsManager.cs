@@ -24,13 +24,13 @@ namespace MiraLix.MM.Main.Business
 		
 		#region Implementation
 		/// <summary>
-		/// Reads from the "persistence" section of business.config. The result is null when the key
-		/// is missing.
+		/// Reads from the "persistence" section of business.config. The result is the default value
+		/// when the key is missing.
 		/// </summary>
 		public virtual string GetSectionSetting(string section, string key, string defaultValue)
 		{
 			NameValueCollection sectionSettings = this.GetSection(section);
-			return sectionSettings[key];
+			return sectionSettings[key] ?? defaultValue;
 		}
 
 		/// <summary>
