@@ -231,7 +231,7 @@ namespace MiraLix.MM.Main.Data
                         case "binary":
                         case "raw":
                         case "longraw":
-                            returnType += "[Byte]"; nullable = false; break;
+                            returnType += "Byte()"; nullable = false; break;
                         case "byte":
                             returnType += "Byte"; break;
                         case "clob":
@@ -896,7 +896,8 @@ namespace MiraLix.MM.Main.Data
                 "FROM ALL_ARGUMENTS WHERE OWNER = '" +
                 EscapeLiteral(schema) + "' AND OBJECT_NAME = '" +
                 EscapeLiteral(storedProcedure.Contains(".") ? mmString.JustExt(storedProcedure) : storedProcedure) +
-                "' AND PACKAGE_NAME " + (storedProcedure.Contains(".") ? " = '" + EscapeLiteral(mmString.JustStem(storedProcedure)) + "'" : " IS NULL");
+                "' AND PACKAGE_NAME " + (storedProcedure.Contains(".") ? " = '" + EscapeLiteral(mmString.JustStem(storedProcedure)) + "'" : " IS NULL") +
+                " AND DATA_TYPE IS NOT NULL";
 
             this.FillDataSet(ds, commandStr, tableName);
 
