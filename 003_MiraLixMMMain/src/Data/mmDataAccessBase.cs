@@ -415,7 +415,7 @@ namespace MiraLix.MM.Main.Data
 		/// <summary>
 		/// Maps every writable property of T by name onto a reader column, so the reader must
 		/// expose a column for each such property or the indexer throws; DBNull values are assigned
-		/// as is.
+		/// as null, which gives the default value for value-typed properties.
 		/// </summary>
 		public virtual mmBindingList<T> CreateEntityList<T>(IDataReader dataReader) where T : mmBusinessEntity, new()
 		{
@@ -431,7 +431,8 @@ namespace MiraLix.MM.Main.Data
 				{
 					if ( pi.CanWrite )
 					{
-						pi.SetValue(entity, dataReader[pi.Name], null);
+						object value = dataReader[pi.Name];
+						pi.SetValue(entity, value == DBNull.Value ? null : value, null);
 					}
 				}
 				list.Add(entity);
@@ -506,22 +507,22 @@ namespace MiraLix.MM.Main.Data
 		}
 		
 		/// <summary>
-		/// Values are inserted without XML escaping, and a null parameter Value throws on ToString.
+		/// Text, names and values are XML escaped; a null parameter Value is written as empty.
 		/// </summary>
 		public virtual string GetSerializedCommand(IDbCommand command)
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?>\r\n"
 			+ "<command>\r\n"
-			+ "  <text>" + command.CommandText + "</text>\r\n"
+			+ "  <text>" + System.Security.SecurityElement.Escape(command.CommandText) + "</text>\r\n"
 			+ "  <type>" + command.CommandType.ToString() + "</type>\r\n"
 			+ "  <parameters>\r\n");
 			
 			foreach (IDbDataParameter param in command.Parameters)
 			{
-				sb.Append("    <parameter name=\"" + param.ParameterName + "\" datatype=\""
+				sb.Append("    <parameter name=\"" + System.Security.SecurityElement.Escape(param.ParameterName) + "\" datatype=\""
 				+ param.DbType + "\" direction=\"" + param.Direction 
-				+ "\">" + param.Value.ToString() + "</parameter>\r\n");
+				+ "\">" + System.Security.SecurityElement.Escape(Convert.ToString(param.Value)) + "</parameter>\r\n");
 			}
 			
 			sb.Append("  </parameters>\r\n");
