@@ -231,7 +231,7 @@ namespace MiraLix.MM.Main.Data
     public override string ConvertDbTypeStringToDotNetTypeString(object providerDataType, bool nullable, mmDotNetLanguage language, bool formalNotation) {
       string typeName = formalNotation ? "System." : "";
       DataRow[] drTypes = this.ProviderDataTypes.Select("data_type = " + providerDataType.ToString());
-      if (drTypes != null) {
+      if (drTypes.Length > 0) {
         string strType = drTypes[0]["local_type_name"].ToString();
         if (strType == null || strType == "")
           strType = drTypes[0]["type_name"].ToString();
@@ -318,7 +318,7 @@ namespace MiraLix.MM.Main.Data
               case "image":
               case "timestamp":
               case "varbinary":
-                typeName += "[Byte]";
+                typeName += "Byte()";
                 nullable = false;
                 break;
               case "logical":
@@ -701,7 +701,7 @@ namespace MiraLix.MM.Main.Data
         cn.Open();
       DataTable dtblProcedures = new DataTable("StoredProcedures");
 
-      cn.GetOleDbSchemaTable(OleDbSchemaGuid.Procedures, null);
+      dtblProcedures = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Procedures, null);
 
       cn.Close();
 
@@ -798,7 +798,7 @@ namespace MiraLix.MM.Main.Data
         }
       }
 
-      returnVal = DataAdapter.Update(ds, ds.Tables[0].ToString());
+      returnVal = DataAdapter.Update(ds, tableName);
       return returnVal;
     }
 
