@@ -107,7 +107,7 @@ namespace MiraLix.MM.Main.Data {
 
 				// This path never hooks HandleRowUpdated; keys are recovered only by the refill
 				// below.
-				returnVal = DataAdapter.Update(ds, ds.Tables[0].ToString());
+				returnVal = DataAdapter.Update(ds, tableName);
 
 				// Local rows are discarded and reloaded from the table, so generated keys come
 				// back from the database rather than from each insert.
@@ -126,7 +126,7 @@ namespace MiraLix.MM.Main.Data {
 						this.DataAdapter.RowUpdated -= this.HandleRowUpdated;
 						this.DataAdapter.RowUpdated += this.HandleRowUpdated;
 					}
-					returnVal = DataAdapter.Update(ds, ds.Tables[0].ToString());
+					returnVal = DataAdapter.Update(ds, tableName);
 			}
 
       return returnVal;
