@@ -135,8 +135,8 @@ namespace MiraLix.MM.Main.Managers
                 {
                     // The password is only injected when the uid marker was found; an empty pwd
                     // without an empty uid stays empty.
-                    connString = Regex.Replace(connString, "; *uid *= *;", ";uid=" + mmAppBase.UserMgr.UserID + ";", RegexOptions.IgnoreCase);
-                    connString = Regex.Replace(connString, "; *pwd *= *;", ";pwd=" + mmAppBase.UserMgr.Password + ";", RegexOptions.IgnoreCase);
+                    connString = Regex.Replace(connString, "; *uid *= *;", match => ";uid=" + mmAppBase.UserMgr.UserID + ";", RegexOptions.IgnoreCase);
+                    connString = Regex.Replace(connString, "; *pwd *= *;", match => ";pwd=" + mmAppBase.UserMgr.Password + ";", RegexOptions.IgnoreCase);
                             
                 }
                 else
@@ -158,14 +158,17 @@ namespace MiraLix.MM.Main.Managers
 				// user's password.
 				if (!m.Success || m.Success && CacheServerAuthConnections)
 				{
-					// The synchronized wrapper guards the check-and-add against another thread
+					// Locking the synchronized wrapper's root guards the check-and-add against another thread
 					// inserting the same key, which would make Add throw.
 					Hashtable hash = Hashtable.Synchronized(ConnectionStrings);
 
 					// Insert into connection cache
-					if (mmString.Empty((string)hash[databaseSetKey + databaseKey]))
+					lock (hash.SyncRoot)
 					{
-						hash.Add(databaseSetKey + databaseKey,connString);
+						if (mmString.Empty((string)hash[databaseSetKey + databaseKey]))
+						{
+							hash[databaseSetKey + databaseKey] = connString;
+						}
 					}
 				}
 			}
@@ -470,7 +473,7 @@ namespace MiraLix.MM.Main.Managers
 				
                 // A value with no following semicolon runs to the end of the string and is kept
                 // whole.
-                if ( endPos > 0 )
+                if ( endPos >= 0 )
                     id = id.Substring(0, endPos);                			
             }
 			
