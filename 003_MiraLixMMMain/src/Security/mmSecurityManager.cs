@@ -171,7 +171,7 @@ namespace MiraLix.MM.Main.Security
 				string select = oRoleSecurity.SecurityFKField + " = '" + securityID.ToString() + "' AND "
 					+ oRoleSecurity.RoleFKField + " = " + row[oRole.PrimaryKey].ToString();
             
-				matchRows = dsRoleSecurity.Tables[0].Select(select);
+				matchRows = (dsRoleSecurity == null) ? new DataRow[0] : dsRoleSecurity.Tables[0].Select(select);
 				if (matchRows.Length == 0)
 				{
 					defaultAccess = mmAppBase.DefaultSecurityAccessFormLevel;
@@ -316,12 +316,15 @@ namespace MiraLix.MM.Main.Security
 					if (comp.Length > 0)
 					{
 						int i = comp[0].Table.Columns.Count;
-						DataRow newrow = dsFilteredRoleSecurity.Tables[0].NewRow();
-						for (int j = 0; j < i; j++)
+						foreach (DataRow compRow in comp)
 						{
-							newrow[j] = comp[0][j];
+							DataRow newrow = dsFilteredRoleSecurity.Tables[0].NewRow();
+							for (int j = 0; j < i; j++)
+							{
+								newrow[j] = compRow[j];
+							}
+							dsFilteredRoleSecurity.Tables[0].Rows.Add(newrow);
 						}
-						dsFilteredRoleSecurity.Tables[0].Rows.Add(newrow);
 					}
 				}
 				dsRoleSecurity = dsFilteredRoleSecurity;
@@ -438,12 +441,15 @@ namespace MiraLix.MM.Main.Security
 					if (comp.Length > 0)
 					{
 						int i = comp[0].Table.Columns.Count;
-						DataRow newrow = dsFilteredRoleSecurity.Tables[0].NewRow();
-						for (int j = 0; j < i; j++)
+						foreach (DataRow compRow in comp)
 						{
-							newrow[j] = comp[0][j];
+							DataRow newrow = dsFilteredRoleSecurity.Tables[0].NewRow();
+							for (int j = 0; j < i; j++)
+							{
+								newrow[j] = compRow[j];
+							}
+							dsFilteredRoleSecurity.Tables[0].Rows.Add(newrow);
 						}
-						dsFilteredRoleSecurity.Tables[0].Rows.Add(newrow);
 					}
 				}
 				dsRoleSecurity = dsFilteredRoleSecurity;
