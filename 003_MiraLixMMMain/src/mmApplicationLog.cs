@@ -298,12 +298,16 @@ namespace MiraLix.MM.Main
                     }
                 }
 
-                // The source is created without passing Machine, so it is registered on the local
-                // machine.
+                // The source is created on Machine, the same machine that was checked above.
                 if (createEventSource)
-                    EventLog.CreateEventSource(appName, this.LogName);
+                {
+                    EventSourceCreationData sourceData = new EventSourceCreationData(appName, this.LogName);
+                    sourceData.MachineName = this.Machine;
+                    EventLog.CreateEventSource(sourceData);
+                }
 
-                // set the source name for writing log entries
+                // set the machine and source name for writing log entries
+                this.EventLogObj.MachineName = this.Machine;
                 this.EventLogObj.Source = appName;
 
                 EventLogEntryType entryType;
