@@ -82,15 +82,15 @@ namespace MiraLix.MM.Main
             {
                 subKey = "SOFTWARE\\Microsoft\\VisualStudio\\" + vsVersion + "\\";
             }
-            // The key is opened with write access, which needs administrative rights under HKLM. A
+            // The key is opened read-only. A
             // missing key throws at GetValue.
-            RegistryKey regKey = Registry.LocalMachine.OpenSubKey(subKey, true);
+            RegistryKey regKey = Registry.LocalMachine.OpenSubKey(subKey);
             return regKey.GetValue("InstallDir").ToString();
         }
 
         public static string GetMMBLGConfigFilePath()
         {
-            RegistryKey regKey = Registry.LocalMachine.OpenSubKey(VSRegistryNodePath + "InstalledProducts\\Mere Mortals .NET Framework " + GetMMVersionFromVSVersion(mmFramework.VSVersion), true);
+            RegistryKey regKey = Registry.LocalMachine.OpenSubKey(VSRegistryNodePath + "InstalledProducts\\Mere Mortals .NET Framework " + GetMMVersionFromVSVersion(mmFramework.VSVersion));
             string bLGConfigFilePath = "";
             if (regKey != null)
             {
