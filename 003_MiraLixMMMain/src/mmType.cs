@@ -568,7 +568,7 @@ namespace MiraLix.MM.Main {
 
 	/// <summary>
 	/// Maps a model type name to a .NET type name. With formalNotation, the result is Pascal-cased
-	/// and prefixed with "System.", for example "Integer" becomes "System.Integer". A null or empty
+	/// and prefixed with "System.", for example "Integer" becomes "System.Int32". A null or empty
 	/// name is returned unchanged.
 	/// </summary>
 	public static string DeriveDotNetTypeFromModelType(string dataType, bool formalNotation, mmDotNetLanguage language) {
@@ -584,6 +584,7 @@ namespace MiraLix.MM.Main {
 			dataType = "int";
 			break;
 		    }
+		    if (formalNotation) { dataType = "Int32"; }
 		    break;
 		case "Date":
 		    dataType = "DateTime";
