@@ -21,9 +21,10 @@ namespace MiraLix.MM.Main
  
         public static String FixHTMLForDisplay(String html)
         {
+          html = html.Replace("&","&amp;");
           html = html.Replace("<","&lt;");
           html = html.Replace(">","&gt;");
-          html = html.Replace("\"","&quote;");
+          html = html.Replace("\"","&quot;");
           return html;
         }
 
@@ -184,7 +185,7 @@ namespace MiraLix.MM.Main
         {
             int at,at1;
 
-            if (caseInsensitive)
+            if (!caseInsensitive)
             {
                 at = source.IndexOf(beginDelim);
                 at1 = source.IndexOf(endDelim, at + 1);
@@ -256,7 +257,7 @@ namespace MiraLix.MM.Main
             string s = "";
             foreach (FieldInfo field in fields)
             {
-                s += field.Name + ": " + field.GetValue(obj).ToString() + separator;
+                s += field.Name + ": " + Convert.ToString(field.GetValue(obj)) + separator;
             }
             return s;
         }
