@@ -25,7 +25,9 @@ namespace Synergy.TimeClock.WPF
        {
            DateTime temp;
            // Text that does not parse is handed back unchanged rather than throwing.
-           if (DateTime.TryParse(value.ToString(), out temp))
+           if (DateTime.TryParseExact(value.ToString(), "MM/dd/yyyy", CultureInfo.CurrentCulture,
+                                      DateTimeStyles.None, out temp)
+               || DateTime.TryParse(value.ToString(), out temp))
            {
                return temp;
            }
