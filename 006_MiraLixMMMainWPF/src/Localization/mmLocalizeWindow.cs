@@ -176,6 +176,7 @@ namespace MiraLix.MM.Main.WPF.Localization
                     // The last argument tells the manager whether the item is a system message key
                     // or an on-screen text.
                     this.MessageManager.SaveTranslatedText(lstOriginalText.SelectedValue.ToString(), txtTranslated.Text, cboLanguages.SelectedValue, chkSystemMessages.IsChecked == true);
+                    this.OriginalTextMsg = translatedText;
                 }
             }
         }
@@ -214,6 +215,8 @@ namespace MiraLix.MM.Main.WPF.Localization
         /// </summary>
         private void LocalizeWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Save pending message, if any
+            this.SaveTranslatedText();
             // Make sure latest cache is loaded
             mmAppBase.MessageMgr.GetMessageCache(CurrentLanguage, true);
             // Re-localizing applies only when on-screen texts of a window were being edited, not
