@@ -51,7 +51,7 @@ namespace MiraLix.MM.Main.WPF
         #endregion SelectOnEnter
 
         #region NavigateListOnTab
-        public static readonly DependencyProperty NavigateListOnTabProperty = DependencyProperty.Register("SelectOnTab", typeof(bool), typeof(mmAutoCompleteTextBox), new UIPropertyMetadata((bool)false));
+        public static readonly DependencyProperty NavigateListOnTabProperty = DependencyProperty.Register("NavigateListOnTab", typeof(bool), typeof(mmAutoCompleteTextBox), new UIPropertyMetadata((bool)false));
         [Category("Common Properties"), Browsable(true), DefaultValue(false),
         Description("Specifies if an item is selected from the list when Tab is pressed")]
         public bool NavigateListOnTab
