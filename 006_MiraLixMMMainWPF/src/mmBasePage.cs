@@ -15,6 +15,7 @@ namespace MiraLix.MM.Main.WPF
 		public static readonly DependencyProperty ControlIDProperty = DependencyProperty.RegisterAttached("ControlID", typeof(Guid), typeof(mmBasePage), new FrameworkPropertyMetadata(Guid.Empty, FrameworkPropertyMetadataOptions.AffectsRender, OnControlIDChanged));
 		public static readonly DependencyProperty CurrentLanguageProperty = DependencyProperty.Register("CurrentLanguage", typeof(object), typeof(mmBaseWindow));
 		private mmUIHelper _UIHelper;
+		private string _originalTitle;
 		public virtual mmUIHelper UIHelper
 		{
 			get
@@ -145,9 +146,13 @@ namespace MiraLix.MM.Main.WPF
 				LocalizeElement(this);
 
 				// The untranslated title is stored before it is replaced below.
-				mmBaseWindow.SetOriginalText(this, Title);
+				if (_originalTitle == null)
+				{
+					_originalTitle = Title;
+				}
+				mmBaseWindow.SetOriginalText(this, _originalTitle);
 
-				Title = mmAppBase.MessageMgr.GetMessage(Title, CurrentLanguage);
+				Title = mmAppBase.MessageMgr.GetMessage(_originalTitle, CurrentLanguage);
 			}
 		}
 
