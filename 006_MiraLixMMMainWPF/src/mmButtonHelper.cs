@@ -249,7 +249,8 @@ namespace MiraLix.MM.Main.WPF
 					if(businessObject.DataSet != null && businessObject.DataSet.Tables.Count > 0)
 					{
 						DataTable dt = businessObject.DataSet.Tables[businessObject.TableName];	
-						recordCount = dt.Rows.Count;
+						if(dt != null)
+							recordCount = dt.Rows.Count;
 					}
 				}
 				if(button != null)
