@@ -42,8 +42,8 @@ namespace MiraLix.MM.Main.WPF
         }  // end constructor
 
         /// <summary>
-        /// ItemsSource is only assigned here, so AvailableList and SelectedList must be set before
-        /// the control loads; assigning a new list later does not rebind the list boxes.
+        /// ItemsSource is assigned here and after RefreshLists handlers run; assigning a new list at
+        /// any other time does not rebind the list boxes.
         /// </summary>
         void mmMoverControl_Loaded(object sender, RoutedEventArgs e)
         {
@@ -341,6 +341,9 @@ namespace MiraLix.MM.Main.WPF
             if (RefreshLists != null)
             {
                 RefreshLists(bizObj, e);
+                // Handlers may assign new list objects, so the list boxes are rebound to them.
+                lstAvailable.ItemsSource = AvailableList;
+                lstSelected.ItemsSource = SelectedList;
                 // The baseline holds the same items in a separate list, so later moves between
                 // AvailableList and SelectedList do not change it. OnSave and CheckIsChanged
                 // compare against it.
