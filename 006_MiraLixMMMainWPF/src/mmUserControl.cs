@@ -267,10 +267,9 @@ namespace MiraLix.MM.Main.WPF
     /// </summary>
     /// <param name="result"></param>
     /// <returns></returns>
-    public bool HookPreClosing(MessageBoxResult result)
+    public virtual bool HookPreClosing(MessageBoxResult result)
     {
-      // Not virtual, so a derived class can only hide it with new; callers holding the base type
-      // still get true.
+      // Virtual, so a derived class can override it to veto closing.
       return true;
     }
 
