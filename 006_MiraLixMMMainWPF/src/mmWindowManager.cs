@@ -145,7 +145,7 @@ namespace MiraLix.MM.Main.WPF
 				DependencyObject parent = element.Parent;
 				bool isTabItem = false;
 
-				while (!(parent is Window))
+				while (parent != null && !(parent is Window))
 				{
 					TabItem parentTabItem = parent as TabItem;
 					if (parentTabItem != null)
@@ -162,6 +162,10 @@ namespace MiraLix.MM.Main.WPF
 					{
 						parent = containerElement.Parent;
 					}
+					else
+					{
+						parent = LogicalTreeHelper.GetParent(parent);
+					}
 				}
 
 				//The next lines are required to ensure that the focus is set correctly.
@@ -170,7 +174,7 @@ namespace MiraLix.MM.Main.WPF
 					// Selecting a tab only queues the layout pass. Updating the layout now lets
 					// the newly shown content take focus.
 					Window window = mmAppWPF.WindowManager.GetElementWindow(element);
-					window.UpdateLayout();
+					if (window != null) window.UpdateLayout();
 				}
 				element.Focus();
 			}
