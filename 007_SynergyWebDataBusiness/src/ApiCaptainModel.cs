@@ -15,7 +15,7 @@ namespace Synergy.WebData.Business
         public string MobileNumber { get; set; }
         public string Name { get; set; }
         /// <summary>
-        /// Password is copied straight from the entity, so whoever serializes this model also sends
+        /// Password is not copied from the entity, so whoever serializes this model does not send
         /// it.
         /// </summary>
         public string Password { get; set; }
@@ -32,7 +32,7 @@ namespace Synergy.WebData.Business
                 EventId = entity.EventId,
                 MobileNumber = entity.MobileNumber,
                 Name = entity.Name,
-                Password = entity.Password,
+                Password = null,
                 Source = entity.Source,
                 StaffPk = entity.StaffPk
             };
