@@ -11,7 +11,7 @@ namespace Synergy.WebData.Business.Avalara
         [JsonProperty(PropertyName = "value", Required = Required.AllowNull)]
         public TaxCodeModel[] TaxCodes { get; set; }
 
-        [JsonProperty(PropertyName = "NextLink", Required = Required.Default)]
+        [JsonProperty(PropertyName = "@nextLink", Required = Required.Default)]
         public string NextLink { get; set; }
     }
 }
