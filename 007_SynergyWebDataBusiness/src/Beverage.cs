@@ -348,9 +348,12 @@ namespace Synergy.WebData.Business
             // the stored row rather than on whatever row this object currently holds.
             BeverageEntity item = this.GetByPk(beveragePk);
             decimal teeUnit;
-            // The parse result is ignored, so the divisor is whatever TryParse leaves in teeUnit;
+            // A blank, non-numeric or zero iunit falls back to the default unit of 1;
             // iunit is trimmed first because the column can carry padding.
-            decimal.TryParse(item.iunit.Trim(), out teeUnit);
+            if (!decimal.TryParse(item.iunit.Trim(), out teeUnit) || teeUnit == 0)
+            {
+                teeUnit = 1;
+            }
             item.bev_ccos = price;
             // The unit cost is the case cost divided by the number parsed from iunit, rounded to
             // two places; a case cost of 24.00 with iunit "12" gives 2.00, and 10.00 with iunit
