@@ -23,7 +23,9 @@ namespace Synergy.WebData.Business
 				if (Row != null)
 					Row["evt_code"] = mmType.SetNullableDbValue(value);
 				_evt_code = value;
+				_eventType = null;
 				OnPropertyChanged(new PropertyChangedEventArgs("evt_code"));
+				OnPropertyChanged(new PropertyChangedEventArgs("EventType"));
 			}
 		}
 
@@ -562,7 +564,7 @@ namespace Synergy.WebData.Business
 			get { 
 				// The event type name is looked up only once per entity. A missing row caches an
 				// empty string rather than null, so it is not queried again. Changing evt_code
-				// does not clear this cache.
+				// clears this cache.
 				if (SynergyExtensions.IsNotEmpty(evt_code) && _eventType == null) {
 					// evt_code is a string placed inside quotes, so single quotes are doubled to
 					// keep the literal intact.
