@@ -390,8 +390,8 @@ namespace Synergy.WebData.Business
 		}
 
 		/// <summary>
-		/// evb_type feeds IsVoidable, but its setter raises only its own name. A view bound to
-		/// IsVoidable therefore does not refresh when only the type changes.
+		/// evb_type feeds IsVoidable, so its setter raises IsVoidable as well as its own name. A view
+		/// bound to IsVoidable therefore refreshes when only the type changes.
 		/// </summary>
 		string _evb_type;
 		public string evb_type
@@ -403,6 +403,7 @@ namespace Synergy.WebData.Business
 				{
 					_evb_type = value;
 					OnPropertyChanged( "evb_type" );
+					OnPropertyChanged( "IsVoidable" );
 				}
 			}
 		}
