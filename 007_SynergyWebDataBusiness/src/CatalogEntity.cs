@@ -268,7 +268,8 @@ namespace Synergy.WebData.Business
                             _photograph = (Byte[])mmType.GetNullableDbValue(DataAccessObject.ExecScalar(dqlQuery));
                             // Raised from inside a getter, so a handler that reads Photograph
                             // again gets the cached bytes and does not start a second query.
-                            OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Photograph"));
+                            if (_photograph != null)
+                                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Photograph"));
                         }
                     }
                 }
