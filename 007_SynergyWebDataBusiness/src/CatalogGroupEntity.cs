@@ -47,6 +47,7 @@ namespace Synergy.WebData.Business
 					Row["CatalogCategoryFk"] = value;
 				}
 				_catalogCategoryFk = value;
+				_catalogCategoryDescription = null;
                 OnPropertyChanged(new PropertyChangedEventArgs("CatalogCategoryFk"));
 			}
 		}
@@ -210,8 +211,7 @@ namespace Synergy.WebData.Business
 
 		public string CatalogCategoryDescription {
             get {
-                // Loaded on first read and then cached; changing CatalogCategoryFk later does not
-                // reset it, so the old description stays.
+                // Loaded on first read and then cached; changing CatalogCategoryFk resets it.
                 if (_catalogCategoryDescription is null) {
 			        string sql = string.Format("SELECT Description FROM CatalogCategory WHERE CatalogCategoryPk = {0}", CatalogCategoryFk);
 			        // The as-cast gives null when the data access object is not an
@@ -239,6 +239,7 @@ namespace Synergy.WebData.Business
 					Row["PhotoFk"] = mmType.SetNullableDbValue(value);
 				}
 				_photoFk = value;
+				_photograph = null;
                 OnPropertyChanged(new PropertyChangedEventArgs("PhotoFk"));
                 // Photograph depends on PhotoFk, so bound views are told to refresh it as well.
                 OnPropertyChanged(new PropertyChangedEventArgs("Photograph"));
@@ -247,8 +248,7 @@ namespace Synergy.WebData.Business
 
         public byte[] Photograph {
             get {
-                // The cache is never cleared, so after PhotoFk changes the old image is still
-                // returned once loaded.
+                // The cache is cleared when PhotoFk changes, so the image is loaded again.
                 if (_photograph is null) {
                     if (PhotoFk.HasValue) {
                         // A missing or non-positive PhotoFk means no photo; the getter returns
