@@ -322,7 +322,7 @@ namespace Synergy.WebData.Business
                             _photograph = (byte[])mmType.GetNullableDbValue((this.BusinessObject.GetDataAccessObject(this.BusinessObject.DatabaseKey) as mmDataAccessSql).ExecScalar(sql));
                             // A missing row or null FileData becomes an empty array, so a photo
                             // that is absent is cached and not queried again. The other photo
-                            // sizes leave null here and query again on every read.
+                            // sizes do the same.
                             if (_photograph == null) _photograph = new byte[] { };
                             // The lazy load raises a change event from inside a getter, so a
                             // listener that reads Photograph again finds the cached value rather
@@ -430,9 +430,10 @@ namespace Synergy.WebData.Business
                         if (PhotoHiResFk.Value > 0)
                         {
                             var sql = string.Format("SELECT FileData FROM StoredFiles WHERE StoredFilesPk = {0}", PhotoHiResFk);
-                            // Unlike Photograph, a missing file leaves the cache null, so each
-                            // later read repeats the query.
+                            // As in Photograph, a missing file is cached as an empty array, so
+                            // later reads do not repeat the query.
                             _photoHiRes = (byte[])mmType.GetNullableDbValue((this.BusinessObject.GetDataAccessObject(this.BusinessObject.DatabaseKey) as mmDataAccessSql).ExecScalar(sql));
+                            if (_photoHiRes == null) _photoHiRes = new byte[] { };
                             OnPropertyChanged(new PropertyChangedEventArgs("PhotoHiRes")); 
                         }
                     }
@@ -453,6 +454,7 @@ namespace Synergy.WebData.Business
                         {
                             var sql = string.Format("SELECT FileData FROM StoredFiles WHERE StoredFilesPk = {0}", PhotoLargeFk);
                             _photoLarge = (byte[])mmType.GetNullableDbValue((this.BusinessObject.GetDataAccessObject(this.BusinessObject.DatabaseKey) as mmDataAccessSql).ExecScalar(sql));
+                            if (_photoLarge == null) _photoLarge = new byte[] { };
                             OnPropertyChanged(new PropertyChangedEventArgs("PhotoLarge")); 
                         }
                     }
@@ -473,6 +475,7 @@ namespace Synergy.WebData.Business
                         {
                             var sql = string.Format("SELECT FileData FROM StoredFiles WHERE StoredFilesPk = {0}", PhotoSmallFk);
                             _photoSmall = (byte[])mmType.GetNullableDbValue((this.BusinessObject.GetDataAccessObject(this.BusinessObject.DatabaseKey) as mmDataAccessSql).ExecScalar(sql));
+                            if (_photoSmall == null) _photoSmall = new byte[] { };
                             OnPropertyChanged(new PropertyChangedEventArgs("PhotoSmall")); 
                         }
                     }
