@@ -167,7 +167,7 @@ namespace Synergy.WebData.Business
 
 			// Only new rows are checked. A modified row that changes its keys onto an existing
 			// pair is not caught here.
-			if (catalogItemVendor.DataRow.RowState == DataRowState.Added)
+			if (entity.GetDataRow().RowState == DataRowState.Added)
 			{
 				// Check if CatalogItemVendor for that PK already exists...
 				var dao = catalogItemVendor.GetDataAccessObject();
