@@ -247,7 +247,7 @@ namespace Synergy.WebData.Business
                 ChefProductionPk = row.Field<int>("ChefProductionPk"),
                 DisplayColor = row.Field<DateTime?>("EndTime") != null ? "LightGray"
                     : row.Field<DateTime?>("StartTime") != null ? "Yellow"
-                    : SystemColors.Window.ToString(),
+                    : SystemColors.Window.Name,
                 EndTime = row.Field<DateTime?>("EndTime"),
                 EventId = row.Field<int>("EventId"),
                 EventName = row.Field<string>("EventName").TrimOrDefault(),
