@@ -129,7 +129,7 @@ namespace Synergy.WebData.Business
 
         public override IDbCommand CreateSelectByPkCommand()
         {
-            SqlCommand command = (SqlCommand) CreateCommand("dbo.usp_CopiedEventSelectByPK");
+            SqlCommand command = (SqlCommand) CreateCommand("dbo.usp_CopiedEventsSelectByPK");
             command.CommandType = CommandType.StoredProcedure;
             command.Parameters.AddRange(new SqlParameter[]{
 													new SqlParameter("@RETURN_VALUE", SqlDbType.Int, 4, ParameterDirection.ReturnValue, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Current, null),
