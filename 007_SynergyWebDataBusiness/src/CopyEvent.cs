@@ -120,7 +120,7 @@ namespace Synergy.WebData.Business
             {
                 return ex.Message;
             }
-            sql = "SELECT CopiedEventID FROM XFromDBXCopiedEvents WHERE SourceEventID = " + eventId;
+            sql = "SELECT TOP 1 CopiedEventID FROM XFromDBXCopiedEvents WHERE SourceEventID = " + eventId + " ORDER BY DateCopied DESC";
             string copiedEventId;
             try
             {
@@ -649,16 +649,16 @@ namespace Synergy.WebData.Business
                 eventStatus = dr["EVE_STAT"].ToString();
                 sbSql = new StringBuilder();
                 sbSql.Append("1,");
-                sbSql.AppendFormat(string.Format("'{0}',", dr["evt_code"]));
-                sbSql.AppendFormat(string.Format("'{0}',", dr["CostCenter"]));
-                sbSql.AppendFormat(string.Format("'{0}',", dr["recv_cstcn"]));
-                sbSql.AppendFormat(string.Format("'{0}',", dr["Status"]));
+                sbSql.Append("'" + dr["evt_code"].ToString().Replace("'", "''") + "',");
+                sbSql.Append("'" + dr["CostCenter"].ToString().Replace("'", "''") + "',");
+                sbSql.Append("'" + dr["recv_cstcn"].ToString().Replace("'", "''") + "',");
+                sbSql.Append("'" + dr["Status"].ToString().Replace("'", "''") + "',");
                 sbSql.AppendFormat(Utility.GetAppSetting("CallBackDays", "3") + ",");
-                sbSql.AppendFormat("'" + dr["EVE_Text"].ToString().Replace("'", "''") + "',");
-                sbSql.AppendFormat("'" + dr["EVE_STAT"].ToString().Replace("'", "''") + "',");
-                sbSql.AppendFormat(string.Format("'{0}',", dr["type_event"]));
-                sbSql.AppendFormat("'" + dr["Last_actn"].ToString().Replace("'", "''") + "',");
-                sbSql.AppendFormat(string.Format("'{0}',", dr["eve_cuser"]));
+                sbSql.Append("'" + dr["EVE_Text"].ToString().Replace("'", "''") + "',");
+                sbSql.Append("'" + dr["EVE_STAT"].ToString().Replace("'", "''") + "',");
+                sbSql.Append("'" + dr["type_event"].ToString().Replace("'", "''") + "',");
+                sbSql.Append("'" + dr["Last_actn"].ToString().Replace("'", "''") + "',");
+                sbSql.Append("'" + dr["eve_cuser"].ToString().Replace("'", "''") + "',");
                 sbSql.Append("'',");
                 sbSql.Append("'',");
                 sbSql.AppendFormat(string.Format("{0}", _toEventId));
