@@ -1769,7 +1769,7 @@ namespace Synergy.WebData.Business
                 // assignment reads back as "A100  ". Code that compares cost center codes should
                 // not rely on the two paths agreeing.
                 if (Row != null)
-                    return ((string)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["costcenter"])).TrimEnd();
+                    return ((string)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["costcenter"]))?.TrimEnd();
 
                 return _costcenter;
             }
