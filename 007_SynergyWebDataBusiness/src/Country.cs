@@ -54,7 +54,7 @@ namespace Synergy.WebData.Business {
 			TableName = "Countries";
 			PhysicalDbcObjectName = "dbo.Countries";
 			PrimaryKey = "CountriesPk";
-            // HookConstructor sets PrimaryKey again, so "CountryPk" replaces the "CountriesPk" set
+            // HookConstructor sets PrimaryKey again, to the same "CountriesPk" set
             // just above.
             this.HookConstructor();
             EntityCentric = true;
@@ -82,7 +82,7 @@ namespace Synergy.WebData.Business {
 		}
 
 		protected override void HookConstructor() {
-			PrimaryKey = "CountryPk";
+			PrimaryKey = "CountriesPk";
 		}
 
 		/// <summary>
