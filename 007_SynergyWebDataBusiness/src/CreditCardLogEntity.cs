@@ -146,7 +146,7 @@ namespace Synergy.WebData.Business {
 			} 
 			set { 
 				if (Row != null) 
-					Row["CCV"] = mmType.SetNullableDbValue(value); 
+					Row["CCV"] = DBNull.Value; 
 				_ccv = value;
 				OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("CCV"));
 			} 
