@@ -318,6 +318,7 @@ namespace Synergy.WebData.Business
                 {
                     cardExpiration = GetCardExpiration(resultValues);
                 }
+                resultValues.RedactedCardNumber = inputValues.RedactedCardNumber;
                 int paymentPk = SavePayment(resultValues, amountPaid, cardExpiration);
                 SaveBilling(resultValues, amountPaid, cardExpiration, paymentPk, _eventEntity);
                 UpdateEvent(_eventEntity, amountPaid);
@@ -405,8 +406,8 @@ namespace Synergy.WebData.Business
             string yearString =
                     (Utility.Today.Year / 100).ToString(CultureInfo.InvariantCulture) +
                     resultValues.ExpirationDate.Right(2);
-            // The string is built month first and parsed with the current culture.
-            DateTime expiration = DateTime.Parse(monthString + dayString + yearString);
+            // The string is built month first and parsed with the invariant culture.
+            DateTime expiration = DateTime.Parse(monthString + dayString + yearString, CultureInfo.InvariantCulture);
             expiration = expiration.AddMonths(1);
             return expiration.AddDays(-1);
         }
