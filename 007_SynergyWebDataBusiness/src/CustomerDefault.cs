@@ -160,9 +160,9 @@ namespace Synergy.WebData.Business
 
                 if (customerDefaultEntity.PickupDayOfWeek.HasValue)
                 {
-                    // Pickup is skipped when notused5 is "N" in any case; a null notused5 would
-                    // throw here.
-                    if (!eventEntity.notused5.Equals("N", StringComparison.CurrentCultureIgnoreCase))
+                    // Pickup is skipped when notused5 is "N" in any case; a null notused5 does
+                    // not skip it.
+                    if (!string.Equals(eventEntity.notused5, "N", StringComparison.CurrentCultureIgnoreCase))
                     {
                         int daysFromEventTo = DaysFromEventTo(eventEntity.eve_date.Value,
                             customerDefaultEntity.PickupDayOfWeek.Value);
