@@ -119,6 +119,7 @@ namespace Synergy.WebData.Business
             Address2 = input.Address2;
             ApprovalCode = input.ApprovalCode;
             AVSResultCode = input.AVSResultCode;
+            BankAccountName = input.BankAccountName;
             BankRoutingNumber = input.BankRoutingNumber;
             CardType = input.CardType;
             CCV = input.CCV;
