@@ -40,12 +40,12 @@ namespace Synergy.WebData.Business
             {
                 throw new DelightedApiException("Event does not have an email address: " + eventId);
             }
-            // Free-text fields go through CleanUrl, while State, Zip, EventDate and the trailing
-            // Email are inserted as they stand. Email appears twice: once as the person's address
+            // Free-text fields go through CleanUrl and Email is escaped, while State, Zip and
+            // EventDate are inserted as they stand. Email appears twice: once as the person's address
             // and once as a custom property.
             var url = string.Format("{0}people?email={1}&properties[EventId]={2}&properties[CustomerId]={3}&properties[EventDate]={4}&properties[EventName]={5}&properties[EventType]={6}&properties[Salesperson]={7}&properties[EquipDriver]={8}&properties[FoodDriver]={9}&properties[Customer]={10}&properties[Contact]={11}&properties[CustomerType]={12}&properties[Location]={13}&properties[City]={14}&properties[State]={15}&properties[Zip]={16}&properties[Email]={17}",
                 DelightedUrl, //0
-                properties.Email.Trim(), //1
+                Uri.EscapeDataString(properties.Email.Trim()), //1
                 eventId, //2
                 customerPk, //3
                 properties.EventDate, //4
@@ -61,7 +61,7 @@ namespace Synergy.WebData.Business
                 Utility.CleanUrl(properties.City), //14
                 properties.State, //15
                 properties.Zip, //16
-                properties.Email); //17
+                Uri.EscapeDataString(properties.Email)); //17
             // Every failure inside this block, including the explicit DelightedApiException
             // throws, is wrapped once more with the event id in the message.
             try
