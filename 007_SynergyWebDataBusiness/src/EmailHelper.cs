@@ -796,7 +796,7 @@ namespace Synergy.WebData.Business
             {
                 if (attachments[i].IsNotEmpty())
                 {
-                    if (!collection.Any(a => a.Name.Equals(attachments[i])))
+                    if (!collection.Any(a => a.Name.Equals(Path.GetFileName(attachments[i]))))
                         collection.Add(new Attachment(attachments[i]));
                 }
             }
