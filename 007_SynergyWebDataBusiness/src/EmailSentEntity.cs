@@ -273,7 +273,7 @@ namespace Synergy.WebData.Business
                 if (Row != null)
                 {
                     // The type name passed here is System.Int32 while the property is bool.
-                    return (bool) mmType.GetNonNullableDbValue(Row["IsActive"], "System.Int32");
+                    return Convert.ToBoolean(mmType.GetNonNullableDbValue(Row["IsActive"], "System.Int32"));
                 }
 
                 return _isActive;
