@@ -100,10 +100,10 @@ namespace Synergy.WebData.Business
                         if (need != null)
                         {
                             r.Add(need);
-                            // Items that are not short are never passed here, so a stale
-                            // overbooked flag on them is not cleared in this branch.
-                            UpdateOverbooking(item, need.Available);
                         }
+                        // Items that are not short are passed here too, so a stale
+                        // overbooked flag on them is cleared in this branch.
+                        UpdateOverbooking(item, view == null ? 0 : view.Available);
                     }
                 }
             }
