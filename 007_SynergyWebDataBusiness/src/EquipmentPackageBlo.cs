@@ -56,13 +56,13 @@ namespace Synergy.WebData.Business
 
 		private EquipmentPackageDefaults _defaults;
 		/// <summary>
-		/// The setter stores into _defaults, which the getter never reads; the getter always casts
-		/// the base DefaultValues, so only values assigned there reach HookSetDefaultValues.
+		/// The setter stores into _defaults and the base DefaultValues; the getter always casts
+		/// the base DefaultValues, which is what HookSetDefaultValues reads.
 		/// </summary>
 		public virtual new EquipmentPackageDefaults Defaults
 		{
 			get { return (EquipmentPackageDefaults) this.DefaultValues; }
-			set { this._defaults = value; }
+			set { this._defaults = value; this.DefaultValues = value; }
 		}
 
 		public virtual new EquipmentPackageDataAccess DataAccessObject
