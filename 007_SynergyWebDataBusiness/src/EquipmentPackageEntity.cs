@@ -39,6 +39,7 @@ namespace Synergy.WebData.Business
 				    this.Row["PhotoFk"] =mmType.SetNullableDbValue(value);
 				
 				_photoFk = value;
+				_photograph = null;
 				OnPropertyChanged(new PropertyChangedEventArgs("PhotoFk"));
 				// Photograph depends on PhotoFk, so listeners bound to Photograph are told to read
 				// it again whenever the key changes.
@@ -81,7 +82,8 @@ namespace Synergy.WebData.Business
 						    // The notice is raised from inside the getter, so a listener that
 						    // reads Photograph again gets the cached bytes rather than starting a
 						    // second query.
-						    OnPropertyChanged(new PropertyChangedEventArgs("Photograph"));
+						    if (_photograph != null)
+							    OnPropertyChanged(new PropertyChangedEventArgs("Photograph"));
 					    }   
 				}
 				
