@@ -241,10 +241,10 @@ namespace Synergy.WebData.Business
             else
             {
                 // Scaled components are weighted by guests per serving; a null peq_serv makes that
-                // ratio null and falls back to 1, but a zero peq_serv would divide by zero here.
+                // ratio null and falls back to 1, and a zero peq_serv is treated as 1.
                 decimal denominator = _equipmentItem.EntityList.Select(c => (c.peq_tsel * c.pei_qy) *
                                                                             (c.pei_scale ?? false
-                                                                                 ? ((decimal)numberOfGuests / _equipmentPackageEntity.peq_serv) ?? 1
+                                                                                 ? ((decimal)numberOfGuests / (_equipmentPackageEntity.peq_serv == 0 ? 1 : _equipmentPackageEntity.peq_serv)) ?? 1
                                                                                  : 1)).Sum() ?? 0.0m;
                 // The target is the package line's current total, so the line must be priced
                 // before this runs.
