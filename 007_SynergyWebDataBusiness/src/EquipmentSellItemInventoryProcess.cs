@@ -58,8 +58,8 @@ namespace Synergy.WebData.Business
         /// <returns></returns>
         public int GetInventory()
         {
-            // The result is cached in _inventory, and AdjustInventory later reuses it for the
-            // equipment total. A null result is returned as 0.
+            // The result is cached in _inventory, and AdjustInventory refreshes it after each
+            // change. A null result is returned as 0.
             _inventory = _equipmentCostCenter.GetInventoryByCostCenter(_equipmentPk, _costCenter);
             return _inventory.GetValueOrDefault();
         }
@@ -124,7 +124,7 @@ namespace Synergy.WebData.Business
                     if (equipmentEntity.HasValues)
                     {
                         //spec says this field is populated primarily for the "list" type view, so no adjustments are made to it by this process.
-                        equipmentEntity.equ_inve = _inventory ?? _equipmentCostCenter.GetInventoryByCostCenter(_equipmentPk, _costCenter);
+                        equipmentEntity.equ_inve = _inventory = _equipmentCostCenter.GetInventoryByCostCenter(_equipmentPk, _costCenter);
                         // The result of this save is not checked. The method still reports success
                         // once the cost-centre save has worked.
                         _equipment.SaveEntity(equipmentEntity);
