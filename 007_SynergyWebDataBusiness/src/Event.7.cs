@@ -334,11 +334,10 @@ namespace Synergy.WebData.Business
             // When no table comes back, the caller gets an empty view, never null.
             var view = new EventInformationHeaderView();
 
-            if (ds != null && ds.Tables.Contains(resultsKey))
+            if (ds != null && ds.Tables.Contains(resultsKey) && ds.Tables[resultsKey].Rows.Count > 0)
             {
                 var table = ds.Tables[resultsKey];
-                // Only the first row is used. If the table comes back with no rows, Rows[0] throws
-                // rather than returning the empty view.
+                // Only the first row is used. A table with no rows leaves the empty view.
                 view = PopulateEventInformationHeader(table.Rows[0]);
                 RemoveDataTable(table);
             }
@@ -676,8 +675,8 @@ namespace Synergy.WebData.Business
                 NumberGuests = row.Field<decimal?>("numguests"),
                 PayrollHasBeenProcessed = false,
                 PickupDate = row.Field<DateTime?>("pickdate"),
-                PickupFromTime = row.Field<string>("picktotime"),
-                PickupToTime = row.Field<string>("pickfrtime"),
+                PickupFromTime = row.Field<string>("pickfrtime"),
+                PickupToTime = row.Field<string>("picktotime"),
                 ReceiveCostcenter = row.Field<string>("recv_cstcn"),
                 ReferredBy = row.Field<string>("refrby"),
                 Salesperson = row.Field<string>("cussper"),
