@@ -434,7 +434,7 @@ namespace Synergy.WebData.Business
                 InvoiceLastPrinted = row.Field<DateTime?>("InvoiceLastPrinted"),
                 ItemType = row.Field<string>("ItemType"),
                 TaxableCustomerType = row.Field<string>("TaxableCustomerType").TrimOrDefault(),
-                TaxExemptionNumber = row.Field<string>("TaxableCustomerType")
+                TaxExemptionNumber = row.Field<string>("TaxExemptionNumber")
             };
         }
 
