@@ -81,7 +81,7 @@ namespace Synergy.WebData.Business
             // update list below is the same set plus eck_pk.
             cmd.Parameters.AddRange(new SqlParameter[] {
 				new SqlParameter("@RETURN_VALUE", SqlDbType.Int, 4, ParameterDirection.ReturnValue, false, 0, 0, "", DataRowVersion.Current, null),
-				new SqlParameter("@app_user", SqlDbType.VarChar, 0, "app_user"), 
+				new SqlParameter("@app_user", SqlDbType.NVarChar, 0, "app_user"), 
 				new SqlParameter("@appdatetim", SqlDbType.DateTime, 0, "appdatetim"), 
 				new SqlParameter("@chk_eveid", SqlDbType.Int, 0, "chk_eveid"), 
 				new SqlParameter("@chk_grp", SqlDbType.VarChar, 0, "chk_grp"), 
@@ -91,7 +91,7 @@ namespace Synergy.WebData.Business
 				new SqlParameter("@chk_venphn", SqlDbType.VarChar, 0, "chk_venphn"), 
 				new SqlParameter("@chkbox", SqlDbType.Bit, 0, "chkbox"), 
 				new SqlParameter("@chklstdate", SqlDbType.DateTime, 0, "chklstdate"), 
-				new SqlParameter("@chklstnote", SqlDbType.VarChar, 0, "chklstnote"), 
+				new SqlParameter("@chklstnote", SqlDbType.NVarChar, 0, "chklstnote"), 
 				new SqlParameter("@chklsttime", SqlDbType.DateTime, 0, "chklsttime"), 
 				new SqlParameter("@Department", SqlDbType.VarChar, 0, "Department"), 
 				new SqlParameter("@descriptn", SqlDbType.VarChar, 0, "descriptn"), 
@@ -116,7 +116,7 @@ namespace Synergy.WebData.Business
             
             cmd.Parameters.AddRange(new SqlParameter[] {
 				new SqlParameter("@RETURN_VALUE", SqlDbType.Int, 4, ParameterDirection.ReturnValue, false, 0, 0, "", DataRowVersion.Current, null),
-				new SqlParameter("@app_user", SqlDbType.VarChar, 0, "app_user"), 
+				new SqlParameter("@app_user", SqlDbType.NVarChar, 0, "app_user"), 
 				new SqlParameter("@appdatetim", SqlDbType.DateTime, 0, "appdatetim"), 
 				new SqlParameter("@chk_eveid", SqlDbType.Int, 0, "chk_eveid"), 
 				new SqlParameter("@chk_grp", SqlDbType.VarChar, 0, "chk_grp"), 
@@ -126,7 +126,7 @@ namespace Synergy.WebData.Business
 				new SqlParameter("@chk_venphn", SqlDbType.VarChar, 0, "chk_venphn"), 
 				new SqlParameter("@chkbox", SqlDbType.Bit, 0, "chkbox"), 
 				new SqlParameter("@chklstdate", SqlDbType.DateTime, 0, "chklstdate"), 
-				new SqlParameter("@chklstnote", SqlDbType.VarChar, 0, "chklstnote"), 
+				new SqlParameter("@chklstnote", SqlDbType.NVarChar, 0, "chklstnote"), 
 				new SqlParameter("@chklsttime", SqlDbType.DateTime, 0, "chklsttime"), 
 				new SqlParameter("@Department", SqlDbType.VarChar, 0, "Department"), 
 				new SqlParameter("@descriptn", SqlDbType.VarChar, 0, "descriptn"), 
