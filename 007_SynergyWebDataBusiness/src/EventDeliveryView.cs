@@ -69,12 +69,13 @@ namespace Synergy.WebData.Business
                 if (_details != value)
                 {
                     _details = value;
-                    // Throws when null is assigned, because the loop runs on the new list.
+                    // Nothing is subscribed when null is assigned; otherwise the loop runs on the new list.
                     // Handlers on a replaced list are never removed, so rows from an old list keep
                     // raising DetailsChanged, and assigning the same row in two lists subscribes
                     // it twice.
-                    foreach (var d in _details)
-                        d.PropertyChanged += EventDeliveryView_PropertyChanged;
+                    if (_details != null)
+                        foreach (var d in _details)
+                            d.PropertyChanged += EventDeliveryView_PropertyChanged;
                     OnPropertyChanged("Details");
                 }
             }
