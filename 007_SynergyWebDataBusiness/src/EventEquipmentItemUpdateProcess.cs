@@ -586,7 +586,7 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
         entity.spe_create = Utility.Now;
         entity.add_date = Utility.Now;
         entity.pei_subrnt = Convert.ToInt32(subRentQy);
-        entity.PrintPhoto = orderItem.PrintPhoto;
+        entity.PrintPhoto = printPhoto;
         // Package key is stored as text; lines not from a package have empty text.
         entity.peicode = orderItem.PackageItemPk.GetValueOrDefault() != 0 ? orderItem.PackageItemPk.Value.ToString() : string.Empty;
         entity.pei_crat = crate;
