@@ -285,10 +285,9 @@ namespace Synergy.WebData.Business
                     CreateParameter("@recalt", propertyBag == null ? 0 : propertyBag.RecipeAlt.GetValueOrDefault()),
                     CreateParameter("@price_chng", orderItem.PriceChange),
                     CreateParameter("@PastryDesc", propertyBag == null ? string.Empty : propertyBag.PastryDescription),
-                    CreateParameter("@Group", propertyBag?.Group)
+                    CreateParameter("@Group", propertyBag?.Group),
+                    CreateParameter("@FinancialRollupFk", orderItem.FinancialRollupFk)
                 });
-
-            CreateParameter("@FinancialRollupFk", orderItem.FinancialRollupFk);
         }
 
         /// <summary>
