@@ -152,7 +152,7 @@ namespace Synergy.WebData.Business
 
                     if (editPrices)
                     {
-                        sellPrice = equipmentItem.sellprice;
+                        sellPrice = Convert.ToDecimal(equipmentItem.peq_tsel);
 
                         // In edit mode the entered sell price is kept, and the line is flagged as
                         // changed when it differs from the rental price.
