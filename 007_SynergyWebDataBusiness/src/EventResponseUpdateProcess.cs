@@ -28,6 +28,7 @@ namespace Synergy.WebData.Business
             _eventResponseController = eventResponseController;
             _eventController = eventController;
             _statusController = statusController;
+            _salespersonController = new Salesperson();
         }
         public EventResponseUpdateProcess()
         {
