@@ -159,9 +159,9 @@ namespace Synergy.WebData.Business {
         }
 
         private static decimal RoundUpToDollar(decimal amount) {
-            // Rounds to the nearest whole unit with midpoints away from zero: 12.50 becomes 13,
-            // 12.40 becomes 12.
-            return Math.Round(amount, MidpointRounding.AwayFromZero);
+            // Exact whole units are kept. Otherwise rounds up to the next whole unit: 12.50
+            // becomes 13, 12.40 becomes 13.
+            return Math.Ceiling(amount);
         }
 
         private static decimal RoundToDollar(decimal amount) {
