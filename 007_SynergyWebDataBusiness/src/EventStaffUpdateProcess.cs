@@ -134,10 +134,10 @@ namespace Synergy.WebData.Business
                         // passes.
                         for (int i = 0; i < entry.QuantityToDelete; i++)
                         {
-                            // Each pass looks up again and deletes every unassigned match it
-                            // finds, not just one, so a second pass may find nothing.
+                            // Each pass looks up again and deletes one unassigned match, so a
+                            // later pass may find nothing if too few matches remain.
                             var pksToDelete = _eventStaffController.GetPksForMatchingSkillsAndTimesWithoutAssignedStaff(eventId, entry.SkillType, entry.SchedStart, entry.SchedEnd);
-                            foreach (var key in pksToDelete)
+                            foreach (var key in pksToDelete.Take(1))
                             {
                                 var msg = string.Format("Deleting evntstff.evs_pk = {0} Skill {1}", key, entry.SkillType);
                                 this.Log().WriteDebug(new LogPropertyBag { DataId = eventId, DataType = typeof(EventStaff), Message = () => msg }, "Process");
