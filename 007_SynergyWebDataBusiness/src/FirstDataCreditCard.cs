@@ -144,9 +144,8 @@ namespace Synergy.WebData.Business
 			}
 
 			transaction.Expiry_Date = inputValues.ExpirationDate.TrimOrDefault().Replace("/", string.Empty);
-			// The amount is formatted with the current culture, unlike the TransVault path, which
-			// uses the invariant culture.
-			transaction.DollarAmount = inputValues.TransactionAmount.ToString(CultureInfo.CurrentCulture);
+			// The amount is formatted with the invariant culture, like the TransVault path.
+			transaction.DollarAmount = inputValues.TransactionAmount.ToString(CultureInfo.InvariantCulture);
 			transaction.Customer_Ref = string.Format("{0} - {1}", eventEntity.eveid, eventEntity.cusid).Left(20);
 			transaction.Reference_3 = eventEntity.costcenter;
 
