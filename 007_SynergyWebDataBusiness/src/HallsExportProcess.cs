@@ -357,9 +357,15 @@ namespace Synergy.WebData.Business
                     var filename = Path.Combine(_fileStoragePath, "HallsPayments" + eventId + DateTime.UtcNow.ToFileTime() + ".csv");
                     // The writer returns null on success or an error text on failure. Only on
                     // success does the filename go into Message.
-                    if (WriteQbPaymentsExportFile(filename, list).IsEmpty())
+                    var writeError = WriteQbPaymentsExportFile(filename, list);
+                    if (writeError.IsEmpty())
                     {
                         result.Message = filename;
+                    }
+                    else
+                    {
+                        result.Message = writeError;
+                        result.Success = false;
                     }
                     return result;
                 }
@@ -484,9 +490,15 @@ namespace Synergy.WebData.Business
                     var filename = Path.Combine(_fileStoragePath, "QbCreditMemo" + suffix + ".csv");
                     // The writer returns null on success and an error text otherwise. Only success
                     // sets the "created" message.
-                    if ((await WriteQbCreditMemoExportFileAsync(filename, list)).IsEmpty())
+                    var writeError = await WriteQbCreditMemoExportFileAsync(filename, list);
+                    if (writeError.IsEmpty())
                     {
                         rResult.Message = "File " + filename + " created.";
+                    }
+                    else
+                    {
+                        rResult.Message = writeError;
+                        rResult.Success = false;
                     }
                 }
                 else
