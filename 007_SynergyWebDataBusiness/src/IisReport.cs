@@ -258,7 +258,7 @@ namespace Synergy.WebData.Business
                     if (filename.IsEmpty())
                         filename = thePath;
                 }
-                else
+                else if (filename.IsEmpty())
                 {
                     filename = Path.Combine(_appSetting.GetAppSettingValue("FormsRDLCpath", ""), rdlcFilename);
                 }
@@ -532,9 +532,9 @@ namespace Synergy.WebData.Business
                         dataSet = (DataSet)GetType().GetMethod(method).Invoke(this, [expression]);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    System.Diagnostics.Debugger.Break();
+                    ReportError += Utility.GetFullExceptionMessage(ex) + "\n";
                 }
 
             }
