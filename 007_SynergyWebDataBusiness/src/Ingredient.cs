@@ -323,7 +323,7 @@ namespace Synergy.WebData.Business
 
 			return Convert.ToInt32(mmType.GetNullableDbValue(ExecSprocScalar(
 				"usp_IngredInsertFromCopiedIngred",
-				CreateParameter("@FromIngid ", ingredientPk),
+				CreateParameter("@FromIngid", ingredientPk),
 				CreateParameter("@UserID", userLanId))));
 		}
 
@@ -495,14 +495,14 @@ namespace Synergy.WebData.Business
 			if (ingredient != null && ingredient.HasValues)
 			{
 				decimal itemPerUnit;
-				// iunit is stored as text, so an unparsable value stops the update and is reported
-				// instead of saved.
-				if (decimal.TryParse(ingredient.iunit.Trim(), out itemPerUnit))
+				// iunit is stored as text, so an unparsable or zero value stops the update and is
+				// reported instead of saved.
+				if (decimal.TryParse(ingredient.iunit.Trim(), out itemPerUnit) && itemPerUnit != 0)
 				{
 					ingredient.ing_ccos = cost;
 					// Unit cost is the pack cost divided by the items per unit from iunit, e.g.
-					// cost 24.00 with iunit "12" gives 2.00. An iunit of "0" parses, so the
-					// division would throw.
+					// cost 24.00 with iunit "12" gives 2.00. An iunit of "0" is reported above, so
+					// the division cannot throw.
 					ingredient.ing_ucos = Math.Round(cost / itemPerUnit, 2);
 
 					// The low and high costs only move outward; a null low or high is set by the
