@@ -27,11 +27,14 @@ namespace Synergy.WebData.Business
         public ILogger GetLogger(Type type)
         {
             ILogger logger;
-            if (!_LoggerMap.TryGetValue(type.Name, out logger))
+            lock (_LoggerMap)
             {
-                // A miss asks the wrapped manager and remembers the result for later calls.
-                logger = _logManager.GetLogger(type);
-                _LoggerMap[type.Name] = logger;
+                if (!_LoggerMap.TryGetValue(type.Name, out logger))
+                {
+                    // A miss asks the wrapped manager and remembers the result for later calls.
+                    logger = _logManager.GetLogger(type);
+                    _LoggerMap[type.Name] = logger;
+                }
             }
             return logger;
         }
