@@ -41,16 +41,16 @@ namespace Synergy.WebData.Business
 					ValidateIsActive(entity.IsActive);
 					Validatemea_create(entity.mea_create);
 					Validatemea_cuser(entity.mea_cuser);
-					// Every one of the eight unit slots is required, even though GetUnitsByUnit
-					// and the zero default factors allow empty slots.
+					// Only the first unit slot is required; GetUnitsByUnit and the zero
+					// default factors allow the later slots to stay empty.
 					Validateunit1(entity.unit1);
-					Validateunit2(entity.unit2);
-					Validateunit3(entity.unit3);
-					Validateunit4(entity.unit4);
-					Validateunit5(entity.unit5);
-					Validateunit6(entity.unit6);
-					Validateunit7(entity.unit7);
-					Validateunit8(entity.unit8);
+					if (!mmType.IsEmpty(entity.unit2)) Validateunit2(entity.unit2);
+					if (!mmType.IsEmpty(entity.unit3)) Validateunit3(entity.unit3);
+					if (!mmType.IsEmpty(entity.unit4)) Validateunit4(entity.unit4);
+					if (!mmType.IsEmpty(entity.unit5)) Validateunit5(entity.unit5);
+					if (!mmType.IsEmpty(entity.unit6)) Validateunit6(entity.unit6);
+					if (!mmType.IsEmpty(entity.unit7)) Validateunit7(entity.unit7);
+					if (!mmType.IsEmpty(entity.unit8)) Validateunit8(entity.unit8);
 
                     // The extended hook is empty, so no duplicate check is made on mes_code or on
                     // the units.
