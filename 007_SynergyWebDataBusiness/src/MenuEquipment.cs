@@ -294,7 +294,10 @@ namespace Synergy.WebData.Business
                 {
                     if (list.ContainsKey(view.EquipmentPk))
                     {
-                        list[view.EquipmentPk] += view.Quantity;
+                        if (list[view.EquipmentPk] != -1 || view.Quantity != -1)
+                        {
+                            list[view.EquipmentPk] += view.Quantity;
+                        }
                     }
                     else
                     {
