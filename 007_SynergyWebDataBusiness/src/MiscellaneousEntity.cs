@@ -205,7 +205,7 @@ namespace Synergy.WebData.Business
 						// throws, _rentalTaxCode keeps the old value and no change is signalled.
 						businessObject.SetRentalTaxCode(misid, value);
 						_rentalTaxCode = value;
-						OnPropertyChanged(new PropertyChangedEventArgs("TaxCode"));
+						OnPropertyChanged(new PropertyChangedEventArgs("RentalTaxCode"));
 					}
 				}
 			}
