@@ -17,6 +17,7 @@ namespace Synergy.WebData.Business
         private int _staffFk;
 
         private string _driverName;
+        private int _driverNameStaffFk;
 
         /// <summary>
         /// Each property reads and writes the bound DataRow when present and always mirrors the
@@ -234,13 +235,15 @@ namespace Synergy.WebData.Business
             {
                 // A null result is not cached, so a staff key with no match is queried again on
                 // each read.
-                if (_driverName == null)
+                int staffFk = StaffFk;
+                if (_driverName == null || _driverNameStaffFk != staffFk)
                 {
                     var dao = GetBusinessObject().GetDataAccessObject();
                     // The key is an int, so the interpolated SQL holds only a number, e.g. staid =
                     // 42.
-                    string sql = $"SELECT sta_name FROM staff WHERE staid = {StaffFk}";
+                    string sql = $"SELECT sta_name FROM staff WHERE staid = {staffFk}";
                     _driverName = (string)mmType.GetNullableDbValue(dao.ExecScalar(sql));
+                    _driverNameStaffFk = staffFk;
                 }
 
                 return _driverName;
