@@ -55,10 +55,10 @@ namespace Synergy.WebData.Business
             this.DataAdapter = new System.Data.SqlClient.SqlDataAdapter();
 
             //  Create Select, Update and Delete Commands via calls to CreateSelectCommand(), CreateInsertCommand(), CreateUpdateCommand() and CreateDelerteCommand().
-            this.DataAdapter.SelectCommand = (System.Data.SqlClient.SqlCommand)base.CreateSelectCommand();
-            this.DataAdapter.InsertCommand = (System.Data.SqlClient.SqlCommand)base.CreateInsertCommand();
-            this.DataAdapter.UpdateCommand = (System.Data.SqlClient.SqlCommand)base.CreateUpdateCommand();
-            this.DataAdapter.DeleteCommand = (System.Data.SqlClient.SqlCommand)base.CreateDeleteCommand();
+            this.DataAdapter.SelectCommand = (System.Data.SqlClient.SqlCommand)this.CreateSelectCommand();
+            this.DataAdapter.InsertCommand = (System.Data.SqlClient.SqlCommand)this.CreateInsertCommand();
+            this.DataAdapter.UpdateCommand = (System.Data.SqlClient.SqlCommand)this.CreateUpdateCommand();
+            this.DataAdapter.DeleteCommand = (System.Data.SqlClient.SqlCommand)this.CreateDeleteCommand();
             
         }
         
