@@ -187,8 +187,7 @@ namespace Synergy.WebData.Business
 			return entity;
 		}
 		/// <summary>
-		/// Same mapping as the other CreateFrom methods, but items_pack is also filled here from
-		/// misid.
+		/// Same mapping as the other CreateFrom methods; items_pack keeps its default of zero.
 		/// </summary>
 		public PurchaseOrderDetailEntity CreateFromMiscellaneous(int purchaseOrderPk, MiscellaneousEntity miscellaneousEntity)
 		{
@@ -196,7 +195,7 @@ namespace Synergy.WebData.Business
 			PurchaseOrderDetailEntity entity = NewEntity();
 			entity.desc = miscellaneousEntity.misdesc;
 			entity.ItemPk = miscellaneousEntity.misid;
-			entity.items_pack = miscellaneousEntity.misid;
+			entity.items_pack = 0M;
 			entity.punit = miscellaneousEntity.punit;
 			entity.pod_ordqty = quantity;
 			entity.pod_ucos = miscellaneousEntity.mis_ccos;
