@@ -592,7 +592,7 @@ namespace Synergy.WebData.Business
                 app = Utility.GetAppSetting("QuickBooksImporterFileName");
                 // Process.Start returns without waiting. A null result means only that the
                 // importer was launched, not that the import finished.
-                string args = "/AUTORUN /HIDE /TEXT_FILE=" + fileName + " /DELIMITER=Comma /MAP_FILE=" + mapFile +
+                string args = "/AUTORUN /HIDE /TEXT_FILE=\"" + fileName + "\" /DELIMITER=Comma /MAP_FILE=" + mapFile +
                               " /TXN_TYPE=" + type;
                 Process.Start(app, args);
                 return null;
