@@ -238,7 +238,7 @@ namespace Synergy.WebData.Business
 		{
 			string brokenRuleMessage = null;
 			RecipeCostCenter recipeCostCenter = entity.GetBusinessObject() as RecipeCostCenter;
-			if(recipeCostCenter.DataRow.RowState == DataRowState.Added) 
+			if(entity.GetDataRow().RowState == DataRowState.Added) 
 			{
 				var dataAccessObject = recipeCostCenter.GetDataAccessObject();
 				// The key is the triple recid, costcenter and locate; a row already saved with
