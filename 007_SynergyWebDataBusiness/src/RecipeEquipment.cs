@@ -140,12 +140,12 @@ namespace Synergy.WebData.Business
             {
                 // Keeps one row per package group, the active line with the highest guest count in
                 // that group.
-                theSqlText = "SELECT * FROM (SELECT pkggroup, numguests, ROW_NUMBER() OVER (PARTITION BY pkggroup ORDER BY numguests DESC) AS RowNumber       FROM RecEquip       WHERE IsActive = 1 AND Recid = @RecipePk AND RoomFk = @RoomPk) AS a WHERE a.RowNumber = 1";
+                theSqlText = "SELECT * FROM (SELECT pkggroup, numguests, ROW_NUMBER() OVER (PARTITION BY pkggroup ORDER BY numguests DESC) AS RowNumber       FROM RecEquip       WHERE IsActive = 1 AND Recid = @RecipePk AND RoomFk = @RoomPk) AS a WHERE a.RowNumber = 1 ORDER BY a.numguests DESC";
                 FillDataSet(DataSet, theSqlText, "Items", CommandType.Text, CreateParameter("@RecipePk", recipePk), CreateParameter("@RoomPk", roomPk));
             }
             else
             {
-                theSqlText = "SELECT * FROM (SELECT pkggroup, numguests, ROW_NUMBER() OVER (PARTITION BY pkggroup ORDER BY numguests DESC) AS RowNumber       FROM RecEquip       WHERE IsActive = 1 AND Recid = @RecipePk AND RoomFk IS NULL) AS a WHERE a.RowNumber = 1";
+                theSqlText = "SELECT * FROM (SELECT pkggroup, numguests, ROW_NUMBER() OVER (PARTITION BY pkggroup ORDER BY numguests DESC) AS RowNumber       FROM RecEquip       WHERE IsActive = 1 AND Recid = @RecipePk AND RoomFk IS NULL) AS a WHERE a.RowNumber = 1 ORDER BY a.numguests DESC";
                     FillDataSet(DataSet, theSqlText, "Items", CommandType.Text, CreateParameter("@RecipePk", recipePk));
             }
 
@@ -394,9 +394,8 @@ namespace Synergy.WebData.Business
         {
             string theSqlText;
 
-            // Here any non-null room key selects room lines, whereas GetPackagesForRecipe also
-            // requires the key to be above 0.
-            if (Utility.GetBooleanAppSetting("UseRoomRecipeEquipment") && roomPk != null)
+            // As in GetPackagesForRecipe, room lines are selected only for a room key above 0.
+            if (Utility.GetBooleanAppSetting("UseRoomRecipeEquipment") && roomPk != null && roomPk.Value > 0)
             {
                 // Recipes flagged norecequip yield no rows, which leaves the equipment list empty.
                 theSqlText = "SELECT RecEquip.Recid, equid, pkggroup, equqty, usemenserv FROM RecEquip INNER JOIN recipes ON RecEquip.Recid = recipes.recid WHERE RecEquip.Recid = @RecipePk AND RecEquip.IsActive = 1 AND (recipes.norecequip is null OR recipes.norecequip = 0) AND RecEquip.RoomFk = @RoomPk";
