@@ -103,6 +103,10 @@ namespace Synergy.WebData.Business
 					{
 						if (reportFormat == ReportFormat.Printer)
 						{
+							if (PrinterPropertyBag == null)
+							{
+								PrinterPropertyBag = new PrinterPropertyBag();
+							}
 							PrinterPropertyBag.Copies = component.Copies;
 							if (!GenerateReport(entity, reportFormat, setReportParametersCallback, getReportFilenameCallback, printerName, isTemporary, reportViewer, alwaysCreateFile, launchApp))
 							{
@@ -643,8 +647,8 @@ namespace Synergy.WebData.Business
 						var argument = m.Groups[2].Value;
 						dataset = (DataSet)this.GetType().GetMethod(method).Invoke(this, new object[] { argument });
 					}
-				} catch (Exception ) {
-					System.Diagnostics.Debugger.Break();
+				} catch (Exception ex) {
+					ReportError += Utility.GetFullExceptionMessage(ex) + "\n";
 				}
 			} else
 			{
