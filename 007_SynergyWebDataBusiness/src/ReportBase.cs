@@ -233,7 +233,7 @@ namespace Synergy.WebData.Business
                 }
                 else
                 {
-                    rdlcFilenameWithPath = Path.Combine(Utility.GetAppSetting("FormsRDLCpath"), filename);
+                    rdlcFilenameWithPath = rdlcFilenameWithPath.IsEmpty() ? Path.Combine(Utility.GetAppSetting("FormsRDLCpath"), filename) : rdlcFilenameWithPath;
                 }
             }
 
