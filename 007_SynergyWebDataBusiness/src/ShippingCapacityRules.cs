@@ -217,9 +217,9 @@ namespace Synergy.WebData.Business
 			string message = null;
 			ShippingCapacity sourceObject = entity.GetBusinessObject() as ShippingCapacity;
 
-			// Uses the business object's current DataRow, not the entity's own row, so the check
-			// runs only when the current row is a new insert.
-			if (sourceObject.DataRow.RowState == DataRowState.Added)
+			// Uses the entity's own DataRow, so the check runs only when this entity is a new
+			// insert.
+			if (entity.GetDataRow().RowState == DataRowState.Added)
 			{
 				// Without a date there is nothing to compare; the missing date is already reported
 				// by ValidateShippingDate.
