@@ -1567,10 +1567,9 @@ Validatezip(staff.zip);
 	    {       
 		    string msg = null;
 
-            // The check is substring containment, not a comparison against a list. One of the
-            // letters A, I, T or X passes. A value that does not occur inside "AITX" adds a broken
-            // rule.
-            if ("AITX".Contains(workstatus) == false)
+            // The value must be exactly one of the letters A, I, T or X. Any other value,
+            // including null, empty or a combination of letters, adds a broken rule.
+            if (workstatus == null || workstatus.Length != 1 || "AITX".Contains(workstatus) == false)
             {
 
                 EntityPropertyDisplayName = "workstatus";
