@@ -95,7 +95,7 @@ namespace Synergy.WebData.Business
                     // Each value is HTML-encoded to keep it valid as XML text, but the parameter
                     // name is written unencoded.
                     sb.Append("    <parameter name=\"" + parameter.ParameterName + "\" datatype=\"" + parameter.DbType.ToString() + "\" direction=\"" + parameter.Direction.ToString() + "\" size=\"" + parameter.Size.ToString() + "\">");
-                    if (parameter.Value != null)
+                    if (parameter.Value != null && !(parameter.Value is DBNull && parameter.DbType == DbType.Decimal))
                     {
                         byte[] b = parameter.Value as byte[];
                         if (b != null)
@@ -116,8 +116,8 @@ namespace Synergy.WebData.Business
                     }
                     else
                     {
-                        // A null value is written as the literal text [null]. DBNull is not null,
-                        // so it falls through to ToString instead.
+                        // A null value, and a DBNull decimal, is written as the literal text [null].
+                        // Any other DBNull is not null, so it falls through to ToString instead.
                         sb.Append(HttpUtility.HtmlEncode("[null]"));
                     }
                     sb.Append("</parameter>\r\n");
