@@ -320,8 +320,13 @@ namespace Synergy.WebData.Business
         {
             foreach (var p in source.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public))
             {
+                var tp = target.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public)
+                    .FirstOrDefault(t => t.Name == p.Name && t.GetIndexParameters().Length == 0);
+                if (p.GetGetMethod() == null || p.GetIndexParameters().Length > 0 || tp == null ||
+                    tp.GetSetMethod() == null || !tp.PropertyType.IsAssignableFrom(p.PropertyType))
+                    continue;
                 var value = p.GetValue(source, null);
-                p.SetValue(target, value, null);
+                tp.SetValue(target, value, null);
             }
 
             return target;
