@@ -205,13 +205,15 @@ namespace Synergy.WebData.Business
                 if (SidExistsInTextHistory(historyLogModel.Sid) == false)
                 {
                     // Company and contact are copied from the last text sent to the same cleaned
-                    // number. lastMessage is used without a null check, so the number must already
-                    // have a sent text on record.
+                    // number. When the number has no sent text on record they are left unset.
                     var lastMessage = await Task.Run(() => GetLastSentToThisNumber(CleanPhoneNumber(historyLogModel.PhoneNumber)));
 
                     TextHistoryEntity entity = NewEntity();
-                    entity.Company = lastMessage.Company;
-                    entity.Contact = lastMessage.Contact;
+                    if (lastMessage != null)
+                    {
+                        entity.Company = lastMessage.Company;
+                        entity.Contact = lastMessage.Contact;
+                    }
                     // A missing service date becomes DateTime.MinValue. The value is tagged as UTC
                     // and then converted to local time, so it matches entries written with
                     // Utility.Now.
