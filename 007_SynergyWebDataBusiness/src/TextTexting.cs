@@ -78,7 +78,7 @@ namespace Synergy.WebData.Business
                 {
                     try
                     {
-                        _phoneNumbers = new Dictionary<SmsTextType, string>();
+                        var map = new Dictionary<SmsTextType, string>();
 
                         // Blocks on the async call because a property getter cannot await.
                         var tnObjects = TwilioLogService.GetPhoneNumbersAsync().Result;
@@ -88,13 +88,15 @@ namespace Synergy.WebData.Business
                         // a number exists.
                         foreach (SmsTextType type in Enum.GetValues(typeof(SmsTextType)))
                         {
-                            if (_phoneNumbers.ContainsKey(type))
+                            if (map.ContainsKey(type))
                             {
                                 throw new ApplicationException(string.Format("Duplicate TwilioPhoneNums number: {0}", type));
                             }
                             var p = tnObjects.FirstOrDefault(m => m.Type.Equals(type.ToString()));
-                            _phoneNumbers.Add(type, p?.Number);
+                            map.Add(type, p?.Number);
                         }
+
+                        _phoneNumbers = map;
                     }
                     catch (Exception ex)
                     {
