@@ -33,7 +33,7 @@ namespace Synergy.WebData.Business
 		public DataSet GetTimeByConfigSetting(DateTime CalendarDate)
 		{
 			//Get the TimeIncrement configuration setting.
-			string strSetting = Utility.GetAppSetting("TimeIncrement", "tim_qtr", null);
+			string strSetting = Utility.GetAppSetting("TimeIncrement", "qtr", null);
 
 			// If the TimeIncrement value is none of qtr, half or hour, this stays empty and the
 			// plain query below ends in a bare WHERE.
