@@ -497,6 +497,8 @@ namespace Synergy.WebData.Business
 			}
 			set
 			{
+				int? oldRoutesFk = this.eqt_routesFk;
+
 				if (this.Row != null)
 				{
 					this.Row["eqt_routesFk"] = mmType.SetNullableDbValue(value);
@@ -504,7 +506,7 @@ namespace Synergy.WebData.Business
 
 				// Unlike the other setters, this one raises PropertyChanged only on an actual
 				// change. The Row is still written every time, even when the value is unchanged.
-				if (_eqt_routesFk != value)
+				if (oldRoutesFk != value)
 				{
 					_eqt_routesFk = value;
 					
