@@ -18,8 +18,8 @@ namespace Synergy.WebData.Business
     public class TwilioLogService
     {
         /// <summary>
-        /// Built once per AppDomain, so the database key read in GetHttpClient is fixed by whoever
-        /// first touches this class.
+        /// Built once per AppDomain; the database key is read for each request in
+        /// GetAuthorizationHeader.
         /// </summary>
         private static readonly HttpClient _Client = GetHttpClient();
         /// <summary>
@@ -27,7 +27,16 @@ namespace Synergy.WebData.Business
         /// </summary>
         public static async Task<List<TwilioNumberModel>> GetPhoneNumbersAsync()
         {
-            var response = await _Client.GetStringAsync("/api/Number").ConfigureAwait(false);
+            string response;
+            using (var request = new HttpRequestMessage(HttpMethod.Get, "/api/Number"))
+            {
+                request.Headers.Authorization = GetAuthorizationHeader();
+                using (var httpResponse = await _Client.SendAsync(request).ConfigureAwait(false))
+                {
+                    httpResponse.EnsureSuccessStatusCode();
+                    response = await httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
+                }
+            }
             var numbers = await Task.Run(() => JsonConvert.DeserializeObject<List<TwilioNumberModel>>(response));
 
             return numbers;
@@ -42,7 +51,9 @@ namespace Synergy.WebData.Business
 
             try
             {
-                var response = await _Client.GetAsync("/api/Log").ConfigureAwait(false);
+                var request = new HttpRequestMessage(HttpMethod.Get, "/api/Log");
+                request.Headers.Authorization = GetAuthorizationHeader();
+                var response = await _Client.SendAsync(request).ConfigureAwait(false);
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -60,16 +71,12 @@ namespace Synergy.WebData.Business
             return rtnValue;
         }
 
-        private static HttpClient GetHttpClient()
+        private static AuthenticationHeaderValue GetAuthorizationHeader()
         {
-            // The trailing slash is trimmed so the rooted paths "/api/..." resolve against the
-            // host.
-            string twilioLogServiceUrl = Utility.GetAppSetting("FusionTwilioLogServiceUrl").TrimEnd('/');
-
 			var dbConnKey = ConfigurationManager.AppSettings["DatabaseConnection"];
 
 			// Without a configured key, the current web user's name is used; this needs an
-			// HttpContext when the class is first used.
+			// HttpContext when each request is made.
 			if (dbConnKey.IsEmpty())
 			{
 				dbConnKey = HttpContext.Current.User.Identity.Name;
@@ -79,14 +86,21 @@ namespace Synergy.WebData.Business
 
             var base64String = Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(tokenString));
 
+            return new AuthenticationHeaderValue("Basic", base64String);
+        }
+
+        private static HttpClient GetHttpClient()
+        {
+            // The trailing slash is trimmed so the rooted paths "/api/..." resolve against the
+            // host.
+            string twilioLogServiceUrl = Utility.GetAppSetting("FusionTwilioLogServiceUrl").TrimEnd('/');
 
             var rtnValue = new HttpClient()
             {
                 BaseAddress = new Uri(twilioLogServiceUrl),
                 DefaultRequestHeaders =
                 {
-                    Accept     = { new MediaTypeWithQualityHeaderValue("application/json") },
-                    Authorization = new AuthenticationHeaderValue("Basic", base64String)
+                    Accept     = { new MediaTypeWithQualityHeaderValue("application/json") }
                 }
             };
 
