@@ -219,10 +219,14 @@ namespace Synergy.WebData.Business
             // A different key, an empty cached entity or forceGet causes a reload that replaces
             // the cache for all callers. Callers asking for the same key share one entity object,
             // so edits made by one caller are seen by the others.
-            if (forceGet || _currentUser == null || !_currentUser.HasValues || _currentUser.user_id != userPk)
-                _currentUser = GetEntity("dbo.usp_usersSelectByPK", CreateParameter("@user_id", userPk));
+            UserEntity cached = _currentUser;
+            if (forceGet || cached == null || !cached.HasValues || cached.user_id != userPk)
+            {
+                cached = GetEntity("dbo.usp_usersSelectByPK", CreateParameter("@user_id", userPk));
+                _currentUser = cached;
+            }
 
-            return _currentUser;
+            return cached;
         }
 
 
