@@ -21,6 +21,7 @@ namespace Synergy.WebData.Business
 		/// ResetUserCostCenters runs.
 		/// </summary>
 		private static mmBindingList<UserCostCenterEntity> _currentUserCostCenters;
+		private static string _currentUserCostCentersUserId;
 
 		#endregion
 
@@ -134,10 +135,11 @@ namespace Synergy.WebData.Business
 		public mmBindingList<UserCostCenterEntity> GetByUser(string userLanId)
 		{
 			// An empty cached list counts as not loaded, so a user with no cost centers queries
-			// again on every call. Otherwise the cache is returned whatever userLanId is passed.
-			if (_currentUserCostCenters == null || _currentUserCostCenters.Count == 0)
+			// again on every call. Otherwise the cache is returned while userLanId matches the cached user.
+			if (_currentUserCostCenters == null || _currentUserCostCenters.Count == 0 || _currentUserCostCentersUserId != userLanId)
 			{
 				_currentUserCostCenters = GetEntityList("dbo.usp_UserCostCenterSelectActiveByUser", new[] { CreateParameter("@UserId", userLanId) });
+				_currentUserCostCentersUserId = userLanId;
 			}
 			else
 			{
