@@ -1556,7 +1556,8 @@ namespace Synergy.WebData.Business
                 }
 
                 // Check Delivery date with Event date
-                if (entity.ses_xdeldt.Value.Date > entity.ses_evestart.Value.Date)
+                if (entity.ses_xdeldt != null && entity.ses_evestart != null
+                    && entity.ses_xdeldt.Value.Date > entity.ses_evestart.Value.Date)
                 {
                     // Only the date parts are compared. A delivery later in the day than the event
                     // start, on the same date, passes.
@@ -1594,7 +1595,7 @@ namespace Synergy.WebData.Business
                     // Applies only to an event whose start date is exactly tomorrow. For example,
                     // a Tuesday 14:30 request with the default cutoff of 14 fails for a Wednesday
                     // event and passes for a Thursday event.
-                    if (entity.ses_evestart.Value.Date == Utility.Today.AddDays(1))
+                    if (entity.ses_evestart != null && entity.ses_evestart.Value.Date == Utility.Today.AddDays(1))
                     {
                         if (Utility.Now.Hour >= noOrdersAfterHour)
                         {
@@ -1622,7 +1623,7 @@ namespace Synergy.WebData.Business
                 }
 
                 // DayOfWeek numbering runs from Sunday = 0 to Saturday = 6, so Friday is 5.
-                int eventday = Convert.ToInt32(entity.ses_evestart.Value.DayOfWeek);
+                int eventday = entity.ses_evestart.HasValue ? Convert.ToInt32(entity.ses_evestart.Value.DayOfWeek) : -1;
                 int currday = Convert.ToInt32(Utility.Today.DayOfWeek);
 
 
