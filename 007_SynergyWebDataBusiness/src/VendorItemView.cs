@@ -7,7 +7,7 @@ namespace Synergy.WebData.Business
     /// One stocked item for a vendor, filled by Vendor.PopulateVendorItemView. Each setter raises
     /// PropertyChanged only when the new value differs, so reassigning the same value is silent.
     /// </summary>
-    public class VendorItemView
+    public class VendorItemView : INotifyPropertyChanged
     {
         private string _department;
         public string Department
