@@ -92,9 +92,9 @@ namespace Synergy.WebData.Business
             object oPicture = myUtility.ExecSqlScalar(lcSql, new IDbDataParameter[]{
            new System.Data.SqlClient.SqlParameter("@WebCode", webCode)
            });
-            // A query that matches no row may give null rather than DBNull. A null would pass this
-            // check and then hit Contains, which would throw.
-            if (oPicture != System.DBNull.Value) { 
+            // A query that matches no row may give null rather than DBNull. Both are treated as no
+            // picture found.
+            if (oPicture != null && oPicture != System.DBNull.Value) { 
                 string cPicture =  (string)oPicture;
                 if (cPicture.Contains("\\"))
                 {
