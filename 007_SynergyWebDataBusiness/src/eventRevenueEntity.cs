@@ -1144,24 +1144,27 @@ namespace Synergy.WebData.Business
 		}
 
         private string _revenueName;
+        private string _revenueNameCode;
         public string RevenueName
         {
             get
             {
                 // Null marks "not looked up yet". A lookup that finds no category leaves the cache
                 // null, so every later read runs the query again until a category is found.
-                if (_revenueName == null)
+                if (_revenueName == null || _revenueNameCode != rev_code)
                 {
+                    _revenueName = null;
                     //Get the revenue category
                     RevenueCategory revenue = new RevenueCategory();
-                    // The lookup uses rev_code, but only a change to erv_pk clears the cache.
-                    // Setting rev_code alone keeps returning the name found for the earlier code.
+                    // The lookup uses rev_code, and the cached name is dropped once rev_code no
+                    // longer matches the code it was found for.
                     revenue.GetByRevenueCode(rev_code);
                     if (revenue.Entity.HasValues)
                     {
-                        // The cached name comes from the first lookup that found a category and is
-                        // kept until erv_pk is set again.
+                        // The cached name comes from the lookup that found a category and is kept
+                        // until erv_pk is set again or rev_code changes.
                         _revenueName = revenue.Entity.rev_name;
+                        _revenueNameCode = rev_code;
                         // Raised from inside the getter, so listeners first hear about the name
                         // when something reads it, not when the data underneath changes.
                         OnPropertyChanged(new PropertyChangedEventArgs("RevenueName"));
