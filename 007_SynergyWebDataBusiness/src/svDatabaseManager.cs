@@ -123,12 +123,12 @@ namespace Synergy.WebData.Business
                 // CacheServerAuthConnections is set, because they differ from user to user.
                 if ((userIDValueStringMatch.Success && CacheServerAuthConnections) || userIDValueStringMatch.Success == false)
                 {
-                    // The Synchronized wrapper makes the check and the add below thread-safe, and
-                    // the check avoids a duplicate-key exception from Add.
+                    // The Synchronized wrapper makes each access below thread-safe, and the indexer
+                    // overwrites rather than throwing when another thread stored the entry first.
                     Hashtable hsh = Hashtable.Synchronized(ConnectionStrings);
                     if (mmString.Empty((string)hsh[databaseSetKey + databaseKey]))
                     {
-                        hsh.Add(databaseSetKey + databaseKey, conn);
+                        hsh[databaseSetKey + databaseKey] = conn;
                     }
                 }
             }
@@ -139,10 +139,10 @@ namespace Synergy.WebData.Business
         private static string DecryptConnectionString(string cs)
         {
             // current ID
-            Regex reUID = new Regex(@".*;uid=(.*?);");
+            Regex reUID = new Regex(@".*;uid=(.*?)(?:;|$)", RegexOptions.IgnoreCase);
             string decrypCS;
-            // Takes the text between uid= and the next semicolon. The match is case-sensitive, so
-            // UID= is not found.
+            // Takes the text between uid= and the next semicolon or the end. The match ignores
+            // case, so UID= is also found.
             string currentID = reUID.Match(cs).Groups[1].Value;
             decrypCS = Utility.DecryptAppSetting(currentID);
             // Replace changes every place the encrypted text appears in the string, not only the
@@ -150,7 +150,7 @@ namespace Synergy.WebData.Business
             cs = cs.Replace(currentID, decrypCS);
 
             // current password
-            Regex rePWD = new Regex(@".*;pwd=(.*?);");
+            Regex rePWD = new Regex(@".*;pwd=(.*?)(?:;|$)", RegexOptions.IgnoreCase);
             string currentPwd = rePWD.Match(cs).Groups[1].Value;
             decrypCS = Utility.DecryptAppSetting(currentPwd);
             cs = cs.Replace(currentPwd, decrypCS);
