@@ -115,6 +115,12 @@ namespace Synergy.WebData.Business
                         {
                             if (mmString.Empty(authorizationRow[PasswordField].ToString()))
                                 result = true;
+                            else
+                            {
+                                UserID = null;
+                                Password = null;
+                                UserPK = null;
+                            }
                         }
                         else
                             result = true;
