@@ -123,6 +123,7 @@ namespace PRIVALIN.Debug
             {
                 if (_initialized) return;
                 _initialized = true;
+                _instance = this;
 
                 // Runs once thanks to the _initialized guard. The limit is multiplied into
                 // characters here, because currentFileLength adds up the lengths of the written
@@ -397,7 +398,10 @@ namespace PRIVALIN.Debug
                         QueueData qd = (QueueData)_logMsgQueue.Peek();
                         // An empty "[]" file-name field is filled in with the current file name.
                         if (qd.type != 2 && ((_logWriter == null) || ((currentFileLength + qd.msg.Length) > _maxFileSize)))
+                        {
+                            CreateNewTraceFile();
                             qd.msg = qd.msg.Replace("[]", _logWriter == null ? "[]" : "[" + GetFileName() + "]");
+                        }
                         Write(qd);
                         _logMsgQueue.Dequeue();
                         Thread.Sleep(0);
@@ -519,7 +523,7 @@ namespace PRIVALIN.Debug
                     {
                         FileStream fileStream = File.Open(fileName, FileMode.Open, FileAccess.Read);
                         MemoryStream finalStream = new MemoryStream();
-                        GZipStream zipStream = new GZipStream(finalStream, CompressionMode.Compress);
+                        GZipStream zipStream = new GZipStream(finalStream, CompressionMode.Compress, true);
                         byte[] byteArray = new byte[4096];
                         int bytesRead;
                         while ((bytesRead = fileStream.Read(byteArray, 0, byteArray.Length)) != 0)
@@ -527,6 +531,7 @@ namespace PRIVALIN.Debug
                             zipStream.Write(byteArray, 0, bytesRead);
                         }
                         fileStream.Close();
+                        zipStream.Close();
                         // The file keeps its .log name. Its contents are replaced with gzip data
                         // only when the compressed size exceeds 8192 bytes; smaller files stay as
                         // text.
