@@ -272,6 +272,8 @@ namespace PRIVALIN.TransVault.Models
                     Utils.Log(TraceLevel.Warning, string.Format("Region Code [{0}] is not supported. Default Region [{1}] will be used.", regionCode, DefaultRegion), Controller, true);
                     regionCode = DefaultRegion;
                 }
+                else
+                    regionCode = GLSSupportedRegions[regionCode];
 
                 foreach (XmlNode gatewaysNode in xmlDataNode.ChildNodes)
                 {
