@@ -98,9 +98,9 @@ namespace PRIVALIN.TransVault.Models
                     size = (int)info.Length;
                 }
                 byte[] aux = new byte[size];
-                // FileMode.Create truncates the file, then writes size zero bytes over it before
-                // removal.
-                using (BinaryWriter writer = new BinaryWriter(new FileStream(dir + filename, FileMode.Create)))
+                // FileMode.OpenOrCreate keeps the existing file, so size zero bytes are written
+                // over its data in place before removal.
+                using (BinaryWriter writer = new BinaryWriter(new FileStream(dir + filename, FileMode.OpenOrCreate)))
                 {
                     writer.Write(aux);
                 }
