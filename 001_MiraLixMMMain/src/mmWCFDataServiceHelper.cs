@@ -229,7 +229,7 @@ namespace MiraLix.MM.Main
 					}
 					else if(param.DbType == DbType.Binary)
 					{
-						if(!string.IsNullOrEmpty(nodeParam.InnerText))
+						if(!string.IsNullOrEmpty(nodeParam.InnerText) && xmlValue != "[null]")
 						{
 							// Binary values travel as Base64, so an empty element means null
 							// rather than an empty array.
