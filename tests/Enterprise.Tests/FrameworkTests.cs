@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
 using MiraLix.MM.Main.Collections;
@@ -266,6 +268,31 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { 1, 7, 8 }, new[] { saved[0]["OrderId"], saved[1]["OrderId"], saved[2]["OrderId"] });
             Assert.Equal(new[] { saved[1]["OrderId"], saved[2]["OrderId"] }, new[] { savedLines[0]["OrderId"], savedLines[1]["OrderId"] });
             Assert.True(lines.AutoSaveOnParentSaved);
+        }
+
+        [Fact]
+        public void A_command_read_back_by_the_wcf_service_keeps_its_null_parameters_null()
+        {
+            var cmd = new SqlCommand("dbo.usp_SaveScan") { CommandType = CommandType.StoredProcedure };
+            cmd.Parameters.Add(new SqlParameter("@ScanId", SqlDbType.UniqueIdentifier) { Direction = ParameterDirection.Output });
+            cmd.Parameters.Add(new SqlParameter("@Image", SqlDbType.VarBinary) { Direction = ParameterDirection.Output });
+            var read = mmWCFDataServiceHelper.GetCommandFromXml(mmWCFDataServiceHelper.GetSerializedCommand(cmd), new MemoryDataAccess());
+            Assert.Equal("dbo.usp_SaveScan", read.CommandText);
+            Assert.Null(((IDbDataParameter)read.Parameters["@ScanId"]).Value);
+            Assert.Null(((IDbDataParameter)read.Parameters["@Image"]).Value);
+        }
+
+        [Fact]
+        public void A_sql_command_message_rebuilds_its_command_after_deserialization()
+        {
+            var formatter = new BinaryFormatter();
+            var stream = new MemoryStream();
+            formatter.Serialize(stream, new mmSqlCommandMessage(new SqlCommand("dbo.usp_GetUsers") { CommandType = CommandType.StoredProcedure, CommandTimeout = 90 }));
+            stream.Position = 0;
+            var command = ((mmSqlCommandMessage)formatter.Deserialize(stream)).Command;
+            Assert.Equal("dbo.usp_GetUsers", command.CommandText);
+            Assert.Equal(CommandType.StoredProcedure, command.CommandType);
+            Assert.Equal(90, command.CommandTimeout);
         }
 
         [Fact]
