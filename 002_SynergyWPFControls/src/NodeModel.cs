@@ -145,7 +145,7 @@ namespace Synergy.WPF.Controls
                                 Description = row.Field<string>("Description"),
                                 Notes = row.Field<string>("Notes"),
                                 Price = row.Field<decimal?>("Price") ?? 0,
-                                PrintItem = row.Field<bool>("PrintItem"),
+                                PrintItem = row.Field<bool?>("PrintItem") ?? false,
                                 Quantity = 0
                             });
                         }
@@ -192,7 +192,7 @@ namespace Synergy.WPF.Controls
                                 Master = row.Field<string>("Master"),
                                 Notes = row.Field<string>("Notes"),
                                 Price = row.Field<decimal?>("Price") ?? 0,
-                                PrintItem = row.Field<bool>("PrintItem"),
+                                PrintItem = row.Field<bool?>("PrintItem") ?? false,
                                 Quantity = 0,
                                 Alternate = row.Table.Columns.Contains("Alternate") ? row.Field<string>("Alternate") : null
                             });
