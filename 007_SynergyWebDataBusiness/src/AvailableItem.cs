@@ -50,7 +50,7 @@ namespace Synergy.WebData.Business
                     Notes = row.Field<string>("Notes"),
                     Portions = row.Field<decimal?>("Portions").GetValueOrDefault(),
                     Price = row.Field<decimal?>("Price").GetValueOrDefault(),
-                    PrintItem = row.Field<bool>("PrintItem"),
+                    PrintItem = row.Field<bool?>("PrintItem").GetValueOrDefault(),
                     Quantity = 0,
                     Units = row.Field<string>("Units")
                 };
