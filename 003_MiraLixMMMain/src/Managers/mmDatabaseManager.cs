@@ -148,8 +148,8 @@ namespace MiraLix.MM.Main.Managers
                     // never receives both injections.
                     if (m.Success)
                     {
-                        connString = Regex.Replace(connString, "; *User ID *= *;", ";User ID=" + mmAppBase.UserMgr.UserID + ";", RegexOptions.IgnoreCase);
-                        connString = Regex.Replace(connString, "; *Password *= *;", ";Password=" + mmAppBase.UserMgr.Password + ";", RegexOptions.IgnoreCase);
+                        connString = Regex.Replace(connString, "; *User ID *= *;", match => ";User ID=" + mmAppBase.UserMgr.UserID + ";", RegexOptions.IgnoreCase);
+                        connString = Regex.Replace(connString, "; *Password *= *;", match => ";Password=" + mmAppBase.UserMgr.Password + ";", RegexOptions.IgnoreCase);
                     }
                 }
 
