@@ -203,7 +203,7 @@ namespace MiraLix.MM.Main.Managers
 				// Only found class names are cached; a missing setting is looked up again on every
 				// call.
 				if (className != null)
-					DataAccessClasses.Add(databaseKey, className);
+					DataAccessClasses[databaseKey] = className;
 			}
 
 			return className;
