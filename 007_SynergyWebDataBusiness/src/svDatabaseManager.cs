@@ -104,8 +104,8 @@ namespace Synergy.WebData.Business
                 if (userIDValueStringMatch.Success)
                 {
                     // The empty uid= slot is filled with the current user's credentials.
-                    conn = Regex.Replace(conn, "; *uid *= *;", @";uid=" + mmAppBase.UserMgr.UserID + ";", RegexOptions.IgnoreCase);
-                    conn = Regex.Replace(conn, "; *pwd *= *;", @";pwd=" + mmAppBase.UserMgr.Password + ";", RegexOptions.IgnoreCase);
+                    conn = Regex.Replace(conn, "; *uid *= *;", match => @";uid=" + mmAppBase.UserMgr.UserID + ";", RegexOptions.IgnoreCase);
+                    conn = Regex.Replace(conn, "; *pwd *= *;", match => @";pwd=" + mmAppBase.UserMgr.Password + ";", RegexOptions.IgnoreCase);
                 }
                 else
                 {
@@ -114,8 +114,8 @@ namespace Synergy.WebData.Business
                     userIDValueStringMatch = Regex.Match(conn, "; *User ID *= *;", RegexOptions.IgnoreCase);
                     if (userIDValueStringMatch.Success)
                     {
-                        conn = Regex.Replace(conn, "; *User ID *= *;", @";User ID=" + mmAppBase.UserMgr.UserID + ";", RegexOptions.IgnoreCase);
-                        conn = Regex.Replace(conn, "; *Password *= *;", @";Password=" + mmAppBase.UserMgr.Password + ";", RegexOptions.IgnoreCase);
+                        conn = Regex.Replace(conn, "; *User ID *= *;", match => @";User ID=" + mmAppBase.UserMgr.UserID + ";", RegexOptions.IgnoreCase);
+                        conn = Regex.Replace(conn, "; *Password *= *;", match => @";Password=" + mmAppBase.UserMgr.Password + ";", RegexOptions.IgnoreCase);
                     }
                 }
 
