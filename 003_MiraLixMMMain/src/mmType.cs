@@ -214,7 +214,7 @@ namespace MiraLix.MM.Main {
 			    case "timestamp":
 			    case "varbinary":
 			    case "rowversion":
-				formalSqlDotNetDataType += "[Byte]";
+				formalSqlDotNetDataType += "Byte()";
 				nullable = false;
 				break;
 			    case "bit":
@@ -334,7 +334,7 @@ namespace MiraLix.MM.Main {
 		case mmDotNetLanguage.VB:
 		    switch (strTempType) {
 			case "Byte[]":
-			    strReturnStrModelType = "[Byte]";
+			    strReturnStrModelType = "Byte()";
 			    nullable = false;
 			    break;
 			case "String":
