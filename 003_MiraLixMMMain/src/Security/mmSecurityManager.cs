@@ -142,7 +142,7 @@ namespace MiraLix.MM.Main.Security
 					string select = oRoleSecurity.SecurityFKField + " = '" + securityID.ToString() + "' AND "
 						+ oRoleSecurity.RoleFKField + " = " + row[oRole.PrimaryKey].ToString();
             
-					matchRows = dsRoleSecurity.Tables[0].Select(select);
+					matchRows = (dsRoleSecurity == null) ? new DataRow[0] : dsRoleSecurity.Tables[0].Select(select);
 					if (matchRows.Length == 0)
 					{
 						defaultAccess = mmAppBase.DefaultSecurityAccessLevel;
