@@ -296,6 +296,28 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Form_rights_come_from_every_security_row_of_the_user_roles()
+        {
+            var security = new mmSecurityManager();
+            var roles = new DataSet();
+            roles.Tables.Add("Roles").Columns.Add("RolePK", typeof(int));
+            roles.Tables[0].Rows.Add(1);
+            var rights = new DataSet();
+            var rows = rights.Tables.Add("RoleSecurity");
+            rows.Columns.Add("RoleFK", typeof(int));
+            rows.Columns.Add("SecurityFK", typeof(string));
+            rows.Columns.Add("AccessLevel", typeof(short));
+            Guid orders = Guid.NewGuid(), invoices = Guid.NewGuid();
+            rows.Rows.Add(1, orders.ToString(), (short)mmSecurityAccessFormLevel.Edit);
+            rows.Rows.Add(1, invoices.ToString(), (short)mmSecurityAccessFormLevel.Add);
+
+            Assert.Equal(mmSecurityAccessFormLevel.Edit, security.GetAccessLevelForm(7, orders, null, rights, roles, true));
+            Assert.Equal(mmSecurityAccessFormLevel.Add, security.GetAccessLevelForm(7, invoices, null, rights, roles, true));
+            // Roles without any security rows give the default.
+            Assert.Equal(mmAppBase.DefaultSecurityAccessFormLevel, security.GetAccessLevelForm(7, invoices, null, null, roles));
+        }
+
+        [Fact]
         public void Mended_names_keep_their_meaning()
         {
             var security = new mmSecurityManager();
