@@ -87,6 +87,25 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_signed_in_user_goes_into_the_connection_string_as_typed()
+        {
+            var previous = mmAppBase.UserMgr;
+            using (var settings = new TestSettings())
+            {
+                try
+                {
+                    settings.Values[@"Main\Connection"] = "Server=db;uid=;pwd=;";
+                    mmAppBase.UserMgr = new mmUserManager { UserID = "ann", Password = "pa$$word" };
+                    Assert.Equal("Server=db;uid=ann;pwd=pa$$word;", new mmDatabaseManager().GetConnectionString("", "Main", false));
+                }
+                finally
+                {
+                    mmAppBase.UserMgr = previous;
+                }
+            }
+        }
+
+        [Fact]
         public void Message_is_looked_up_for_the_language_and_falls_back_when_missing()
         {
             var messages = Table("Message", "MessagePK", "MessagePK", "LanguageFK", "MessageKey", "MessageText", "DialogText");

@@ -32,6 +32,11 @@ namespace Enterprise.Tests
             return Values.TryGetValue(key, out var value) ? value : _previous.GetSetting(key, defaultValue);
         }
 
+        public override string GetSectionSetting(string section, string key, string defaultValue)
+        {
+            return Values.TryGetValue(key, out var value) ? value : _previous.GetSectionSetting(section, key, defaultValue);
+        }
+
         public void Dispose()
         {
             mmAppBase.AppSettingsMgr = _previous;
