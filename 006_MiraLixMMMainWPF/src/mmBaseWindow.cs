@@ -114,6 +114,7 @@ namespace MiraLix.MM.Main.WPF
 		/// The title without the text last appended by AppendTextToTitle.
 		/// </summary>
 		private string _titleBase;
+		private string _originalTitle;
 		#endregion
 
 		#region Constructors
@@ -215,9 +216,13 @@ namespace MiraLix.MM.Main.WPF
 				LocalizeElement(this);
 
 				// The untranslated title is stored before it is replaced below.
-				SetOriginalText(this, Title);
+				if (_originalTitle == null)
+				{
+					_originalTitle = Title;
+				}
+				SetOriginalText(this, _originalTitle);
 
-				Title = mmAppBase.MessageMgr.GetMessage(Title, CurrentLanguage);
+				Title = mmAppBase.MessageMgr.GetMessage(_originalTitle, CurrentLanguage);
 			}
 		}
 
