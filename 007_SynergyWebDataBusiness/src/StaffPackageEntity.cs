@@ -72,9 +72,9 @@ namespace Synergy.WebData.Business
     {
       get
       {
-        // The lookup runs only once per entity: after the first query _eventType is non-null, and
-        // a code with no matching evttype row is cached as an empty string. Changing evt_code
-        // afterwards does not clear the cache, so the old text keeps being returned.
+        // The lookup runs once per code: after the first query _eventType is non-null, and a code
+        // with no matching evttype row is cached as an empty string. Changing evt_code clears the
+        // cache.
         if (SynergyExtensions.IsNotEmpty(evt_code) && _eventType == null)
         {
           // The "as" cast yields null if the data access object is not mmDataAccessSql, and the
@@ -101,7 +101,9 @@ namespace Synergy.WebData.Business
         if (Row != null)
           Row["evt_code"] = mmType.SetNullableDbValue(value);
         _evt_code = value;
+        _eventType = null;
         OnPropertyChanged(new PropertyChangedEventArgs("evt_code"));
+        OnPropertyChanged(new PropertyChangedEventArgs("EventType"));
       }
     }
 
