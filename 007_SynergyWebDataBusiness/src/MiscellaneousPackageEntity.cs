@@ -29,12 +29,12 @@ namespace Synergy.WebData.Business
 							// PhotoFk is an int here, so formatting it into the SQL text can only
 							// put digits in the query.
 							var query = string.Format("SELECT FileData FROM StoredFiles WHERE StoredFilesPk = {0}", PhotoFk);
-							// The value is cached but never cleared, so changing PhotoFk later
-							// still returns the old bytes.
+							// The value is cached until PhotoFk is set again.
 							_photograph = (byte[])mmType.GetNullableDbValue(((mmDataAccessSql) BusinessObject.GetDataAccessObject(BusinessObject.DatabaseKey)).ExecScalar(query));
 							// Raised from inside the getter, so listeners get a change notice on
 							// the first read that loads data.
-							OnPropertyChanged(new PropertyChangedEventArgs("Photograph"));
+							if (_photograph != null)
+								OnPropertyChanged(new PropertyChangedEventArgs("Photograph"));
 						}
 					}
 				}
@@ -48,7 +48,7 @@ namespace Synergy.WebData.Business
 		public string EventType {
 			get {
 				// An unknown code caches string.Empty rather than null. This keeps the lookup from
-				// repeating, but a later change of evt_code still returns the old text.
+				// repeating; a later change of evt_code clears the cache.
 				if (evt_code.IsNotEmpty() && _eventType == null)
 				{
 					var query = "select evt_text from evnttype where evt_code = @EvtCode";
@@ -81,7 +81,9 @@ namespace Synergy.WebData.Business
 					Row["evt_code"] = mmType.SetNullableDbValue(value);
 
 				_evt_code = value;
+				_eventType = null;
 				OnPropertyChanged(new PropertyChangedEventArgs("evt_code"));
+				OnPropertyChanged(new PropertyChangedEventArgs("EventType"));
 			}
 		}
 
@@ -136,6 +138,7 @@ namespace Synergy.WebData.Business
 					Row["PhotoFk"] = mmType.SetNullableDbValue(value);
 
 				_photoFk = value;
+				_photograph = null;
 				OnPropertyChanged(new PropertyChangedEventArgs("PhotoFk"));
 			}
 		}
