@@ -739,7 +739,8 @@ namespace Synergy.WebData.Business
                             this._photograph = objStoredFileEntity.FileData;
                             // Raised after the cache is filled so bindings that read null earlier
                             // pick up the loaded image.
-                            this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Photograph"));
+                            if (this._photograph != null)
+                                this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Photograph"));
 
                         }
                     }
