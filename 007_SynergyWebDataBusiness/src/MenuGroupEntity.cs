@@ -109,7 +109,8 @@ namespace Synergy.WebData.Business
                             this._photograph = ent.FileData;
                             // Raised from inside the getter to tell bound listeners the bytes have
                             // now arrived.
-                            OnPropertyChanged(new PropertyChangedEventArgs("Photograph"));
+                            if (_photograph != null)
+                                OnPropertyChanged(new PropertyChangedEventArgs("Photograph"));
                         }
 
                     }
