@@ -100,9 +100,11 @@ namespace Synergy.WebData.Business
 				// the lookup.
 				this._photograph = entity.FileData;
 				// Raising the change event from inside the getter lets bound views refresh once
-				// the bytes have arrived. Any handler that reads Photograph again gets the cached
-				// array, so it does not loop.
+				// the bytes have arrived. It is raised only for loaded bytes, so a handler that
+				// reads Photograph again gets the cached array and does not loop.
+				if (this._photograph != null) {
 				this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Photograph"));
+				}
 				}
 				}
                 }
