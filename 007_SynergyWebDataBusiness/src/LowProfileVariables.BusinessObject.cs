@@ -125,7 +125,8 @@ namespace Synergy.WebData.Business
                             // The change notice goes out from inside the getter, so a bound view
                             // that reads Photograph gets a notice for the same read once the bytes
                             // arrive.
-                            this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Photograph"));
+                            if (this._photograph != null)
+                                this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Photograph"));
                         }
                     }
                 }
