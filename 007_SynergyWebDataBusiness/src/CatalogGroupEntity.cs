@@ -257,7 +257,8 @@ namespace Synergy.WebData.Business
 			                string sql = string.Format("SELECT FileData FROM StoredFiles WHERE StoredFilesPk = {0}", PhotoFk);
 			                mmDataAccessSql dso = BusinessObject.GetDataAccessObject(BusinessObject.DatabaseKey) as mmDataAccessSql;
 			                _photograph = (byte[])mmType.GetNullableDbValue(dso.ExecScalar(sql));
-                            OnPropertyChanged(new PropertyChangedEventArgs("Photograph"));
+                            if (_photograph != null)
+                                OnPropertyChanged(new PropertyChangedEventArgs("Photograph"));
                         }
                     }
                 }
