@@ -103,8 +103,7 @@ namespace Synergy.WebData.Business
 		    // cache without touching the database. That cache is null if it has never been loaded.
 		    get 
 		    {   
-                // The cache is filled once per entity and is not keyed on evt_code, so the first
-                // description loaded is the one returned afterwards.
+                // The cache is filled once per code; setting evt_code clears it.
                 if (this.evt_code.IsNotEmpty() && _eventType == null)
                 {
 				    // Single quotes are doubled so the code can sit inside a quoted SQL literal.
@@ -173,7 +172,9 @@ namespace Synergy.WebData.Business
 				    this.Row["evt_code"] =mmType.SetNullableDbValue(value);
 				
 				_evt_code = value;
+				_eventType = null;
 				OnPropertyChanged(new PropertyChangedEventArgs("evt_code"));
+				OnPropertyChanged(new PropertyChangedEventArgs("EventType"));
             }
         }
         
