@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using CardGateway.Stub;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
@@ -102,6 +103,63 @@ namespace Enterprise.Tests
                     mmAppBase.DefaultDataAccessMode = mode;
                 }
             }
+        }
+
+        // Answers a stored-file query with no data, and any other lookup with a text naming its key
+        // (the query's last word).
+        private class LookupDataAccess : mmDataAccessSql
+        {
+            public override object ExecScalar(IDbCommand command)
+            {
+                return command.CommandText.Contains("StoredFiles") ? (object)DBNull.Value : "Text of " + command.CommandText.Split(' ').Last();
+            }
+        }
+
+        private class LookupCatalogItem : CatalogItem
+        {
+            protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return new LookupDataAccess(); }
+        }
+
+        private static T Attached<T>(T entity) where T : mmBusinessEntity
+        {
+            entity.SetBusinessObject(new LookupCatalogItem());
+            return entity;
+        }
+
+        // A view bound to the photo reads it again on each notice; the cap stops an endless chain.
+        private static int PhotoNotices(mmBusinessEntity entity, string property, Func<byte[]> read)
+        {
+            int notices = 0;
+            entity.PropertyChanged += (s, e) => { if (e.PropertyName == property && ++notices < 10) read(); };
+            read();
+            return notices;
+        }
+
+        [Fact]
+        public void A_photo_whose_stored_file_has_no_data_is_announced_at_most_once_to_a_bound_view()
+        {
+            var catalog = Attached(new CatalogEntity { photoFk = 12 });
+            var item = Attached(new CatalogItemEntity { PhotoSmallFk = 12 });
+            var package = Attached(new EquipmentPackageEntity { PhotoFk = 12 });
+
+            Assert.InRange(PhotoNotices(catalog, "Photograph", () => catalog.Photograph), 0, 1);
+            Assert.InRange(PhotoNotices(item, "PhotoSmall", () => item.PhotoSmall), 0, 1);
+            Assert.InRange(PhotoNotices(package, "Photograph", () => package.Photograph), 0, 1);
+        }
+
+        [Fact]
+        public void A_looked_up_text_follows_a_new_key()
+        {
+            var package = Attached(new BeveragePackageEntity { evt_code = "WED" });
+            var group = Attached(new CatalogGroupEntity { CatalogCategoryFk = 3 });
+            Assert.Equal("Text of 'WED'", package.EventType);
+            Assert.Equal("Text of 3", group.CatalogCategoryDescription);
+
+            package.evt_code = "GALA";
+            group.CatalogCategoryFk = 4;
+
+            Assert.Equal("Text of 'GALA'", package.EventType);
+            Assert.Equal("Text of 4", group.CatalogCategoryDescription);
         }
     }
 }
