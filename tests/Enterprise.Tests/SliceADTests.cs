@@ -105,6 +105,47 @@ namespace Enterprise.Tests
             }
         }
 
+        // The beverage as the database gives it, every column filled and its inventory unit given as
+        // "EA" rather than a count; a save keeps the saved row.
+        private class UnitTextBeverageData : BeverageDataAccess
+        {
+            public DataRow Saved;
+
+            public override void FillDataSet(DataSet ds, IDbDataAdapter dbAdapter, string tableName, bool clearOnFill)
+            {
+                var table = ds.Tables.Add(tableName);
+                foreach (var p in typeof(BeverageEntity).GetProperties().Where(p => p.DeclaringType == typeof(BeverageEntity) && p.CanWrite))
+                    table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+                var row = table.NewRow();
+                foreach (DataColumn c in table.Columns)
+                    row[c] = c.DataType == typeof(string) ? "Cola" : c.DataType == typeof(DateTime) ? DateTime.Today : Convert.ChangeType(1, c.DataType);
+                row["iunit"] = "EA";
+                table.Rows.Add(row);
+                table.AcceptChanges();
+            }
+
+            public override int SaveDataSet(DataSet ds, string tableName, string primaryKeyName, bool retrieveAutoIncrementPK, IDbDataAdapter dbAdapter)
+            {
+                Saved = ds.Tables[tableName].Rows[0];
+                return 1;
+            }
+        }
+
+        private class UnitTextBeverage : Beverage
+        {
+            public readonly UnitTextBeverageData Data = new UnitTextBeverageData();
+            protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return Data; }
+        }
+
+        [Fact]
+        public void A_beverage_cost_update_saves_when_the_inventory_unit_is_not_a_number()
+        {
+            var beverage = new UnitTextBeverage();
+
+            Assert.Null(beverage.UpdateBeverageCost(1, 24m, "ann"));
+            Assert.Equal(24m, beverage.Data.Saved["bev_ucos"]);
+        }
+
         // Answers a stored-file query with no data, and any other lookup with a text naming its key
         // (the query's last word).
         private class LookupDataAccess : mmDataAccessSql
