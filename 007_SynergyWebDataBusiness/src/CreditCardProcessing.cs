@@ -177,7 +177,7 @@ namespace Synergy.WebData.Business
 
             // The century is fixed at 20. Example: "0527" becomes 05/01/2027, one month is added,
             // and one second is subtracted, giving 05/31/2027 23:59:59.
-            DateTime expDate = Convert.ToDateTime(values.ExpirationDate.Left(2) + "/01/20" + values.ExpirationDate.Substring(2))
+            DateTime expDate = Convert.ToDateTime(values.ExpirationDate.Left(2) + "/01/20" + values.ExpirationDate.Substring(2), System.Globalization.CultureInfo.InvariantCulture)
                                                     .AddMonths(1);
 
             DateTime paycardexpire = expDate.AddSeconds(-1);
