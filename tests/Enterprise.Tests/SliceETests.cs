@@ -68,5 +68,24 @@ namespace Enterprise.Tests
             Assert.Equal(brokenProperty == null ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
             Assert.Equal(brokenProperty == null ? new string[0] : new[] { brokenProperty }, broken);
         }
+
+        // A sent email logged as EmailSent.LogEmail fills it; the table's IsActive column is an int.
+        [Fact]
+        public void Sent_email_log_row_with_an_int_active_flag_passes_its_rules()
+        {
+            var table = new DataTable("EmailSent");
+            foreach (var c in new[] { "Code", "Email", "ems_cuser", "ems_euser", "Subject", "TableName" }) table.Columns.Add(c, typeof(string));
+            foreach (var c in new[] { "EmailSentID", "IsActive", "TableID" }) table.Columns.Add(c, typeof(int));
+            foreach (var c in new[] { "DateSent", "ems_create", "ems_edit" }) table.Columns.Add(c, typeof(DateTime));
+            table.Rows.Add("invoice.htm", "ann@example.com", "jdoe", null, "Your invoice", "events", 0, 1, 42, DateTime.Today, DateTime.Today, null);
+            var entity = new EmailSentEntity();
+            entity.SetDataRow(table.Rows[0]);
+
+            var broken = RuleCheck.BrokenProperties(new EmailSent().Rules, entity, out var result);
+
+            Assert.Equal(mmSaveDataResult.RulesPassed, result);
+            Assert.Empty(broken);
+            Assert.True(entity.IsActive);
+        }
     }
 }
