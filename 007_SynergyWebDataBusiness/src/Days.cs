@@ -21,8 +21,8 @@ namespace Synergy.WebData.Business
         private DaysEntity _entity;
 
         /// <summary>
-        /// Backing field for the Defaults setter only; the Defaults getter reads the framework's
-        /// DefaultValues instead, so a value set here is not what the getter returns.
+        /// Backing field for the Defaults setter, which also stores the value in the framework's
+        /// DefaultValues that the Defaults getter reads.
         /// </summary>
         private DaysDefaults _defaults;
 
@@ -88,6 +88,7 @@ namespace Synergy.WebData.Business
             set
             {
                 _defaults = value;
+                DefaultValues = value;
             }
         }
 
