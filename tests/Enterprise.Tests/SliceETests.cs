@@ -1,8 +1,11 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Net.Mail;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Collections;
+using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
@@ -10,7 +13,8 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Rules of the E business objects (email templates), on entities built as the program builds them.
+    /// Rules of the E business objects (email templates), on entities built as the program builds them;
+    /// an equipment package's explosion into order lines and the events' pickup list.
     /// </summary>
     public class SliceETests
     {
@@ -86,6 +90,72 @@ namespace Enterprise.Tests
             Assert.Equal(mmSaveDataResult.RulesPassed, result);
             Assert.Empty(broken);
             Assert.True(entity.IsActive);
+        }
+
+        // A package line of 20 guests at 100.00 explodes into its one scaled component; a package
+        // with no serving size counts as one serving, as GetItem and GetOption count it.
+        [Fact]
+        public void An_equipment_package_with_no_serving_size_explodes_into_lines_that_add_up_to_its_total()
+        {
+            using (var settings = new TestSettings())
+            {
+                settings.Values["UseLegacyEquipmentPackageFunctionality"] = "No";
+                settings.Values["Functionality"] = "Equipment";
+                var components = new EquipmentItem { EntityList = new mmBindingList<EquipmentItemEntity> { new EquipmentItemEntity { peq_tsel = 5m, pei_qy = 1m, pei_scale = true } } };
+                var line = new OrderItem { Quantity = 20, TotalPrice = 100m, PropertyBag = new EquipmentPropertyBag() };
+
+                var process = new EquipmentPackageOrderItemProcess(line, new EquipmentPackageEntity { peq_serv = 0 }, components);
+                var item = process.GetItem(new EquipmentItemOrderView { peq_tsel = 5m, pei_qy = 1m, pei_scale = true });
+
+                Assert.Equal(20m, item.Quantity);
+                Assert.Equal(100m, item.TotalPrice);
+            }
+        }
+
+        // Each fill gives the rows of one prepared table, as the procedure would.
+        private sealed class FilledEventData : EventDataAccess
+        {
+            public DataTable Result;
+            public override void FillDataSet(DataSet ds, IDbDataAdapter dbAdapter, string tableName, bool clearOnFill)
+            {
+                var table = ds.Tables[tableName] ?? ds.Tables.Add(tableName);
+                if (clearOnFill) table.Clear();
+                table.Merge(Result);
+            }
+        }
+
+        private sealed class FilledEvent : Event
+        {
+            public readonly FilledEventData Data = new FilledEventData();
+            protected override mmDataAccessBase CreateDataAccessObject(string name) { return Data; }
+        }
+
+        // The pickup list of one day, read from the procedure's columns.
+        [Fact]
+        public void The_pickup_list_shows_each_event_from_its_pickup_start_to_its_end()
+        {
+            var table = new DataTable();
+            foreach (var c in new[] { "bil_email", "costcenter", "e_mail", "cus_name", "cus_rep", "ctp_text", "DisplayColor", "evt_code", "eve_text", "status",
+                                      "location", "mailtype", "pickfrtime", "picktotime", "recv_cstcn", "refrby", "cussper", "eve_stat" })
+                table.Columns.Add(c, typeof(string));
+            foreach (var c in new[] { "book_date", "call_back", "caldate", "del_date", "eve_date", "pickdate" }) table.Columns.Add(c, typeof(DateTime));
+            table.Columns.Add("cusid", typeof(int));
+            table.Columns.Add("eveid", typeof(int));
+            table.Columns.Add("event_cost", typeof(decimal));
+            table.Columns.Add("numguests", typeof(decimal));
+            var row = table.Rows.Add();
+            row["eveid"] = 1200;
+            row["event_cost"] = 0m;
+            row["pickdate"] = new DateTime(2024, 5, 17);
+            row["pickfrtime"] = "14:00";
+            row["picktotime"] = "16:00";
+            var evt = new FilledEvent();
+            evt.Data.Result = table;
+
+            var view = evt.GetForDisplayByPickupDateRange(new DateTime(2024, 5, 17), new DateTime(2024, 5, 17)).Single();
+
+            Assert.Equal("14:00", view.PickupFromTime);
+            Assert.Equal("16:00", view.PickupToTime);
         }
     }
 }
