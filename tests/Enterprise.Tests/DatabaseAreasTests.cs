@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Data;
@@ -28,6 +29,12 @@ namespace Enterprise.Tests
         private sealed class InvoiceData : InvoiceDataAccess { public override IDbCommand CreateCommand(string cmdText) { return Record(base.CreateCommand(cmdText)); } }
         private sealed class UserSessionData : UserSessionDataAccess { public override IDbCommand CreateCommand(string cmdText) { return Record(base.CreateCommand(cmdText)); } }
         private sealed class WebItemData : WebItemDataAccess { public override IDbCommand CreateCommand(string cmdText) { return Record(base.CreateCommand(cmdText)); } }
+        // A stored procedure's command is made after its connection opens, so this one hands out a closed connection.
+        private sealed class EventFoodItemData : EventFoodItemDataAccess
+        {
+            public override IDbCommand CreateCommand(string cmdText) { return Record(base.CreateCommand(cmdText)); }
+            protected override IDbConnection OpenConnection() { return new SqlConnection(); }
+        }
 
         private sealed class RecordingEvent : Event { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new EventData(); } }
         private sealed class RecordingCatalogItem : CatalogItem { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new CatalogItemData(); } }
@@ -36,6 +43,7 @@ namespace Enterprise.Tests
         private sealed class RecordingInvoice : Invoice { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new InvoiceData(); } }
         private sealed class RecordingUserSession : UserSession { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new UserSessionData(); } }
         private sealed class RecordingWebItem : WebItem { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new WebItemData(); } }
+        private sealed class RecordingEventFoodItem : EventFoodItem { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new EventFoodItemData(); } }
 
         private readonly mmFactory _previous = mmAppBase.Factory;
 
@@ -71,6 +79,14 @@ namespace Enterprise.Tests
             AssertReaches(() => new RecordingUserSession().GetBySessionId("s-1"), "dbo.usp_sessionSelectBySessionId", "@ses_id", "s-1");
             AssertReaches(() => new RecordingWebItem().GetItems(4, "Food", "W1", false, true, false),
                 "dbo.usp_WebItemsGetByWebDivisionDepartmentWebCodeCatalog", "@WebDivisionsPk", 4);
+        }
+
+        // As EventOrderItemUpdateProcess saves a new food line of the order.
+        [Fact]
+        public void A_new_food_line_is_inserted_with_its_financial_rollup()
+        {
+            var line = new OrderItem { ItemPk = 31, Quantity = 40, Price = 12.5m, FinancialRollupFk = 8 };
+            AssertReaches(() => new RecordingEventFoodItem().UpdateOrInsertNewRecord(1200, line), "dbo.usp_spfitemsInsertRecord", "@FinancialRollupFk", 8);
         }
     }
 }
