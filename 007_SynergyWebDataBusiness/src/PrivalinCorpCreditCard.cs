@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 
@@ -109,9 +110,9 @@ namespace Synergy.WebData.Business
             objCProccess.PurchaseIdentifier2 = SynergyExtensions.GetUserLanId(MiraLix.MM.Main.mmAppBase.UserMgr);
             // Amounts are sent as absolute values, so a negative amount such as -25.00 goes out as
             // "25.00"; the sign is dropped on this path only.
-            objCProccess.TransactionAmount = Math.Abs(inputData.TransactionAmount).ToString();
-            objCProccess.GratuityAmount = inputData.GratuityAmount.ToString();
-            objCProccess.SettlementAmount = Math.Abs(inputData.SettlementAmount).ToString();
+            objCProccess.TransactionAmount = Math.Abs(inputData.TransactionAmount).ToString(CultureInfo.InvariantCulture);
+            objCProccess.GratuityAmount = inputData.GratuityAmount.ToString(CultureInfo.InvariantCulture);
+            objCProccess.SettlementAmount = Math.Abs(inputData.SettlementAmount).ToString(CultureInfo.InvariantCulture);
             // The sequence number is sent only on voids, to identify the earlier transaction being
             // voided.
             if (inputData.Action == CreditCardActionType.VOIDTRANSACTION)
@@ -175,8 +176,8 @@ namespace Synergy.WebData.Business
             objCProccess.PurchaseIdentifier1 = $"{eventEntity.eveid} - {eventEntity.cusid}";
             objCProccess.PurchaseIdentifier2 = "Web";
             // Unlike the other path, amounts keep their sign and no gratuity is sent.
-            objCProccess.TransactionAmount = inputData.TransactionAmount.ToString();
-            objCProccess.SettlementAmount = inputData.SettlementAmount.ToString();
+            objCProccess.TransactionAmount = inputData.TransactionAmount.ToString(CultureInfo.InvariantCulture);
+            objCProccess.SettlementAmount = inputData.SettlementAmount.ToString(CultureInfo.InvariantCulture);
             if (inputData.Action == CreditCardActionType.VOIDTRANSACTION)
             {
                 objCProccess.TransactionSequenceNumber = inputData.TransactionSequenceNumber;
