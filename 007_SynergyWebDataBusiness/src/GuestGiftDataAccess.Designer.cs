@@ -62,10 +62,10 @@ namespace Synergy.WebData.Business
 		{
 			this.ParameterPrefixChar = "@";
 			DataAdapter = new System.Data.SqlClient.SqlDataAdapter();
-			DataAdapter.SelectCommand = ((System.Data.SqlClient.SqlCommand)(base.CreateSelectCommand()));
-			DataAdapter.InsertCommand = ((System.Data.SqlClient.SqlCommand)(base.CreateInsertCommand()));
-			DataAdapter.UpdateCommand = ((System.Data.SqlClient.SqlCommand)(base.CreateUpdateCommand()));
-			DataAdapter.DeleteCommand = ((System.Data.SqlClient.SqlCommand)(base.CreateDeleteCommand()));
+			DataAdapter.SelectCommand = ((System.Data.SqlClient.SqlCommand)(this.CreateSelectCommand()));
+			DataAdapter.InsertCommand = ((System.Data.SqlClient.SqlCommand)(this.CreateInsertCommand()));
+			DataAdapter.UpdateCommand = ((System.Data.SqlClient.SqlCommand)(this.CreateUpdateCommand()));
+			DataAdapter.DeleteCommand = ((System.Data.SqlClient.SqlCommand)(this.CreateDeleteCommand()));
 		}
 		#endregion
 
