@@ -334,10 +334,10 @@ namespace Synergy.WebData.Business
 		{
 			ParameterPrefixChar = "@";
 			DataAdapter = new SqlDataAdapter();
-			DataAdapter.SelectCommand = (SqlCommand)base.CreateSelectCommand();
-			DataAdapter.InsertCommand = (SqlCommand)base.CreateInsertCommand();
-			DataAdapter.UpdateCommand = (SqlCommand)base.CreateUpdateCommand();
-			DataAdapter.DeleteCommand = (SqlCommand)base.CreateDeleteCommand();
+			DataAdapter.SelectCommand = (SqlCommand)this.CreateSelectCommand();
+			DataAdapter.InsertCommand = (SqlCommand)this.CreateInsertCommand();
+			DataAdapter.UpdateCommand = (SqlCommand)this.CreateUpdateCommand();
+			DataAdapter.DeleteCommand = (SqlCommand)this.CreateDeleteCommand();
 		}
 
 		public override IDbCommand CreateSelectCommand()
