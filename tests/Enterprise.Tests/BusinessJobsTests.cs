@@ -14,8 +14,8 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Business layer jobs: card number encryption, the licence check, email, address verification
-    /// and a sales export. Email and address verification talk to listeners on 127.0.0.1 that the
+    /// Business layer jobs: card number encryption, the licence check, email, address verification,
+    /// the accounting exports and per-person price rounding. Email and address verification talk to listeners on 127.0.0.1 that the
     /// tests start and stop themselves.
     /// </summary>
     public class BusinessJobsTests : IDisposable
@@ -180,6 +180,25 @@ namespace Enterprise.Tests
             {
                 Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public void A_payments_export_whose_file_cannot_be_written_reports_the_failure()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "halls-" + Guid.NewGuid().ToString("N"));
+            var payments = new List<HallsReceivedPayments> { new HallsReceivedPayments { cus_name = "Ann Smith", cusid = 7, eveid = 42, evb_amount = 100m, evb_method = "CHECK" } };
+
+            var result = new HallsExportProcess(new EventBilling(), new Event(), folder, true).ExportCashReceiptsData(payments, 42);
+
+            Assert.False(result.Success);
+            Assert.StartsWith("Unable to write Payments Export File.", result.Message);
+        }
+
+        [Fact]
+        public void A_per_person_price_set_to_round_up_to_the_dollar_goes_up()
+        {
+            _settings.Values["PriceRoundingStrategy"] = "RoundUpToDollar";
+            Assert.Equal(13m, EventRevenuePerPersonPricingProcess.RoundPerPerson(12.40m));
         }
     }
 }
