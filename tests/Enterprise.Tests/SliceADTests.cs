@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using CardGateway.Stub;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
@@ -201,6 +203,48 @@ namespace Enterprise.Tests
 
             Assert.Equal("Text of 'GALA'", package.EventType);
             Assert.Equal("Text of 4", group.CatalogCategoryDescription);
+        }
+
+        // Keeps the transaction First Data would be sent and declines it.
+        private class FirstDataCapture : FirstDataCreditCard
+        {
+            public Transaction Sent;
+
+            protected override TransactionResult SendAndCommit(Transaction transaction)
+            {
+                Sent = transaction;
+                return new TransactionResult { EXact_Resp_Code = "00", Bank_Message = "Do Not Honor" };
+            }
+        }
+
+        [Fact]
+        public void A_first_data_charge_sends_its_amount_with_a_decimal_point_under_any_culture()
+        {
+            var factory = mmAppBase.Factory;
+            var mode = mmAppBase.DefaultDataAccessMode;
+            var culture = Thread.CurrentThread.CurrentCulture;
+            mmAppBase.Factory = new CredentialsFactory();
+            mmAppBase.DefaultDataAccessMode = mmDataAccessMode.WCF;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var processor = new FirstDataCapture();
+                var card = new DTCConnReturnValues
+                {
+                    Action = CreditCardActionType.AUTHORIZEONLINE, DataSource = CreditCardDataSourceType.ECOM, NameOnCard = "Ann Lee",
+                    AccountNumber = "4111111111111111", ExpirationDate = "12/30", CardType = "VISA", TransactionAmount = 25.50m
+                };
+
+                processor.ProcessTransaction(new EventEntity { eveid = 7, cusid = 3, costcenter = "01" }, card);
+
+                Assert.Equal("25.50", processor.Sent.DollarAmount);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                mmAppBase.Factory = factory;
+                mmAppBase.DefaultDataAccessMode = mode;
+            }
         }
     }
 }
