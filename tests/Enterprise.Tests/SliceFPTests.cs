@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
@@ -10,7 +11,8 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Rules of the F-P business objects (payments, prospects) on entities built as the program
-    /// builds them, and the order line copy that the sub-rental split relies on.
+    /// builds them, the order line copy that the sub-rental split relies on, and a menu's equipment
+    /// needs.
     /// </summary>
     public class SliceFPTests : IDisposable
     {
@@ -100,6 +102,35 @@ namespace Enterprise.Tests
             Assert.Equal(7, copy.ItemPk);
             Assert.Equal("EA", copy.PropertyBag.Unit);
             Assert.False(((EquipmentPropertyBag)original.PropertyBag).IsSubrental);
+        }
+
+        // A menu's one package, for 100 guests, holds item 7 at -1, one per guest.
+        private class PackageData : mmDataAccessSql
+        {
+            public override void FillDataSet(DataSet ds, string command, string tableName, CommandType cmdType, IDbDataParameter[] dataParms, bool clearOnFill)
+            {
+                var table = ds.Tables.Add(tableName);
+                table.Columns.Add("pkggroup", typeof(string));
+                table.Columns.Add("numguests", typeof(decimal));
+                table.Columns.Add("equid", typeof(int));
+                table.Columns.Add("equqty", typeof(decimal));
+                table.Rows.Add("A", 100m, 7, -1m);
+            }
+        }
+
+        private class PackageMenuEquipment : MenuEquipment
+        {
+            protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return new PackageData(); }
+        }
+
+        [Fact]
+        public void A_per_guest_item_of_a_package_taken_twice_comes_to_the_guest_count()
+        {
+            _settings.Values["UseAlternativeComputeMenuEquipmentNeeds"] = "No";
+
+            var equipment = new PackageMenuEquipment().GetEquipment(1, 200);
+
+            Assert.Equal(200, equipment[7]);
         }
     }
 }
