@@ -269,6 +269,12 @@ namespace MiraLix.MM.Main.Managers
 						{
 							bFound = true;
 						}
+						else
+						{
+							this.UserID = null;
+							this.Password = null;
+							this.UserPK = null;
+						}
 					}
 					else
 					{
