@@ -94,5 +94,22 @@ namespace Enterprise.Tests
             Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, outcome);
             Assert.Equal(broken, result);
         }
+
+        // A food order whose event start is not picked yet still has its rules checked and
+        // recorded; no date rule can break without the start. (A new session takes its key from
+        // the database, so the entity is made without a row.)
+        [Fact]
+        public void UserSession_food_rules_without_an_event_start()
+        {
+            var bo = new UserSession(ModuleType.Food);
+            var session = new UserSessionEntity { ses_xdeldt = new DateTime(2024, 5, 6), ses_gstcnt = 10 };
+
+            var result = RuleCheck.BrokenProperties(bo.Rules, session, out var outcome);
+
+            Assert.Equal(mmSaveDataResult.RulesBroken, outcome);
+            Assert.Contains("ses_name", result);
+            Assert.DoesNotContain("ses_xdeldt", result);
+            Assert.DoesNotContain("ses_evestart", result);
+        }
     }
 }
