@@ -35,6 +35,7 @@ namespace Enterprise.Tests
             public override IDbCommand CreateCommand(string cmdText) { return Record(base.CreateCommand(cmdText)); }
             protected override IDbConnection OpenConnection() { return new SqlConnection(); }
         }
+        private sealed class TimeData : mmDataAccessSql { public override IDbCommand CreateCommand(string cmdText) { return Record(base.CreateCommand(cmdText)); } }
 
         private sealed class RecordingEvent : Event { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new EventData(); } }
         private sealed class RecordingCatalogItem : CatalogItem { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new CatalogItemData(); } }
@@ -44,6 +45,7 @@ namespace Enterprise.Tests
         private sealed class RecordingUserSession : UserSession { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new UserSessionData(); } }
         private sealed class RecordingWebItem : WebItem { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new WebItemData(); } }
         private sealed class RecordingEventFoodItem : EventFoodItem { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new EventFoodItemData(); } }
+        private sealed class RecordingTime : Time { protected override mmDataAccessBase CreateDataAccessObject(string name) { return new TimeData(); } }
 
         private readonly mmFactory _previous = mmAppBase.Factory;
 
@@ -87,6 +89,15 @@ namespace Enterprise.Tests
         {
             var line = new OrderItem { ItemPk = 31, Quantity = 40, Price = 12.5m, FinancialRollupFk = 8 };
             AssertReaches(() => new RecordingEventFoodItem().UpdateOrInsertNewRecord(1200, line), "dbo.usp_spfitemsInsertRecord", "@FinancialRollupFk", 8);
+        }
+
+        // With no TimeIncrement setting the delivery times are the quarter hours.
+        [Fact]
+        public void Delivery_times_default_to_the_quarter_hours()
+        {
+            Commands.Clear();
+            try { new RecordingTime().GetTimeByConfigSetting(new DateTime(2024, 5, 17)); } catch (Exception) { /* no server */ }
+            Assert.Equal("SELECT * from TimeTable where tim_qtr = 1", Commands.Last().CommandText);
         }
     }
 }
