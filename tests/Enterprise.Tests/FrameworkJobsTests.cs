@@ -86,6 +86,24 @@ namespace Enterprise.Tests
             Assert.Equal("Invalid User ID and Password", users.BusinessRuleObj.GetAllBrokenRules());
         }
 
+        // The time clock's user manager and the business layer's: with no password, an account that
+        // has one is refused and no user is left behind.
+        [Fact]
+        public void Login_without_the_stored_password_leaves_no_user()
+        {
+            var table = Table("Users", "UserPK", "UserPK", "UserID", "Password", "usr_lanid", "usr_password");
+            table.Columns.Add("user_id", typeof(int));
+            table.Columns.Add("IsActive", typeof(bool));
+            table.Rows.Add(5, "ann", "secret", "ann", "secret", 5, true);
+
+            foreach (var users in new[] { new mmUserManager(), new Synergy.WebData.Business.svUserManager() })
+            {
+                Assert.False(users.AuthenticateUser("ann", ""));
+                Assert.Null(users.UserID);
+                Assert.Null(users.UserPK);
+            }
+        }
+
         [Fact]
         public void The_signed_in_user_goes_into_the_connection_string_as_typed()
         {
