@@ -582,7 +582,7 @@ namespace Synergy.WebData.Business
 					{
 						reportPath = filePath;
 					}
-				} else 
+				} else if (reportPath.IsEmpty())
 				{
 					reportPath = Path.Combine(Utility.GetAppSetting("FormsRDLCpath"), rdlcFilename);
 				}
