@@ -285,7 +285,7 @@ namespace Synergy.WebData.Business
             MiscellaneousCostCenter MiscellaneousCostCenter = entity.GetBusinessObject() as MiscellaneousCostCenter;
             // The duplicate check runs only for rows not yet saved. An edited row would always
             // find itself in the table, so checking it would report a false duplicate.
-            if (MiscellaneousCostCenter.DataRow.RowState == DataRowState.Added)
+            if (entity.GetDataRow().RowState == DataRowState.Added)
             {
                 mmDataAccessBase mmDa = MiscellaneousCostCenter.GetDataAccessObject();
 
