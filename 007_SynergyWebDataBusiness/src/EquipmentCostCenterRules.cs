@@ -301,7 +301,7 @@ namespace Synergy.WebData.Business
 			// Only rows still in the Added state are checked, so saving an existing row never
 			// queries for duplicates.
 			EquipmentCostCenter businessObject = entity.GetBusinessObject() as EquipmentCostCenter;
-            if (businessObject.DataRow.RowState == DataRowState.Added)
+            if (entity.GetDataRow().RowState == DataRowState.Added)
             {
                 mmIDO.mmDataAccessBase da = businessObject.GetDataAccessObject();
                 // The key is equid, costcenter and locate together, so the same equipment may
