@@ -323,7 +323,7 @@ namespace Synergy.WebData.Business
 			string message = null;
 
 			var bo = entity.GetBusinessObject() as BeverageCostCenter;
-			if (bo.DataRow.RowState == DataRowState.Added)
+			if (entity.GetDataRow().RowState == DataRowState.Added)
 			{
 				var da = bo.GetDataAccessObject();
 				// bevid is an int, so formatting it into the SQL text can inject only digits and a
