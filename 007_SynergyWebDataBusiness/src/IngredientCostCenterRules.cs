@@ -293,7 +293,7 @@ namespace Synergy.WebData.Business {
 			string message = null;
 			IngredientCostCenter businessObject = entity.GetBusinessObject() as IngredientCostCenter;
 
-			if (businessObject.DataRow.RowState == System.Data.DataRowState.Added) {
+			if (entity.GetDataRow().RowState == System.Data.DataRowState.Added) {
 				mmDataAccessBase dao = businessObject.GetDataAccessObject();
 				// The values go in as parameters rather than being joined into the SQL text.
 				string sqlCommand = "SELECT 'x' FROM [ingcost] WHERE [ingid] = @ingid AND [costcenter] = @costcenter AND [locate] = @locate";
