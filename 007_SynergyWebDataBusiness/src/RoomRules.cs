@@ -1113,7 +1113,7 @@ namespace Synergy.WebData.Business
             Room roomBO = entity.GetBusinessObject() as Room;
 
             // If this is new data:
-            DataRowState newStatus = roomBO.DataRow.RowState;
+            DataRowState newStatus = entity.GetDataRow().RowState;
             // Only Added rows are checked. A Modified row would match its own stored record by
             // name and always fail.
             if (newStatus == DataRowState.Added)
