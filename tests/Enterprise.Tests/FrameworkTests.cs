@@ -10,6 +10,7 @@ using MiraLix.MM.Main.Collections;
 using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Patterns;
 using MiraLix.MM.Main.Security;
+using Synergy.WebData.Business;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -268,6 +269,21 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { 1, 7, 8 }, new[] { saved[0]["OrderId"], saved[1]["OrderId"], saved[2]["OrderId"] });
             Assert.Equal(new[] { saved[1]["OrderId"], saved[2]["OrderId"] }, new[] { savedLines[0]["OrderId"], savedLines[1]["OrderId"] });
             Assert.True(lines.AutoSaveOnParentSaved);
+        }
+
+        // A decimal parameter with no value goes to the service as a database null.
+        [Fact]
+        public void Over_wcf_a_decimal_parameter_without_a_value_arrives_as_a_database_null()
+        {
+            var client = new SvDataAccessWcfSql("memory");
+            var command = client.CreateCommand("dbo.usp_podetlUpdate");
+            var cost = client.CreateParameter("@pod_ucos", null);
+            cost.DbType = DbType.Decimal;
+            command.Parameters.Add(cost);
+
+            var received = mmWCFDataServiceHelper.GetCommandFromXml(client.GetSerializedCommand(command), new MemoryDataAccess());
+
+            Assert.Equal(DBNull.Value, ((IDbDataParameter)received.Parameters["@pod_ucos"]).Value);
         }
 
         [Fact]
