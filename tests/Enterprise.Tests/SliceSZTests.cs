@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using MiraLix.MM.Main;
 using MiraLix.MM.Main.Business;
+using MiraLix.MM.Main.Collections;
+using MiraLix.MM.Main.Data;
 using MiraLix.MM.Main.Patterns;
 using Synergy.WebData.Business;
 using Xunit;
@@ -15,6 +19,21 @@ namespace Enterprise.Tests
     /// </summary>
     public class SliceSZTests
     {
+        // Answers the duplicate-date check as if every shipping date were already on record.
+        private sealed class DatesOnRecord : ShippingCapacityDataAccess
+        {
+            public override void FillDataSet(DataSet ds, string command, string tableName, CommandType cmdType, IDbDataParameter[] dataParms, bool clearOnFill)
+            {
+                ds.Tables.Add(tableName).Columns.Add("x");
+                ds.Tables[tableName].Rows.Add("x");
+            }
+        }
+
+        private sealed class CheckedShippingCapacity : ShippingCapacity
+        {
+            protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return new DatesOnRecord(); }
+        }
+
         public SliceSZTests()
         {
             if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
@@ -110,6 +129,44 @@ namespace Enterprise.Tests
             Assert.Contains("ses_name", result);
             Assert.DoesNotContain("ses_xdeldt", result);
             Assert.DoesNotContain("ses_evestart", result);
+        }
+
+        // A staff member's work status is one of the codes A, I, T or X; an empty or missing one is
+        // reported, not passed or thrown on.
+        [Theory]
+        [InlineData("A", false)]
+        [InlineData("", true)]
+        [InlineData(null, true)]
+        public void Staff_work_status_must_be_one_of_its_codes(string workstatus, bool broken)
+        {
+            var staff = new StaffEntity { workstatus = workstatus };
+
+            var result = RuleCheck.BrokenProperties(new StaffRules(null), staff, out _);
+
+            Assert.Equal(broken, result.Contains("workstatus"));
+        }
+
+        // A new shipping date that is already on record is refused, also while a saved row is the
+        // current one.
+        [Fact]
+        public void A_new_shipping_date_already_on_record_is_refused_while_a_saved_row_is_current()
+        {
+            var bo = new CheckedShippingCapacity();
+            bo.SetCurrentDataSet(Schema("ShippingCapacity", typeof(int), "ShippingCapacityPk", "Created:DateTime", "CreatedBy:String", "DeliveryBudget",
+                "Edited:DateTime", "EditedBy:String", "PickupBudget", "ShippingDate:DateTime", "WillCallBudget"), "ShippingCapacity", false, false, 0);
+            var saved = bo.NewEntity();
+            saved.CreatedBy = "ann";
+            saved.ShippingDate = new DateTime(2024, 5, 6);
+            bo.DataSet.AcceptChanges();
+            var added = bo.NewEntity();
+            added.CreatedBy = "ann";
+            added.ShippingDate = new DateTime(2024, 5, 7);
+            bo.Entity = saved;
+
+            var result = bo.Rules.CheckRules(new mmBindingList<ShippingCapacityEntity>(new List<ShippingCapacityEntity> { saved, added }));
+
+            Assert.Equal(mmSaveDataResult.RulesBroken, result);
+            Assert.Equal(new[] { "ShippingDate" }, RuleCheck.BrokenProperties(bo.Rules));
         }
     }
 }
