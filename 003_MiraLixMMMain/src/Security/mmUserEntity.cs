@@ -20,7 +20,7 @@ namespace MiraLix.MM.Main.Security
 		{
 			get
 			{
-				return "" == "" && Row != null ? (Nullable<Int32>)mmType.GetNullableDbValue(Row["LanguageFK"]) : _languageFK;
+				return Row != null ? (Nullable<Int32>)mmType.GetNullableDbValue(Row["LanguageFK"]) : _languageFK;
 			}
 			set
 			{
@@ -35,7 +35,7 @@ namespace MiraLix.MM.Main.Security
 		{
 			get
 			{
-				return "" == "" && Row != null ? (string)mmType.GetNullableDbValue(Row["UserID"]) : _userID;
+				return Row != null ? (string)mmType.GetNullableDbValue(Row["UserID"]) : _userID;
 			}
 			set
 			{
@@ -50,7 +50,7 @@ namespace MiraLix.MM.Main.Security
 		{
 			get
 			{
-				return "" == "" && Row != null ? (string)mmType.GetNullableDbValue(Row["Password"]) : _password;
+				return Row != null ? (string)mmType.GetNullableDbValue(Row["Password"]) : _password;
 			}
 			set
 			{
@@ -65,7 +65,7 @@ namespace MiraLix.MM.Main.Security
 		{
 			get
 			{
-				return "" == "" && Row != null ? (string)mmType.GetNullableDbValue(Row["FirstName"]) : _firstName;
+				return Row != null ? (string)mmType.GetNullableDbValue(Row["FirstName"]) : _firstName;
 			}
 			set
 			{
@@ -80,7 +80,7 @@ namespace MiraLix.MM.Main.Security
 		{
 			get
 			{
-				return "" == "" && Row != null ? (string)mmType.GetNullableDbValue(Row["LastName"]) : _lastName;
+				return Row != null ? (string)mmType.GetNullableDbValue(Row["LastName"]) : _lastName;
 			}
 			set
 			{
@@ -95,7 +95,7 @@ namespace MiraLix.MM.Main.Security
 		{
 			get
 			{
-				return "" == "" && Row != null ? (int)mmType.GetNonNullableDbValue(Row["UserPK"], "System.Int32") : _userPK;
+				return Row != null ? (int)mmType.GetNonNullableDbValue(Row["UserPK"], "System.Int32") : _userPK;
 			}
 			set
 			{
