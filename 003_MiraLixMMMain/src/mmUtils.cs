@@ -380,7 +380,7 @@ namespace MiraLix.MM.Main
                     s = new XmlSerializer(objectType);
                     fs = new FileStream(filename,FileMode.Open);
                     r = new XmlTextReader(fs) { XmlResolver = null };
-                    ret = (object) s.Deserialize(r);               
+                    ret = s.Deserialize(r);               
                 }                
                 catch
                 {

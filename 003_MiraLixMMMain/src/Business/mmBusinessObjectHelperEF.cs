@@ -647,7 +647,7 @@ namespace MiraLix.MM.Main.Business
          mmBusinessEntity _entity;
          foreach (T entity in entityList)
          {
-            _entity = (mmBusinessEntity)((object)entity);
+            _entity = entity;
             _entity.SetBusinessObject(businessObject);
          }
       }

@@ -38,7 +38,7 @@ namespace MiraLix.MM.Main.Business
             if (this.Row != null) this.Row["Culture"] = mmType.SetNullableDbValue(value);
             // The field is always updated, even when a row is attached, so the value stays
             // available if the row is removed later.
-            this._culture = (string)value;
+            this._culture = value;
          }
       }
 
@@ -55,7 +55,7 @@ namespace MiraLix.MM.Main.Business
          set
          {
             if (this.Row != null) this.Row["Description"] = mmType.SetNullableDbValue(value);
-            this._description = (string)value;
+            this._description = value;
          }
       }
 

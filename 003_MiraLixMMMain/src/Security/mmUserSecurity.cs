@@ -126,7 +126,7 @@ namespace MiraLix.MM.Main.Security
 			mmSecurityAccessFormLevel securityAccessLevel = mmAppBase.SecurityMgr.ConvertAccessLevelForm(editAccess, addAccess, deleteAccess);
 			mmSecurityAccessFormLevel accessLevelObj = mmAppBase.SecurityMgr.GetAccessLevelForm(userPK, securityPK);
 			
-			if ((int)securityAccessLevel != (int)accessLevelObj)
+			if (securityAccessLevel != accessLevelObj)
 			// not equal to current access level so need to update
 			{
 				DataRow[] drs = ds.Tables[0].Select(UserFKField + " = " + userPK + " AND " + SecurityFKField + " = '" + securityPK.ToString() + "'");
