@@ -802,8 +802,7 @@ namespace MiraLix.MM.Main.Data
 			cmd.CommandTimeout = this.CommandTimeout;
 			// The connection closes when the caller closes the reader, so the reader must be
 			// closed to release it.
-			IDataReader dataReader = cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
-			return dataReader;
+			return cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
 		}
 
 		/// <summary>
@@ -884,7 +883,7 @@ namespace MiraLix.MM.Main.Data
 		{
 			// The command is returned so callers can read output parameter values after execution.
 			IDbCommand cmd = this.ConfigureSproc(sprocName, dataParams);
-			object retVal = cmd.ExecuteNonQuery();
+			cmd.ExecuteNonQuery();
 			if (cmd.Transaction == null) cmd.Connection.Close();
 			return cmd;
 		}
@@ -895,8 +894,7 @@ namespace MiraLix.MM.Main.Data
 		public virtual IDataReader ExecSprocReader(string sprocName, IDbDataParameter[] dataParams)
 		{
 			IDbCommand cmd = this.ConfigureSproc(sprocName, dataParams);
-			IDataReader dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-			return dataReader;
+			return cmd.ExecuteReader(CommandBehavior.CloseConnection);
 		}
 
 		/// <summary>

@@ -103,8 +103,7 @@ public class mmDataAccessSqlEF : mmDataAccessSql, ImmDataAccessEF
 	
 	public override IDbCommand CreateCommand(string cmdText)
 	{
-        	System.Data.Entity.Core.EntityClient.EntityCommand cmd = new System.Data.Entity.Core.EntityClient.EntityCommand(cmdText);
-        	return cmd;
+        	return new System.Data.Entity.Core.EntityClient.EntityCommand(cmdText);
 	}
 	
 	public override IDbDataParameter CreateParameter()

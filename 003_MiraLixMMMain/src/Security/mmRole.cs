@@ -215,8 +215,7 @@ namespace MiraLix.MM.Main.Security
         {
             mmDataAccessBase da = GetDataAccessObject();
             IDbDataParameter prmRoleDescription = da.CreateParameter(da.ParameterPrefixChar + (da.ParameterNameIncluded ? this.DescriptionField : ""), roleDescription);
-            DataSet result = GetDataSet(this.GetRoleByDescCmd, new IDbDataParameter[] { prmRoleDescription });
-            return result;
+            return GetDataSet(this.GetRoleByDescCmd, new IDbDataParameter[] { prmRoleDescription });
         }
 
         public virtual DataSet GetRoleByPK(object rolePK)

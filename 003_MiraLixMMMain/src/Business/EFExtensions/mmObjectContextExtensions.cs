@@ -93,9 +93,7 @@ namespace MiraLix.MM.Main.Business.EFExtensions
 		{
 			ObjectStateEntry stateEntry;
 
-			bool isTracked = context.ObjectStateManager.TryGetObjectStateEntry( entity, out stateEntry );
-
-			return isTracked;
+			return context.ObjectStateManager.TryGetObjectStateEntry( entity, out stateEntry );
 		}
 
 		public static void MoveEntityListToContext( this ObjectContext context, ObjectContext fromContext, IEnumerable<EntityObject> entityList )
