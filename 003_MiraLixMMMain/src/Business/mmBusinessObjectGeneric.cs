@@ -983,10 +983,10 @@ namespace MiraLix.MM.Main.Business
             mmBindingList<T> destBindingList     = new mmBindingList<T>(enumerableList.ToList());
 
             T bizEntity = destBindingList.FirstOrDefault();
-            mmBusinessEntity berEntity = bizEntity as mmBusinessEntity;
-            if (berEntity != null)
+            mmBusinessEntity businessEntity = bizEntity as mmBusinessEntity;
+            if (businessEntity != null)
             {
-                berEntity.SetBusinessObject(this);
+                businessEntity.SetBusinessObject(this);
             }
 
             return destBindingList.FirstOrDefault();

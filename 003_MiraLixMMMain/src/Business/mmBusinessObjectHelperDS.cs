@@ -20,7 +20,7 @@ namespace MiraLix.MM.Main.Business
 			DataRow drCurRow = entity.GetDataRow();
 			if (drCurRow != null && drCurRow.RowState != DataRowState.Unchanged)
 			{
-				DataRowState rcs = drCurRow.RowState;
+				DataRowState rowState = drCurRow.RowState;
 				if (businessObject.HookPreCancelEntity(entity) == true)
 				{
 					businessObject.CallStateChange(mmBusinessState.Canceling, drCurRow.Table.TableName);
@@ -35,7 +35,7 @@ namespace MiraLix.MM.Main.Business
 					businessObject.HookPostCancelEntity(entity);
 					businessObject.CallStateChange(mmBusinessState.Canceled, drCurRow.Table.TableName);
 					// If the row had been newly added, remove its entity from the entity list
-					if (rcs == DataRowState.Added && businessObject.EntityList.Contains(entity))
+					if (rowState == DataRowState.Added && businessObject.EntityList.Contains(entity))
 					{
 						businessObject.EntityList.Remove(entity);
 					}
@@ -58,8 +58,8 @@ namespace MiraLix.MM.Main.Business
 			}
 			if (entityList != null && entityList.Count > 0)
 			{
-				EntityType model0 = entityList[0];
-				DataRow drOne = model0.GetDataRow();
+				EntityType firstEntity = entityList[0];
+				DataRow drOne = firstEntity.GetDataRow();
 			    if (drOne == null)
 			    {
 			        return;
@@ -115,8 +115,8 @@ namespace MiraLix.MM.Main.Business
 				if (businessObject.HookPreDeleteEntityList(businessObject.EntityList) == true)
 				{
 					DataTable dtModel;
-					EntityType model0 = businessObject.EntityList[0];
-					dtModel = model0.GetDataRow().Table;
+					EntityType firstEntity = businessObject.EntityList[0];
+					dtModel = firstEntity.GetDataRow().Table;
 					businessObject.DeleteAllTableRows(dtModel);
 					businessObject.EntityList = businessObject.CreateEmptyEntityList<EntityType>();
 					businessObject.HookPostDeleteEntityList();

@@ -296,21 +296,21 @@ namespace MiraLix.MM.Main.Security
 		/// <param name="securityID">The Guid fieldID of the securityID to evaluate</param>
 		/// <param name="dsUserSecurity">A dataset resulting from a call to GetUserSecurityByPK in the mmUserSecurity class</param>
 		/// <param name="dsRoleSecurity">A dataset resulting from a call to GetRolesSecurityByUser in the mmRoleSecurity class</param>
-		/// <param name="dsUerRoles">A dataset resulting from a call to GetUserRoles in the mmRole class. This optimization
+		/// <param name="dsUserRoles">A dataset resulting from a call to GetUserRoles in the mmRole class. This optimization
 		/// helps reduce data access if the dataset is already instantiated.</param>
 		/// <param name="filterRoleSecurity">Flag indicating whether the dataset is to be filtered</param>
 		/// <returns>The security access level defined for the user for the securityID</returns>
 		public virtual mmSecurityAccessLevel GetAccessLevel(object userPK, System.Guid securityID, DataSet dsUserSecurity, DataSet dsRoleSecurity,
-			DataSet dsUerRoles, bool filterRoleSecurity)
+			DataSet dsUserRoles, bool filterRoleSecurity)
 		{
 			if (filterRoleSecurity == true)
 			{
 				DataSet dsFilteredRoleSecurity = dsRoleSecurity.Clone();
-				if (dsUerRoles == null)
+				if (dsUserRoles == null)
 				{
-					dsUerRoles = oRole.GetUserRoles(userPK);
+					dsUserRoles = oRole.GetUserRoles(userPK);
 				}
-				foreach (DataRow user in dsUerRoles.Tables[0].Rows)
+				foreach (DataRow user in dsUserRoles.Tables[0].Rows)
 				{
 					DataRow[] comp = dsRoleSecurity.Tables[0].Select(oRoleSecurity.RoleFKField + " = " + user[oRole.PrimaryKey]);
 					if (comp.Length > 0)
@@ -329,7 +329,7 @@ namespace MiraLix.MM.Main.Security
 				}
 				dsRoleSecurity = dsFilteredRoleSecurity;
 			}
-			return GetAccessLevel(userPK, securityID, dsUserSecurity, dsRoleSecurity, dsUerRoles);
+			return GetAccessLevel(userPK, securityID, dsUserSecurity, dsRoleSecurity, dsUserRoles);
 		}
 		/// <summary>
 		/// Evaluates a form securityId against the given datasets, combining the user defined

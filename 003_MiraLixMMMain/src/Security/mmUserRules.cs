@@ -29,9 +29,9 @@ namespace MiraLix.MM.Main.Security
 		public string CheckDuplicateUser(DataRow dr)
 		{
 			string result = null;
-			mmUser US = (mmUser)HostObject;
+			mmUser user = (mmUser)HostObject;
 
-			string userIdVal = dr[US.UserIDField].ToString();
+			string userIdVal = dr[user.UserIDField].ToString();
 			if (!(mmString.Empty(userIdVal)))
 			{
 				DataView dv = new DataView(DataSet.Tables[TableName]);
