@@ -18,11 +18,11 @@ namespace MiraLix.MM.Main.Data
 	public abstract class mmDataAccessBase : Component
 	{
 		#region Instance fields & Constructors
-		private IDbCommand _selectComamnd;
+		private IDbCommand _selectCommand;
 		private IDbCommand _insertCommand;
 		private IDbCommand _updateCommand;
 		private IDbCommand _deleteCommand;
-		private IDbCommand _selectByPkComamnd;
+		private IDbCommand _selectByPkCommand;
 		private bool _parameterTranslation = true;
 		private mmBusinessObject _businessObject;
 		public bool StateChangeAllTables = false;
@@ -263,7 +263,7 @@ namespace MiraLix.MM.Main.Data
 		/// The SelectCommand that should be used to construct DataSets.
 		/// </summary>
 		public virtual IDbCommand SelectCommand 
-		{get{return _selectComamnd;} set{_selectComamnd = value;}}
+		{get{return _selectCommand;} set{_selectCommand = value;}}
 
 		public virtual IDbCommand InsertCommand
 		{get{return _insertCommand;} set{_insertCommand = value;}}
@@ -275,7 +275,7 @@ namespace MiraLix.MM.Main.Data
 		{get{return _deleteCommand;} set{_deleteCommand = value;}}
 
 		public virtual IDbCommand SelectByPkCommand
-		{get{return _selectByPkComamnd;} set{_selectByPkComamnd = value;}}
+		{get{return _selectByPkCommand;} set{_selectByPkCommand = value;}}
 
 		public virtual bool ParameterTranslation
 		{get{return _parameterTranslation;} set{_parameterTranslation = value;}}
