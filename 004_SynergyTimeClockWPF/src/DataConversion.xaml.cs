@@ -212,7 +212,6 @@ namespace Synergy.TimeClock.WPF
 	    public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 	    {
 		    decimal? val = (decimal?)value;
-            if (val.HasValue) val = ((decimal)value);
 		    decimal? v = val;
 		    return
 			    v.HasValue ? new double?((double) v.GetValueOrDefault()) : default(double?);
@@ -226,7 +225,7 @@ namespace Synergy.TimeClock.WPF
             if (temp.HasValue)
             {
                 // Only a non-null double is converted, so a cleared field stays null.
-                result = (decimal?) System.Convert.ToDecimal(temp.Value);
+                result = System.Convert.ToDecimal(temp.Value);
             }
 
             return result;

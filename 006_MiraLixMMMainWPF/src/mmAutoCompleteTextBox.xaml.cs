@@ -34,7 +34,7 @@ namespace MiraLix.MM.Main.WPF
         #endregion
 
         #region SelectOnEnter
-        public static readonly DependencyProperty SelectOnEnterProperty = DependencyProperty.Register("SelectOnEnter", typeof(bool), typeof(mmAutoCompleteTextBox), new UIPropertyMetadata((bool)true));
+        public static readonly DependencyProperty SelectOnEnterProperty = DependencyProperty.Register("SelectOnEnter", typeof(bool), typeof(mmAutoCompleteTextBox), new UIPropertyMetadata(true));
         [Category("Common Properties"), Browsable(true), DefaultValue(true),
         Description("Specifies if an item is selected from the list when Enter is pressed")]
         public bool SelectOnEnter
@@ -51,7 +51,7 @@ namespace MiraLix.MM.Main.WPF
         #endregion SelectOnEnter
 
         #region NavigateListOnTab
-        public static readonly DependencyProperty NavigateListOnTabProperty = DependencyProperty.Register("NavigateListOnTab", typeof(bool), typeof(mmAutoCompleteTextBox), new UIPropertyMetadata((bool)false));
+        public static readonly DependencyProperty NavigateListOnTabProperty = DependencyProperty.Register("NavigateListOnTab", typeof(bool), typeof(mmAutoCompleteTextBox), new UIPropertyMetadata(false));
         [Category("Common Properties"), Browsable(true), DefaultValue(false),
         Description("Specifies if an item is selected from the list when Tab is pressed")]
         public bool NavigateListOnTab

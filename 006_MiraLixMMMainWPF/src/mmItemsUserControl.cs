@@ -29,7 +29,7 @@ namespace MiraLix.MM.Main.WPF
     {
       get
       {
-        return (object)GetValue(ItemsSourceProperty);
+        return GetValue(ItemsSourceProperty);
       }
       set
       {

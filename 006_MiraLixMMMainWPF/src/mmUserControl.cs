@@ -589,7 +589,7 @@ namespace MiraLix.MM.Main.WPF
       {
         // Shares the dependency property declared on mmBasePage instead of registering one of
         // its own.
-        return (object)GetValue(mmBasePage.CurrentLanguageProperty);
+        return GetValue(mmBasePage.CurrentLanguageProperty);
       }
       set
       {
