@@ -212,9 +212,8 @@ namespace Synergy.TimeClock.WPF
 	    public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 	    {
 		    decimal? val = (decimal?)value;
-		    decimal? v = val;
 		    return
-			    v.HasValue ? new double?((double) v.GetValueOrDefault()) : default(double?);
+			    val.HasValue ? new double?((double) val.GetValueOrDefault()) : default(double?);
 	    }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

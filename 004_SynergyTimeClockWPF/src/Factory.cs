@@ -42,9 +42,7 @@ namespace Synergy.TimeClock.WPF
 
                         EndpointAddress endpointAddress = new EndpointAddress(mmAppBase.AppSettingsMgr.GetSetting("WCFDataAccessEndPoint"));
 
-                        mmDataAccessBase dataAccess = new mmDataAccessWCFSql(wsBinding, endpointAddress, dataAccessClassName);
-
-                        return dataAccess;
+                        return new mmDataAccessWCFSql(wsBinding, endpointAddress, dataAccessClassName);
                     }
             }
 

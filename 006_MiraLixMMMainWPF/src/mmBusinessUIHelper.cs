@@ -289,14 +289,12 @@ namespace MiraLix.MM.Main.WPF
 
         public virtual MessageBoxResult DisplayConcurrencyException(mmConcurrencyExceptionMessage exMsg)
         {
-            MessageBoxResult result = mmAppWPF.MessageBox.Show(exMsg.CompleteMessage, "Data Entry Error", MessageBoxButton.YesNo, MessageBoxImage.Exclamation);
-            return result;
+            return mmAppWPF.MessageBox.Show(exMsg.CompleteMessage, "Data Entry Error", MessageBoxButton.YesNo, MessageBoxImage.Exclamation);
         }
 
         public virtual MessageBoxResult DisplayDeleteDialog()
         {
-            MessageBoxResult result = mmAppWPF.MessageBox.Show("Are you sure you want to delete this record?", "Application Message", MessageBoxButton.YesNo, MessageBoxImage.Question);
-            return result;
+            return mmAppWPF.MessageBox.Show("Are you sure you want to delete this record?", "Application Message", MessageBoxButton.YesNo, MessageBoxImage.Question);
         }
 
         public virtual void DisplayErrorProviderRules(ImmBusinessContainer container, mmBusinessRule businessRules)
@@ -346,9 +344,8 @@ namespace MiraLix.MM.Main.WPF
 
         public virtual MessageBoxResult DisplaySaveChangesDialog()
         {
-            MessageBoxResult result = mmAppWPF.MessageBox.Show("Do you want to save changes?", "Save Changes?",
-                                                               MessageBoxButton.YesNoCancel, MessageBoxImage.Question);
-            return result;
+            return mmAppWPF.MessageBox.Show("Do you want to save changes?", "Save Changes?",
+                                            MessageBoxButton.YesNoCancel, MessageBoxImage.Question);
         }
 
         /// <summary>

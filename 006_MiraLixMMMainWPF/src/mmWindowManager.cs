@@ -214,8 +214,7 @@ namespace MiraLix.MM.Main.WPF
 			{
 				parent = LogicalTreeHelper.GetParent(parent);
 			}
-			Window window = parent as Window;
-			return window;
+			return parent as Window;
 		}
 
 		public virtual mmBusinessWindow GetElementBusinessWindow(FrameworkElement element)
