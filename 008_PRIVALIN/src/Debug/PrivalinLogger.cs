@@ -317,9 +317,9 @@ namespace PRIVALIN.Debug
                 if ((level <= _logTraceLevel) &&  (level <= _hostTraceLevel))
                     qd.type = 3;
                 else if (level <= _hostTraceLevel)
-                    qd.type = 2;
+                    qd.type = (int)QueueTypes.HOST;
                 else
-                    qd.type = 1;
+                    qd.type = (int)QueueTypes.LOG;
             }
             catch { }
             return qd;
@@ -343,7 +343,7 @@ namespace PRIVALIN.Debug
 
                     // Draining happens on the calling thread. A new file is opened when none is
                     // open or this entry would push the file past _maxFileSize.
-                    if ((qd.type != 2 && _logWriter == null) || ((currentFileLength + qd.msg.Length) > _maxFileSize))
+                    if ((qd.type != (int)QueueTypes.HOST && _logWriter == null) || ((currentFileLength + qd.msg.Length) > _maxFileSize))
                     {
                         CreateNewTraceFile();
                         qd.msg = qd.msg.Replace("[]", _logWriter == null ? "[]" : "[" + GetFileName() + "]");
@@ -397,7 +397,7 @@ namespace PRIVALIN.Debug
                     {
                         QueueData qd = (QueueData)_logMsgQueue.Peek();
                         // An empty "[]" file-name field is filled in with the current file name.
-                        if (qd.type != 2 && ((_logWriter == null) || ((currentFileLength + qd.msg.Length) > _maxFileSize)))
+                        if (qd.type != (int)QueueTypes.HOST && ((_logWriter == null) || ((currentFileLength + qd.msg.Length) > _maxFileSize)))
                         {
                             CreateNewTraceFile();
                             qd.msg = qd.msg.Replace("[]", _logWriter == null ? "[]" : "[" + GetFileName() + "]");
@@ -416,14 +416,14 @@ namespace PRIVALIN.Debug
             Boolean pass = true;
             try
             {
-                if (qd.type != 1)
+                if (qd.type != (int)QueueTypes.LOG)
                 {
                     // Host text is cut to MaxHostMsgSize unless it carries a stack trace, which
                     // WriteLineIf has already sized.
                     string resp = SerializeToPrivalinGateway(new List<string>() { "LogMessage=" + qd.msg.Substring(0, (qd.msg.Length < MaxHostMsgSize || qd.msg.Contains("Stack Trace: ")) ? qd.msg.Length : (MaxHostMsgSize)) });
                     if (String.IsNullOrEmpty(resp)) pass = false;
                 }
-                if (TransVaultController.WriteLogs && qd.type != 2)
+                if (TransVaultController.WriteLogs && qd.type != (int)QueueTypes.HOST)
                 {
                     if (!_logWriter.BaseStream.CanWrite) ReopenTraceFile();
                     // The text up to the first ']' (the timestamp and counter) stays readable. The
