@@ -28,7 +28,7 @@ namespace PRIVALIN.Debug
         /// Host forwarding stays Off until a HOSTDEBUGMODE command sets it.
         /// </summary>
         TraceLevel _hostTraceLevel = TraceLevel.Off;  //by default
-        int sendLogFile = 0;
+        int errorCount = 0;
         int _maxNumLogs = 20;
 
         int MaxFileCount
@@ -256,7 +256,7 @@ namespace PRIVALIN.Debug
                                     {
                                         // Counts errors for the current file. The total is
                                         // reported and reset when the file is closed.
-                                        sendLogFile++;
+                                        errorCount++;
                                         String prefix = "Stack Trace: ";
 
                                         msg = prefix + new System.Diagnostics.StackTrace(true).ToString();
@@ -497,7 +497,7 @@ namespace PRIVALIN.Debug
                 {
                     // This closing line is written directly, bypassing the queue and the trace
                     // levels.
-                    String str = String.Format("Closing Log File...Errors {0}", sendLogFile);
+                    String str = String.Format("Closing Log File...Errors {0}", errorCount);
                     QueueData qd = BuildMessage(str, TraceLevel.Info);
                     if (qd != null) Write(qd);
                     String fileName = ((FileStream)_logWriter.BaseStream).Name;
@@ -516,7 +516,7 @@ namespace PRIVALIN.Debug
                         _logWriter = null;
                     }
                     currentFileLength = 0;
-                    sendLogFile = 0;
+                    errorCount = 0;
 
 
                     if (!String.IsNullOrEmpty(fileName))
