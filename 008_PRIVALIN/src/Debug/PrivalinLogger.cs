@@ -428,15 +428,15 @@ namespace PRIVALIN.Debug
                     if (!_logWriter.BaseStream.CanWrite) ReopenTraceFile();
                     // The text up to the first ']' (the timestamp and counter) stays readable. The
                     // rest is UTF-8 encoded, encrypted and base64 encoded.
-                    String[] sp = qd.msg.Split(new char[] { ']' });
-                    String d2 = EncryptLog(Encoding.UTF8.GetBytes(qd.msg.Replace(sp[0] + "]", "")));
+                    String[] parts = qd.msg.Split(new char[] { ']' });
+                    String line = EncryptLog(Encoding.UTF8.GetBytes(qd.msg.Replace(parts[0] + "]", "")));
                     // An empty result means no key was available, and the entry is not written to
                     // the file.
-                    if (!String.IsNullOrEmpty(d2))
+                    if (!String.IsNullOrEmpty(line))
                     {
-                        d2 = sp[0] + "]" + d2;
-                        _logWriter.WriteLine(d2);
-                        currentFileLength += d2.Length;
+                        line = parts[0] + "]" + line;
+                        _logWriter.WriteLine(line);
+                        currentFileLength += line.Length;
                     }
                     else pass = false;
 
@@ -571,7 +571,7 @@ namespace PRIVALIN.Debug
                 byte[] byteArray = new byte[fileStream.Length];
                 fileStream.Read(byteArray, 0, (int)fileStream.Length);
                 fileStream.Close();
-                String gd = Guid.NewGuid().ToString("D").ToUpper();
+                String guid = Guid.NewGuid().ToString("D").ToUpper();
                 StringBuilder logMessage = new StringBuilder();
                 int chunkSize = 4096;
                 int record = 1;
@@ -582,12 +582,12 @@ namespace PRIVALIN.Debug
                 {
                     List<String> msgList = new List<String>();
                     msgList.Add("FileName=" + sfileName);
-                    msgList.Add("Guid=" + gd);
+                    msgList.Add("Guid=" + guid);
                     msgList.Add(String.Format("Record={0}", record));
                     if (byteArray.Length < (i + chunkSize)) chunkSize = (byteArray.Length - i);
-                    byte[] arr = new byte[chunkSize];
-                    Buffer.BlockCopy(byteArray, i, arr, 0, chunkSize);
-                    msgList.Add("LogMessage=" + Encoding.UTF8.GetString(arr));
+                    byte[] chunk = new byte[chunkSize];
+                    Buffer.BlockCopy(byteArray, i, chunk, 0, chunkSize);
+                    msgList.Add("LogMessage=" + Encoding.UTF8.GetString(chunk));
                     SerializeToPrivalinGateway(msgList, "LOG_FILE");
                 }
             }
