@@ -129,8 +129,7 @@ namespace PRIVALIN.Debug
                 // characters here, because currentFileLength adds up the lengths of the written
                 // lines. For example, 500 becomes 500000.
                 _maxFileSize = (_maxFileSize < 1 ? 500 : _maxFileSize) * 1000;
-                String path = String.Format("{0}\\PRIVALIN\\TransVault\\Logs\\", System.Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
-                _logFilePath = path;
+                _logFilePath = String.Format("{0}\\PRIVALIN\\TransVault\\Logs\\", System.Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
                 privalinComm = new PrivalinCommunicator(Controller);
                 CreateNewTraceFile();
                 tFileWriter = new Thread(FileWriter);
@@ -572,7 +571,6 @@ namespace PRIVALIN.Debug
                 fileStream.Read(byteArray, 0, (int)fileStream.Length);
                 fileStream.Close();
                 String guid = Guid.NewGuid().ToString("D").ToUpper();
-                StringBuilder logMessage = new StringBuilder();
                 int chunkSize = 4096;
                 int record = 1;
                 // Sends the file in 4096-byte chunks. Every chunk carries the same Guid and a
