@@ -99,18 +99,18 @@ namespace PRIVALIN.TransVault.Controllers
         internal Dictionary<string, string> Collection = new Dictionary<string, string>();
         private static List<TransVaultProperty> Commands = new List<TransVaultProperty>();
         private static List<TransVaultProperty> DirectProperties = new List<TransVaultProperty>();
-        internal string _delimiter1 = ",";
-        internal string Delimiter1
+        internal string _propertyDelimiter = ",";
+        internal string PropertyDelimiter
         {
-            get { return _delimiter1; }
-            set { _delimiter1 = value; }
+            get { return _propertyDelimiter; }
+            set { _propertyDelimiter = value; }
         }
 
-        internal string _delimiter2 = ";";
-        internal string Delimiter2
+        internal string _valueDelimiter = ";";
+        internal string ValueDelimiter
         {
-            get { return _delimiter2; }
-            set { _delimiter2 = value; }
+            get { return _valueDelimiter; }
+            set { _valueDelimiter = value; }
         }
 
         private static List<TransVaultProperty> Properties = new List<TransVaultProperty>();
@@ -573,8 +573,8 @@ namespace PRIVALIN.TransVault.Controllers
                     {
                         case "AvailableProperties":
                             _currentDelimiters = new List<string>() { "`", "~", "!", "@", "#", "$", "%", "^", "&", "*", "(", ")", "_", "-", "=", "+", "[", "{", "]", "}", ":", "<", ">", "?" };
-                            Delimiter1 = ",";
-                            Delimiter2 = ";";
+                            PropertyDelimiter = ",";
+                            ValueDelimiter = ";";
                             UniqueDelimiter(ref value, "LoginStatus", "FALSE");
                             foreach (KeyValuePair<string, string> collectionKeyValue in Collection)
                                 UniqueDelimiter(ref value, collectionKeyValue.Key, collectionKeyValue.Value);
@@ -595,7 +595,7 @@ namespace PRIVALIN.TransVault.Controllers
                             value = PosVendorVersion;
                             break;
                         case "PropertyDelimiter":
-                            value = Delimiter1;
+                            value = PropertyDelimiter;
                             break;
                         case "Region":
                             value = Region;
@@ -617,7 +617,7 @@ namespace PRIVALIN.TransVault.Controllers
                                 value += String.Format("{0},{1:00};", enumType, (int)enumType);
                             break;
                         case "ValueDelimiter":
-                            value = Delimiter2;
+                            value = ValueDelimiter;
                             break;
                         default:
                             {
@@ -863,10 +863,10 @@ namespace PRIVALIN.TransVault.Controllers
 
         private void SetAvailableProperties(string value)
         {
-            string[] data = value.Split(new string[] { Delimiter2 }, StringSplitOptions.RemoveEmptyEntries);
+            string[] data = value.Split(new string[] { ValueDelimiter }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string d in data)
             {
-                string[] pairs = d.Split(Delimiter1.ToCharArray());
+                string[] pairs = d.Split(PropertyDelimiter.ToCharArray());
                 if (pairs.Length == 2)
                 {
                     if (!String.IsNullOrEmpty(pairs[1]))
@@ -977,11 +977,11 @@ namespace PRIVALIN.TransVault.Controllers
             try
             {
                 string check = property + value;
-                if (check.Contains(Delimiter1))
-                    UpdateDelimiter(ref collection, ref _delimiter1);
-                if (check.Contains(_delimiter2))
-                    UpdateDelimiter(ref collection, ref _delimiter2);
-                collection += String.Format("{0}{1}{2}{3}", property, Delimiter1, value, Delimiter2);
+                if (check.Contains(PropertyDelimiter))
+                    UpdateDelimiter(ref collection, ref _propertyDelimiter);
+                if (check.Contains(_valueDelimiter))
+                    UpdateDelimiter(ref collection, ref _valueDelimiter);
+                collection += String.Format("{0}{1}{2}{3}", property, PropertyDelimiter, value, ValueDelimiter);
             }
             catch (Exception e)
             {
