@@ -792,12 +792,12 @@ namespace PRIVALIN.TransVault.Controllers
 
         private void SetLoginProperties(ref int returnCode)
         {
-            string timeout = "";
+            string clearTransactionProperties = "";
             try
             {
-                if (Collection.TryGetValue("ClearTransactionProperties", out timeout))
+                if (Collection.TryGetValue("ClearTransactionProperties", out clearTransactionProperties))
                 {
-                    if (timeout.ToUpper().StartsWith("T"))
+                    if (clearTransactionProperties.ToUpper().StartsWith("T"))
                         returnCode = AssemblyManager.Instance().Set(_guid, "ClearTransactionProperties", "TRUE");
                 }
 
@@ -1557,11 +1557,11 @@ namespace PRIVALIN.TransVault.Controllers
             {
                 if (!String.IsNullOrEmpty(data))
                 {
-                    RijndaelManaged TransVaultManaged = new RijndaelManaged();
-                    TransVaultManaged.Mode = CipherMode.CBC;
-                    ICryptoTransform TransVaultDecryptor = TransVaultManaged.CreateDecryptor(Convert.FromBase64String(key), Convert.FromBase64String(iv));
+                    RijndaelManaged rijndael = new RijndaelManaged();
+                    rijndael.Mode = CipherMode.CBC;
+                    ICryptoTransform decryptor = rijndael.CreateDecryptor(Convert.FromBase64String(key), Convert.FromBase64String(iv));
                     msDecrypt = new MemoryStream(Convert.FromBase64String(data));
-                    csDecrypt = new CryptoStream(msDecrypt, TransVaultDecryptor, CryptoStreamMode.Read);
+                    csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
                     srDecrypt = new StreamReader(csDecrypt);
                     data = srDecrypt.ReadToEnd();
                 }
