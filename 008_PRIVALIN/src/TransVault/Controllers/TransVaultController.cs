@@ -400,10 +400,10 @@ namespace PRIVALIN.TransVault.Controllers
                 char property_delimiter = properties.Substring(0, 1)[0];
                 char value_delimiter = properties.Substring(1, 1)[0];
                 properties = properties.Substring(2);
-                List<string> _Properties = properties
+                List<string> propertyList = properties
                     .Split(new char[] { value_delimiter }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
-                foreach (var data in _Properties)
+                foreach (var data in propertyList)
                 {
                     List<string> pairs = data
                         .Split(new char[] { property_delimiter }, StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -1087,14 +1087,14 @@ namespace PRIVALIN.TransVault.Controllers
                     }
                 }
 
-                string[] _files = System.IO.Directory.GetFiles(assemblyDirectory, "*Core_*.dat");
-                if (_files.Length > 0)
+                string[] coreFiles = System.IO.Directory.GetFiles(assemblyDirectory, "*Core_*.dat");
+                if (coreFiles.Length > 0)
                 {
                     AssemblyManager.Instance().TransVaultChildVersionList.Clear();
                     string searchDir;
                     int beginSub;
                     int endSub;
-                    foreach (string file in _files)
+                    foreach (string file in coreFiles)
                     {
                         searchDir = file;
                         beginSub = searchDir.LastIndexOf("\\");
@@ -1120,7 +1120,7 @@ namespace PRIVALIN.TransVault.Controllers
                         if (DeserializeAssemblyFromPRIVALINGateway(privalinCommunicator.ResponseXML, ref buffer, ref type, ref majorMinorVersion, ref version, ref key, ref iv, ref coreHash, ref coreHashCompressed))
                         {
                             if (buffer == null)
-                                AssemblyManager.Instance().LoadAssembly(this, ReadAssemblyFromDisk(Array.Find(_files, x => x.Contains(type)), key, iv), type, version, key, iv);
+                                AssemblyManager.Instance().LoadAssembly(this, ReadAssemblyFromDisk(Array.Find(coreFiles, x => x.Contains(type)), key, iv), type, version, key, iv);
                             else
                             {
                                 if ((type.EndsWith("Core")) || (type.EndsWith("Controller")))
@@ -1383,13 +1383,13 @@ namespace PRIVALIN.TransVault.Controllers
         {
             byte[] buffer = new byte[4096];
             int numRead;
-            MemoryStream _ms = new MemoryStream();
+            MemoryStream decompressed = new MemoryStream();
             try
             {
                 GZipStream gzip = new GZipStream(ms, CompressionMode.Decompress);
                 while ((numRead = gzip.Read(buffer, 0, buffer.Length)) != 0)
                 {
-                    _ms.Write(buffer, 0, numRead);
+                    decompressed.Write(buffer, 0, numRead);
                 }
             }
             catch (InvalidDataException)
@@ -1402,9 +1402,9 @@ namespace PRIVALIN.TransVault.Controllers
             }
             finally
             {
-                _ms.Close();
+                decompressed.Close();
             }
-            return _ms.ToArray();
+            return decompressed.ToArray();
         }
 
         /// <summary>
@@ -1424,23 +1424,23 @@ namespace PRIVALIN.TransVault.Controllers
                     XmlNode node = response.LastChild;
 
                     string commands = Utils.GetXmlNodeValue(node, "Commands");
-                    string[] commandPoperties = commands.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-                    foreach (string property in commandPoperties)
+                    string[] propertyNames = commands.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                    foreach (string property in propertyNames)
                         Commands.Add(new TransVaultProperty() { Property = property.ToLower(), Value = property });
 
                     string direct = Utils.GetXmlNodeValue(node, "DirectProperties");
-                    commandPoperties = direct.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-                    foreach (string property in commandPoperties)
+                    propertyNames = direct.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                    foreach (string property in propertyNames)
                         DirectProperties.Add(new TransVaultProperty() { Property = property.ToLower(), Value = property });
 
                     string properties = Utils.GetXmlNodeValue(node, "Properties");
-                    commandPoperties = properties.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-                    foreach (string property in commandPoperties)
+                    propertyNames = properties.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                    foreach (string property in propertyNames)
                         Properties.Add(new TransVaultProperty() { Property = property.ToLower(), Value = property });
 
                     string readOnlyProperties = Utils.GetXmlNodeValue(node, "ReadOnlyProperties");
-                    commandPoperties = readOnlyProperties.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-                    foreach (string property in commandPoperties)
+                    propertyNames = readOnlyProperties.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                    foreach (string property in propertyNames)
                         ReadOnlyProperties.Add(new TransVaultProperty() { Property = property.ToLower(), Value = property });
 
                     // process a host command first
@@ -1492,7 +1492,7 @@ namespace PRIVALIN.TransVault.Controllers
             byte[] buffer = null;
             try
             {
-                string csk;
+                string encryptedText;
                 string data;
 
                 if (!System.IO.Directory.Exists(String.Format("{0}\\{1}\\", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PRIVALIN\\TransVault")))
@@ -1505,8 +1505,8 @@ namespace PRIVALIN.TransVault.Controllers
                 buffer = new byte[fileStream.Length];
                 fileStream.Read(buffer, 0, (int)(fileStream.Length));
 
-                csk = Encoding.Default.GetString(buffer);
-                data = Decrypt(csk, key, iv);
+                encryptedText = Encoding.Default.GetString(buffer);
+                data = Decrypt(encryptedText, key, iv);
                 buffer = Encoding.GetEncoding("iso-8859-1").GetBytes(data);
 
                 string cpu = "";
