@@ -842,7 +842,7 @@ namespace PRIVALIN.TransVault.Controllers
             try
             {
                 code = code.Replace("TransVault", "Transvault");
-                foreach (char c in code.ToString().ToCharArray())
+                foreach (char c in code.ToCharArray())
                 {
                     if (Char.IsUpper(c))
                     {
@@ -884,7 +884,6 @@ namespace PRIVALIN.TransVault.Controllers
             try
             {
                 PrivalinCommunicator privalinCommunicator = new PrivalinCommunicator(this);
-                List<String> data = new List<String>();
                 if (SerializeToPrivalinGateway(ref privalinCommunicator, "API_GET_INITIAL_PROPERTIES"))
                     DeserializeInitialPropertiesFromPRIVALINGateway(privalinCommunicator.ResponseXML);
             }
@@ -899,7 +898,6 @@ namespace PRIVALIN.TransVault.Controllers
             try
             {
                 PrivalinCommunicator privalinCommunicator = new PrivalinCommunicator(this);
-                List<String> data = new List<String>();
                 if (SerializeToPrivalinGateway(ref privalinCommunicator, "API_DIRECT_PROPERTY", new List<String>() { String.Format("Property={0}", property),
                     String.Format("Value={0}", value)}))
                     return DeserializePropertyFromPRIVALINGateway(privalinCommunicator.ResponseXML);
@@ -1208,7 +1206,7 @@ namespace PRIVALIN.TransVault.Controllers
             {
                 if (File.Exists(demoFile))
                 {
-                    Process process = Process.Start(demoFile);
+                    Process.Start(demoFile);
                     AddToCollection("ResultDescription", "Successfully Loaded: " + type);
                     return;
                 }
