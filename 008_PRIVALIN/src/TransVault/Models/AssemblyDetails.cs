@@ -81,11 +81,11 @@ namespace PRIVALIN.TransVault.Models
                 // the optional header data.
                 s.Seek(0x0c, SeekOrigin.Current);
 
-                ushort SizeOfOptionalHeader = reader.ReadUInt16();
+                ushort Magic = reader.ReadUInt16();
                 // The read value doubles as the optional-header magic: 0x10b marks a 32-bit layout
                 // and 0x20b a 64-bit one. The later seek distances depend on which one was
                 // matched.
-                switch (SizeOfOptionalHeader)
+                switch (Magic)
                 {
                     case 0x10b: CPU = "AnyCPU"; break;
                     case 0x20b: CPU = "x64"; break;
@@ -97,7 +97,7 @@ namespace PRIVALIN.TransVault.Models
                 uint PointerToRawData = reader.ReadUInt32();
                 // The 64-bit layout is 16 bytes longer at this point (0x44 against 0x34), so the
                 // data directory count is reached in both cases.
-                s.Seek((SizeOfOptionalHeader == 0x10b) ? 0x34 : 0x44, SeekOrigin.Current);
+                s.Seek((Magic == 0x10b) ? 0x34 : 0x44, SeekOrigin.Current);
 
                 uint NumberOfRvaAndSizes = reader.ReadUInt32();
                 // The directory offsets used below assume exactly 16 data-directory entries.
@@ -114,12 +114,12 @@ namespace PRIVALIN.TransVault.Models
                 // VirtualAddress 0x2000 and PointerToRawData 0x200 gives 0x208; the +4 then skips
                 // a 4-byte field.
                 s.Seek((RVA - VirtualAddress + PointerToRawData + 4), SeekOrigin.Begin);
-                ushort HintNameTableRVAHigh = reader.ReadUInt16();
-                ushort HintNameTableRVA = reader.ReadUInt16();
+                ushort MajorRuntimeVersion = reader.ReadUInt16();
+                ushort MinorRuntimeVersion = reader.ReadUInt16();
                 // Both 16-bit values must be 2 and 5 in that order; anything else is treated as an
                 // unsupported image.
-                if (HintNameTableRVAHigh != 0x02 || HintNameTableRVA != 0x05) return false;
-                uint HintNameTable = reader.ReadUInt32();
+                if (MajorRuntimeVersion != 0x02 || MinorRuntimeVersion != 0x05) return false;
+                uint MetaDataRVA = reader.ReadUInt32();
 
                 s.Seek(4, SeekOrigin.Current);
                 uint Flags = reader.ReadUInt32();
@@ -129,19 +129,19 @@ namespace PRIVALIN.TransVault.Models
 
                 // The same RVA-to-offset conversion is applied; the +12 lands on the 4-byte length
                 // that comes before the version text.
-                s.Seek((HintNameTable - VirtualAddress + PointerToRawData + 12), SeekOrigin.Begin);
-                int HintNameTableValueLength = reader.ReadInt32();
-                char[] HintNameTableValue = reader.ReadChars(HintNameTableValueLength);
-                StringBuilder HintNameTableSB = new StringBuilder();
-                for (int c = 0; c < HintNameTableValueLength; c++)
+                s.Seek((MetaDataRVA - VirtualAddress + PointerToRawData + 12), SeekOrigin.Begin);
+                int VersionLength = reader.ReadInt32();
+                char[] VersionChars = reader.ReadChars(VersionLength);
+                StringBuilder VersionSB = new StringBuilder();
+                for (int c = 0; c < VersionLength; c++)
                 {
                     // Reads at c + 1, so the first char is skipped and copying stops at the first
                     // NUL. A full-length string with no NUL indexes one past the array, which
                     // throws and is logged.
-                    if (HintNameTableValue[c + 1] == 0) break;
-                    HintNameTableSB.Append(HintNameTableValue[c + 1]);
+                    if (VersionChars[c + 1] == 0) break;
+                    VersionSB.Append(VersionChars[c + 1]);
                 }
-                framework = HintNameTableSB.ToString();
+                framework = VersionSB.ToString();
                 s.Seek(44, SeekOrigin.Begin);
                 data = reader.ReadBytes(8);
 
