@@ -197,7 +197,7 @@ namespace PRIVALIN.TransVault.Models
                     updateFrequencyMinutes = 1440;
 
                 long num = (updateFrequencyMinutes) * 60 * 1000;
-                _timer.Change(num, -1);
+                _timer.Change(num, Timeout.Infinite);
             }
             catch (ObjectDisposedException) { }
             catch (Exception e)
