@@ -196,8 +196,8 @@ namespace PRIVALIN.TransVault.Models
                 else if (updateFrequencyMinutes > 1440)
                     updateFrequencyMinutes = 1440;
 
-                long num = (updateFrequencyMinutes) * 60 * 1000;
-                _timer.Change(num, Timeout.Infinite);
+                long dueTimeMilliseconds = (updateFrequencyMinutes) * 60 * 1000;
+                _timer.Change(dueTimeMilliseconds, Timeout.Infinite);
             }
             catch (ObjectDisposedException) { }
             catch (Exception e)
