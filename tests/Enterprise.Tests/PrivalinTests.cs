@@ -30,7 +30,7 @@ namespace Enterprise.Tests
             Gateway.Start();
             Environment.SetEnvironmentVariable("PrivalinGlsUrl", Gateway.GlsUrl);
             Controller = new TransVaultController("US");
-            for (int i = 0; i < 50 && Controller.Set("CommandType", "Login") != 0; i++)
+            for (int i = 0; i < 50 && Controller.Set("CommandType", "Login") != (int)OperationResultType.Success; i++)
                 Thread.Sleep(100);
         }
 
@@ -81,21 +81,21 @@ namespace Enterprise.Tests
         [Fact]
         public void SetRegionStoresTheRegionCodeTheGatewayListsIt()
         {
-            Assert.Equal(0, _controller.Set("Region", "us"));
+            Assert.Equal((int)OperationResultType.Success, _controller.Set("Region", "us"));
             Assert.Equal("US", _controller.Get("Region"));
         }
 
         [Fact]
         public void LoginThroughTheGatewayEndsWithLoginStatusTrue()
         {
-            Assert.Equal(0, _controller.Set("CommandType", "Login"));
+            Assert.Equal((int)OperationResultType.Success, _controller.Set("CommandType", "Login"));
             _controller.Set("ClientId", "1001");
             _controller.Set("MasterKey", "2002");
             // A TV_ terminal drops the loaded core again at Logoff, so the other tests see no core.
             _controller.Set("TerminalId", "TV_TEST");
             try
             {
-                Assert.Equal(0, _controller.Send());
+                Assert.Equal((int)OperationResultType.Success, _controller.Send());
                 Assert.Equal("TRUE", _controller.Get("LoginStatus"));
                 Assert.Contains("LoginStatus,TRUE;", _controller.Send(",;TerminalId,TV_TEST;"));
             }
@@ -114,7 +114,7 @@ namespace Enterprise.Tests
                 LogIn();
                 LogOff();
                 int handedOut = _gateway.CoresHandedOut;
-                Assert.Equal(0, LogIn());
+                Assert.Equal((int)OperationResultType.Success, LogIn());
                 Assert.Equal(handedOut, _gateway.CoresHandedOut);
             }
             finally
@@ -133,7 +133,7 @@ namespace Enterprise.Tests
             _controller.TransVaultEvent += handler;
             try
             {
-                Assert.Equal(0, LogIn());
+                Assert.Equal((int)OperationResultType.Success, LogIn());
                 _controller.Set("CommandType", "PaymentScheduling");
                 _controller.Set("TransactionType", "ChargeCreditCardNow");
                 _controller.Set("TransactionAmount", "12.50");
