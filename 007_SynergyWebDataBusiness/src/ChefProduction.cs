@@ -42,7 +42,7 @@ namespace Synergy.WebData.Business
             // which is why RemoteDataAccessClass must match the class name exactly.
             if (mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF)
             {
-                return (mmDataAccessBase)mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
+                return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
             else
             {
@@ -104,15 +104,15 @@ namespace Synergy.WebData.Business
             {
                 // New rows start with zero keys and empty strings rather than nulls; sfp_prddat
                 // and TimeRecordFk are not set here and stay null.
-                entity.eveid = Convert.ToInt32(0);
-                entity.orderent = Convert.ToString("");
-                entity.prod_qty = Convert.ToDecimal(0);
-                entity.recid = Convert.ToInt32(0);
-                entity.sfp_chef = Convert.ToString("");
-                entity.sfp_daytxt = Convert.ToString("");
-                entity.sfp_prodday = Convert.ToString("");
-                entity.spf_prdnot = Convert.ToString("");
-                entity.spfsfi_pk = Convert.ToInt32(0);
+                entity.eveid = 0;
+                entity.orderent = "";
+                entity.prod_qty = 0;
+                entity.recid = 0;
+                entity.sfp_chef = "";
+                entity.sfp_daytxt = "";
+                entity.sfp_prodday = "";
+                entity.spf_prdnot = "";
+                entity.spfsfi_pk = 0;
             }
         }
 
