@@ -115,7 +115,6 @@ namespace Synergy.WebData.Business
         {
             // New items start with one item per pack, "EACH" units, an order range of 1 to 9999,
             // active and printable, with empty text and zero amounts elsewhere.
-            int one = 1;
             entity.altdesc = "";
             entity.alttext = "";
             entity.bev_adjt = 0;
@@ -148,7 +147,7 @@ namespace Synergy.WebData.Business
             entity.descriptn = "";
             entity.hi_date = Utility.Now;
             entity.IsActive = true;
-            entity.items_pack = one;
+            entity.items_pack = 1;
             // The inventory unit is stored as text; it is the divisor that UpdateBeverageCost
             // parses when it works out the unit cost.
             entity.iunit = "1";

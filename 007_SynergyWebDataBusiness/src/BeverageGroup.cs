@@ -149,8 +149,7 @@ namespace Synergy.WebData.Business
 		/// <returns></returns>
 		public BeverageGroupEntity GetByPk(int beverageGroupPk)
 		{
-			BeverageGroupEntity entity = GetEntity("dbo.usp_bevgrpsSelectByPK", CreateParameter("@bgp_pk", beverageGroupPk));
-			return entity;
+			return GetEntity("dbo.usp_bevgrpsSelectByPK", CreateParameter("@bgp_pk", beverageGroupPk));
 		}
 
 		/// <summary>
@@ -160,8 +159,7 @@ namespace Synergy.WebData.Business
 		/// <returns></returns>
 		public BeverageGroupEntity GetByGroupCode(string beverageGroup)
 		{
-			BeverageGroupEntity entity = GetEntity("dbo.usp_beverageGroupSelectByGroupCode", CreateParameter("@GroupCode", beverageGroup));
-			return entity;
+			return GetEntity("dbo.usp_beverageGroupSelectByGroupCode", CreateParameter("@GroupCode", beverageGroup));
 		}
 
 		/// <summary>

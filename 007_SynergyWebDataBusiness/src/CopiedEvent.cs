@@ -119,9 +119,7 @@ namespace Synergy.WebData.Business
 
 		protected override mmBusinessRule CreateBusinessRuleObject()
 		{
-	        CopiedEventRules  rules = new CopiedEventRules(this);
-           
-			return rules; 
+			return new CopiedEventRules(this);
 		}
         /// <summary>
         /// Hook to Set defaults from new action
@@ -129,11 +127,10 @@ namespace Synergy.WebData.Business
         /// <param name="entity"></param>
         protected override void HookSetDefaultValues(CopiedEventEntity entity)
         {
-            var entityObj = entity as CopiedEventEntity;
             // New rows are stamped with the copy time and the current user's LAN id, so callers
             // need not set them.
-            entityObj.DateCopied = Utility.Now;
-            entityObj.WhoCopied = mmAppBase.UserMgr.GetUserLanId();
+            entity.DateCopied = Utility.Now;
+            entity.WhoCopied = mmAppBase.UserMgr.GetUserLanId();
         }
 
         #endregion
@@ -147,10 +144,8 @@ namespace Synergy.WebData.Business
 
         public CopiedEventEntity GetByPk(int copiedEventsPk)
         {
-            CopiedEventEntity copiedEvents = GetEntity("dbo.usp_CopiedEventsSelectByPK",
+            return GetEntity("dbo.usp_CopiedEventsSelectByPK",
                 CreateParameter("@CopiedEventsID", copiedEventsPk));
-
-            return copiedEvents;
         }
 
         /// <summary>
@@ -161,9 +156,7 @@ namespace Synergy.WebData.Business
         {
             var pConvention = CreateParameter("@SourceDatabase", sourceDataBase);
             var pEvent = CreateParameter("@SourceEventPk", eventId);
-            mmBindingList<CopiedEventEntity> copiedEvents = GetEntityList("dbo.usp_CopiedEventsSelectBySourceEvent", pConvention, pEvent);
-
-            return copiedEvents;
+            return GetEntityList("dbo.usp_CopiedEventsSelectBySourceEvent", pConvention, pEvent);
         }
 
         #endregion

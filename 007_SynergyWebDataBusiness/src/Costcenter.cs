@@ -76,8 +76,7 @@ namespace Synergy.WebData.Business
 			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF )
 				return mmAppBase.Factory.CreateDataAccessObject( dataAccessClassName );
 
-			var dataAccessObj = new CostcenterDataAccess();
-			return  dataAccessObj;
+			return new CostcenterDataAccess();
 		}
 
 		protected override mmBusinessRule CreateBusinessRuleObject()
