@@ -531,11 +531,11 @@ namespace Synergy.WebData.Business
             // The name and value are matched as literals in the SQL text, so only rows whose value
             // is exactly YES qualify.
             string sql = @"SELECT DISTINCT WebSite FROM AppSettings Where AppSetting = 'UseGameDayOrdering' and AppSettingValue = 'YES'";
-            DataSet videoSet = this.GetDataSet(sql, CommandType.Text);
-            if (videoSet.Tables.Count > 0)
+            DataSet webSiteSet = this.GetDataSet(sql, CommandType.Text);
+            if (webSiteSet.Tables.Count > 0)
             {
 
-                foreach (DataRow row in videoSet.Tables[0].Rows)
+                foreach (DataRow row in webSiteSet.Tables[0].Rows)
                 {
                     string webSite = row.Field<string>("WebSite");
                     if (webSite.IsNotEmpty())

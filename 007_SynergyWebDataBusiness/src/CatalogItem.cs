@@ -165,7 +165,7 @@ namespace Synergy.WebData.Business
 					DataTable dt = DataSet.Tables["Display"];
 
 					displayList.AddRange(from row in dt.Rows.Cast<DataRow>()
-										 select GetCustomerDisplayView(row));
+										 select GetCatalogItemDisplayView(row));
 
 					if (DataSet.Tables.CanRemove(dt))
 					{
@@ -199,7 +199,7 @@ namespace Synergy.WebData.Business
 					DataTable dt = DataSet.Tables["DisplayActive"];
 
 					displayList.AddRange(from row in dt.Rows.Cast<DataRow>()
-										 select GetCustomerDisplayView(row));
+										 select GetCatalogItemDisplayView(row));
 
 					if (DataSet.Tables.CanRemove(dt))
 					{
@@ -233,7 +233,7 @@ namespace Synergy.WebData.Business
 						DataTable dt = DataSet.Tables["Display"];
 
 						displayList.AddRange(from row in dt.Rows.Cast<DataRow>()
-											 select GetCustomerDisplayView(row));
+											 select GetCatalogItemDisplayView(row));
 
 						if (DataSet.Tables.CanRemove(dt))
 						{
@@ -278,7 +278,7 @@ namespace Synergy.WebData.Business
 		/// IsActive, PrintInCatalog) holds DBNull. Thumbnail is null when the procedure returns no
 		/// photo.
 		/// </summary>
-		private CatalogItemDisplayView GetCustomerDisplayView(DataRow row)
+		private CatalogItemDisplayView GetCatalogItemDisplayView(DataRow row)
 		{
 			return (new CatalogItemDisplayView
 			{

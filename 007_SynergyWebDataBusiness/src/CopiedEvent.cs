@@ -154,9 +154,9 @@ namespace Synergy.WebData.Business
         /// </summary>
         public mmBindingList<CopiedEventEntity> GetByEvent(string sourceDataBase,int eventId)
         {
-            var pConvention = CreateParameter("@SourceDatabase", sourceDataBase);
+            var pSourceDatabase = CreateParameter("@SourceDatabase", sourceDataBase);
             var pEvent = CreateParameter("@SourceEventPk", eventId);
-            return GetEntityList("dbo.usp_CopiedEventsSelectBySourceEvent", pConvention, pEvent);
+            return GetEntityList("dbo.usp_CopiedEventsSelectBySourceEvent", pSourceDatabase, pEvent);
         }
 
         #endregion
