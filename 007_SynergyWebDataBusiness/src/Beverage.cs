@@ -346,18 +346,18 @@ namespace Synergy.WebData.Business
             // The entity is read fresh from the database by key, so the cost fields are changed on
             // the stored row rather than on whatever row this object currently holds.
             BeverageEntity item = this.GetByPk(beveragePk);
-            decimal teeUnit;
+            decimal inventoryUnit;
             // A blank, non-numeric or zero iunit falls back to the default unit of 1;
             // iunit is trimmed first because the column can carry padding.
-            if (!decimal.TryParse(item.iunit.Trim(), out teeUnit) || teeUnit == 0)
+            if (!decimal.TryParse(item.iunit.Trim(), out inventoryUnit) || inventoryUnit == 0)
             {
-                teeUnit = 1;
+                inventoryUnit = 1;
             }
             item.bev_ccos = price;
             // The unit cost is the case cost divided by the number parsed from iunit, rounded to
             // two places; a case cost of 24.00 with iunit "12" gives 2.00, and 10.00 with iunit
             // "3" gives 3.33.
-            item.bev_ucos = Math.Round(item.bev_ccos.GetValueOrDefault() / teeUnit, 2);
+            item.bev_ucos = Math.Round(item.bev_ccos.GetValueOrDefault() / inventoryUnit, 2);
             // The low cost and its date change only when there is no low cost yet or the new case
             // cost is strictly lower, so an equal price keeps the earlier date.
             if (!item.bev_lcos.HasValue || item.bev_ccos < item.bev_lcos)

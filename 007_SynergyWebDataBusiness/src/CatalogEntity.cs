@@ -258,14 +258,14 @@ namespace Synergy.WebData.Business
                         {
                             // The key is an int, so the formatted text can only hold digits and an
                             // optional minus sign.
-                            string dqlQuery = string.Format("SELECT FileData FROM StoredFiles WHERE StoredFilesPk = {0}", photoFk);
+                            string sqlQuery = string.Format("SELECT FileData FROM StoredFiles WHERE StoredFilesPk = {0}", photoFk);
                             // Uses the owning business object's database key, so the entity must
                             // be attached to a BusinessObject whose data access object is an
                             // mmDataAccessSql. Otherwise this line or the next one fails.
                             mmDataAccessSql DataAccessObject = BusinessObject.GetDataAccessObject(BusinessObject.DatabaseKey) as mmDataAccessSql;
                             // A row with no match, or a NULL FileData, comes back as null, so the
                             // photo stays unloaded.
-                            _photograph = (Byte[])mmType.GetNullableDbValue(DataAccessObject.ExecScalar(dqlQuery));
+                            _photograph = (Byte[])mmType.GetNullableDbValue(DataAccessObject.ExecScalar(sqlQuery));
                             // Raised from inside a getter, so a handler that reads Photograph
                             // again gets the cached bytes and does not start a second query.
                             if (_photograph != null)

@@ -105,17 +105,17 @@ namespace Synergy.WebData.Business
 
         private RevenueBySalespersonView PopulateRevenueBySalespersonView(DataRow row)
         {
-            var revenueBySalesperon = new RevenueBySalespersonView();
-            revenueBySalesperon.Actual = row.Field<decimal?>("Actual") ?? 0;
-            revenueBySalesperon.CostCenter = row.Field<string>("CostCenter");
-            revenueBySalesperon.Goal = row.Field<decimal?>("Goal") ?? 0;
+            var revenueBySalesperson = new RevenueBySalespersonView();
+            revenueBySalesperson.Actual = row.Field<decimal?>("Actual") ?? 0;
+            revenueBySalesperson.CostCenter = row.Field<string>("CostCenter");
+            revenueBySalesperson.Goal = row.Field<decimal?>("Goal") ?? 0;
             // Field<int> throws on a null value, so the procedure has to return SalespersonPk on
             // every row.
-            revenueBySalesperon.SalespersonPk = row.Field<int>("SalespersonPk");
+            revenueBySalesperson.SalespersonPk = row.Field<int>("SalespersonPk");
             // A missing Goal or Actual counts as 0, and the shortage never goes below 0. Example:
             // Goal 10,000 and Actual 7,500 give 2,500. Goal 10,000 and Actual 12,000 give 0.
-            revenueBySalesperon.Shortage = Math.Max((row.Field<decimal?>("Goal") ?? 0) - (row.Field<decimal?>("Actual") ?? 0), 0);
-            return revenueBySalesperon;
+            revenueBySalesperson.Shortage = Math.Max((row.Field<decimal?>("Goal") ?? 0) - (row.Field<decimal?>("Actual") ?? 0), 0);
+            return revenueBySalesperson;
         }
 
         public class RevenueBySalespersonView

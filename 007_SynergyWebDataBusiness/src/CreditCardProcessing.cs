@@ -169,7 +169,7 @@ namespace Synergy.WebData.Business
                 || values.Action == CreditCardActionType.VOIDTRANSACTION
                 ? -values.TransactionAmount
                 : values.TransactionAmount;
-            Utility vu = new Utility();
+            Utility utility = new Utility();
             var controller = new Payment();
             controller.NewEntity();
             controller.Entity.payamount = amount;
@@ -217,7 +217,7 @@ namespace Synergy.WebData.Business
             entity.evb_authnum = values.ApprovalCode;
             entity.evb_cardexpire = paycardexpire;
             entity.evb_cardname = values.NameOnCard;
-            entity.cccrypt = vu.EncryptCreditCard(values.AccountNumber);
+            entity.cccrypt = utility.EncryptCreditCard(values.AccountNumber);
             entity.CardNumberIsToken = values.AccountNumberIsToken;
             entity.evb_cardtype = values.CardType;
             entity.evb_carstr = values.Address1.Left(25);

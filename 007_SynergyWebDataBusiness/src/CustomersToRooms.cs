@@ -201,14 +201,14 @@ namespace Synergy.WebData.Business
                 "ORDER BY r.[room_descr]", "CustRooms", CommandType.Text,
                 new IDbDataParameter[] { this.CreateParameter("@CustomerPk", customerPk) });
 
-            var returner = new List<Pair<int, string>>();
+            var rooms = new List<Pair<int, string>>();
 
             // Guarded because the fill may not create the table, in which case an empty list is
             // returned.
             if (this.DataSet.Tables.Contains("CustRooms"))
             {
                 var table = this.DataSet.Tables["CustRooms"];
-                returner.AddRange(table.Rows.Cast<DataRow>()
+                rooms.AddRange(table.Rows.Cast<DataRow>()
                     .Select(row => new Pair<int, string>(row.Field<int>("rom_code"), row.Field<string>("room_descr").TrimOrDefault())));
                 
                 // The temporary table is removed afterwards so that it does not stay on the
@@ -221,7 +221,7 @@ namespace Synergy.WebData.Business
                     this.DataSet = null;
             }
 
-            return returner;
+            return rooms;
         }
 
         /// <summary>
