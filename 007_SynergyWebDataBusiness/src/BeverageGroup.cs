@@ -126,15 +126,15 @@ namespace Synergy.WebData.Business
 			entity.bgp_pict = String.Empty;
 			entity.bgp_web = false;
 			entity.IsActive = true;
-			entity.print_ord = (decimal)0;
+			entity.print_ord = 0;
 			entity.rept_colm = String.Empty;
 			entity.rept_headr = String.Empty;
 			entity.rev_code = String.Empty;
-			entity.ven1 = (decimal)0;
-			entity.ven2 = (decimal)0;
-			entity.ven3 = (decimal)0;
-			entity.ven4 = (decimal)0;
-			entity.ven5 = (decimal)0;
+			entity.ven1 = 0;
+			entity.ven2 = 0;
+			entity.ven3 = 0;
+			entity.ven4 = 0;
+			entity.ven5 = 0;
 			entity.web_code = String.Empty;
 			entity.web_group = String.Empty;
 		}
