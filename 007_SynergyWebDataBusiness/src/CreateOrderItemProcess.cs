@@ -84,7 +84,7 @@ namespace Synergy.WebData.Business
                     {
                         // This should be handled when the record is save
                         if (eventEquipmentDepartmentEntity.rent_fact != null)
-                            orderItem.Price = orderItem.Price * (decimal)(eventEquipmentDepartmentEntity.rent_fact.Value);
+                            orderItem.Price = orderItem.Price * eventEquipmentDepartmentEntity.rent_fact.Value;
                     }
                     var equComponent = new Equipment();
                     EquipmentEntity equipmentEntity = equComponent.GetByPk(availableItem.ItemPk);
