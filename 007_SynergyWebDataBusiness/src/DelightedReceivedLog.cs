@@ -309,7 +309,7 @@ namespace Synergy.WebData.Business
 		
 		public DelightedReceivedLogEntity GetByPk(int delightedReceivedLogPk)
 		{
-			return (DelightedReceivedLogEntity)this.GetEntity("dbo.usp_DelightedReceivedLogSelectByPk"
+			return this.GetEntity("dbo.usp_DelightedReceivedLogSelectByPk"
 				, this.CreateParameter("@DelightedReceivedLogPk", delightedReceivedLogPk));
 		}
 		/// <summary>
@@ -380,7 +380,7 @@ namespace Synergy.WebData.Business
 		/// </summary>
 		public DelightedReceivedLogEntity GetByEvent(int eventId)
 		{
-			return (DelightedReceivedLogEntity)this.GetEntity("dbo.usp_DelightedReceivedLogSelectByEvent"
+			return this.GetEntity("dbo.usp_DelightedReceivedLogSelectByEvent"
 				, this.CreateParameter("@EventId", eventId));
 		}
 

@@ -152,7 +152,7 @@ namespace Synergy.WebData.Business
 
                     if (editPrices)
                     {
-                        sellPrice = Convert.ToDecimal(equipmentItem.peq_tsel);
+                        sellPrice = equipmentItem.peq_tsel;
 
                         // In edit mode the entered sell price is kept, and the line is flagged as
                         // changed when it differs from the rental price.
@@ -335,7 +335,7 @@ namespace Synergy.WebData.Business
         private mmSaveDataResult ProcessMiscellaneous(int eventId)
         {
             // Flat sell price used for non-standard miscellaneous lines that have no unit price.
-            var finalMiscFun = Convert.ToDecimal("1");
+            var finalMiscFun = 1m;
 
             var eventMisc = _eventMiscellaneousItemController.GetByEvent(eventId);
 

@@ -90,23 +90,23 @@ namespace Synergy.WebData.Business {
         /// </summary>
         protected override void HookSetDefaultValues(EventRoomEntity entity) {
             if (entity != null) {
-                entity.eveid = Convert.ToInt32(0);
+                entity.eveid = 0;
                 entity.evr_breakdown = "";
                 entity.evr_create = Utility.Now;
                 entity.evr_cuser = "";
                 entity.evr_dessertime = "";
                 entity.evr_dinnertime = "";
-                entity.evr_duration = Convert.ToDecimal(0);
+                entity.evr_duration = 0m;
                 entity.evr_end = "";
                 entity.evr_equipdeliv = "";
                 entity.evr_evtfk = "";
-                entity.evr_guests = Convert.ToInt32(0);
+                entity.evr_guests = 0;
                 entity.evr_otimeend = "";
                 entity.evr_otimestart = "";
-                entity.evr_parentfk = Convert.ToInt32(0);
+                entity.evr_parentfk = 0;
                 entity.evr_primary = true;
                 entity.evr_receptime = "";
-                entity.evr_romfk = Convert.ToInt32(0);
+                entity.evr_romfk = 0;
                 entity.evr_seattype = "";
                 entity.evr_setuptime = "";
                 entity.evr_start = "";
