@@ -184,9 +184,7 @@ namespace Synergy.WebData.Business
                     {
                         var json = reader.ReadToEnd();
                         var surveys = JsonConvert.DeserializeObject<DelightedReceivedModel[]>(json);
-                        // The literal 100 must stay equal to resultsPerPage, or paging stops early
-                        // or runs one page too many.
-                        roll = surveys.Length == 100;
+                        roll = surveys.Length == resultsPerPage;
                         page++;
                         foreach (var survey in surveys)
                         {
