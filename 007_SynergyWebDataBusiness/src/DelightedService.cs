@@ -140,7 +140,7 @@ namespace Synergy.WebData.Business
             try
             {
                 int page = 1;
-                bool roll;
+                bool pageWasFull;
                 // Paging continues only while a page comes back full. If the total is an exact
                 // multiple of 100, one further request returns an empty page and ends the loop.
                 const int resultsPerPage = 100;
@@ -184,7 +184,7 @@ namespace Synergy.WebData.Business
                     {
                         var json = reader.ReadToEnd();
                         var surveys = JsonConvert.DeserializeObject<DelightedReceivedModel[]>(json);
-                        roll = surveys.Length == resultsPerPage;
+                        pageWasFull = surveys.Length == resultsPerPage;
                         page++;
                         foreach (var survey in surveys)
                         {
@@ -223,7 +223,7 @@ namespace Synergy.WebData.Business
                         }
                     }
 
-                } while (roll);
+                } while (pageWasFull);
             }
             catch (Exception xcp)
             {
