@@ -18,16 +18,14 @@ namespace Synergy.WebData.Business
             IDbDataParameter param1 = CreateParameter("@EventID", eventID);
             IDbDataParameter param2 = CreateParameter("@WhereClause", whereClause);
 
-            DataSet tmpData = GetDataSet("EventEval", CommandType.StoredProcedure, param1, param2);
-            return tmpData;
+            return GetDataSet("EventEval", CommandType.StoredProcedure, param1, param2);
         }
         public DataSet GetEveEvalQuestionsDataSet(int eventID, string whereClause)
         {
             IDbDataParameter param1 = CreateParameter("@EventID", eventID);
             IDbDataParameter param2 = CreateParameter("@WhereClause", whereClause);
 
-            DataSet tmpData = GetDataSet("EveEvalQuestions", CommandType.StoredProcedure, param1, param2);
-            return tmpData;
+            return GetDataSet("EveEvalQuestions", CommandType.StoredProcedure, param1, param2);
         }
 
         public DataTable GetEveEvalQuestionsDataTable(int eventID, string whereClause)

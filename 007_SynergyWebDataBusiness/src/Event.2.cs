@@ -613,8 +613,7 @@ namespace Synergy.WebData.Business
 	
 		public DataSet GeteventANDSpeitemsDataBymaster_id(int masterId)
 		{
-			DataSet DS = GetDataSet("dbo.usp_EventsANDSpeitemsSelectBymaster_id", CommandType.StoredProcedure, CreateParameter("@master_id", masterId));
-			return DS;
+			return GetDataSet("dbo.usp_EventsANDSpeitemsSelectBymaster_id", CommandType.StoredProcedure, CreateParameter("@master_id", masterId));
 		}
 
 		public DataSet GetForDisplay(string costCenterFilter)
