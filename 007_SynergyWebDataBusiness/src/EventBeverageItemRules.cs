@@ -43,45 +43,45 @@ namespace Synergy.WebData.Business
                 // The list must hold only EventBeverageItemEntity objects. For any other type the
                 // "as" cast yields null, and the property reads below throw a
                 // NullReferenceException.
-                EventBeverageItemEntity eventbeveragebitementity = entity as EventBeverageItemEntity;
+                EventBeverageItemEntity beverageItemEntity = entity as EventBeverageItemEntity;
 
-                Validateadv_deliv(eventbeveragebitementity.adv_deliv);
-                Validateall_rcvd(eventbeveragebitementity.all_rcvd);
-                Validatebevdesc(eventbeveragebitementity.bevdesc);
-                Validateconsum_amt(eventbeveragebitementity.consum_amt);
-                Validateconsumed(eventbeveragebitementity.consumed);
-                ValidateCostCenter(eventbeveragebitementity.CostCenter);
-                Validatedescriptn(eventbeveragebitementity.descriptn);
-                Validateinvoice_no(eventbeveragebitementity.invoice_no);
-                Validateinvoiced(eventbeveragebitementity.invoiced);
-                Validatemaster_id(eventbeveragebitementity.master_id);
-                Validateordered(eventbeveragebitementity.ordered);
-                Validatepage_break(eventbeveragebitementity.page_break);
-                Validatepbe_tsel(eventbeveragebitementity.pbe_tsel);
-                Validatepbevid(eventbeveragebitementity.pbevid);
-                Validatepbi_consum(eventbeveragebitementity.pbi_consum);
-                Validatepbi_crat(eventbeveragebitementity.pbi_crat);
-                Validatepbi_lcos(eventbeveragebitementity.pbi_lcos);
-                Validatepbi_qy(eventbeveragebitementity.pbi_qy);
-                Validatepbi_scale(eventbeveragebitementity.pbi_scale);
-                Validatepbi_subpkg(eventbeveragebitementity.pbi_subpkg);
-                Validatepbi_ucos(eventbeveragebitementity.pbi_ucos);
-                Validatepbi_unit(eventbeveragebitementity.pbi_unit);
-                Validatepbicode(eventbeveragebitementity.pbicode);
-                Validateprint_prop(eventbeveragebitementity.print_prop);
-                ValidateQty_orderd(eventbeveragebitementity.Qty_orderd);
-                Validatereturns(eventbeveragebitementity.returns);
-                Validatesbi_spbfk(eventbeveragebitementity.sbi_spbfk);
-                Validatesel_price(eventbeveragebitementity.sel_price);
-                Validatesellprice(eventbeveragebitementity.sellprice);
-                Validatesequence(eventbeveragebitementity.sequence);
-                Validatespb_BevLoc(eventbeveragebitementity.spb_BevLoc);
-                Validatespent(eventbeveragebitementity.spent);
-                Validatetaxable(eventbeveragebitementity.taxable);
-                Validatetaxrate(eventbeveragebitementity.taxrate);
-                Validatetaxrate2(eventbeveragebitementity.taxrate2);
-                Validateunitid(eventbeveragebitementity.unitid);
-                Validateven_code(eventbeveragebitementity.ven_code);
+                Validateadv_deliv(beverageItemEntity.adv_deliv);
+                Validateall_rcvd(beverageItemEntity.all_rcvd);
+                Validatebevdesc(beverageItemEntity.bevdesc);
+                Validateconsum_amt(beverageItemEntity.consum_amt);
+                Validateconsumed(beverageItemEntity.consumed);
+                ValidateCostCenter(beverageItemEntity.CostCenter);
+                Validatedescriptn(beverageItemEntity.descriptn);
+                Validateinvoice_no(beverageItemEntity.invoice_no);
+                Validateinvoiced(beverageItemEntity.invoiced);
+                Validatemaster_id(beverageItemEntity.master_id);
+                Validateordered(beverageItemEntity.ordered);
+                Validatepage_break(beverageItemEntity.page_break);
+                Validatepbe_tsel(beverageItemEntity.pbe_tsel);
+                Validatepbevid(beverageItemEntity.pbevid);
+                Validatepbi_consum(beverageItemEntity.pbi_consum);
+                Validatepbi_crat(beverageItemEntity.pbi_crat);
+                Validatepbi_lcos(beverageItemEntity.pbi_lcos);
+                Validatepbi_qy(beverageItemEntity.pbi_qy);
+                Validatepbi_scale(beverageItemEntity.pbi_scale);
+                Validatepbi_subpkg(beverageItemEntity.pbi_subpkg);
+                Validatepbi_ucos(beverageItemEntity.pbi_ucos);
+                Validatepbi_unit(beverageItemEntity.pbi_unit);
+                Validatepbicode(beverageItemEntity.pbicode);
+                Validateprint_prop(beverageItemEntity.print_prop);
+                ValidateQty_orderd(beverageItemEntity.Qty_orderd);
+                Validatereturns(beverageItemEntity.returns);
+                Validatesbi_spbfk(beverageItemEntity.sbi_spbfk);
+                Validatesel_price(beverageItemEntity.sel_price);
+                Validatesellprice(beverageItemEntity.sellprice);
+                Validatesequence(beverageItemEntity.sequence);
+                Validatespb_BevLoc(beverageItemEntity.spb_BevLoc);
+                Validatespent(beverageItemEntity.spent);
+                Validatetaxable(beverageItemEntity.taxable);
+                Validatetaxrate(beverageItemEntity.taxrate);
+                Validatetaxrate2(beverageItemEntity.taxrate2);
+                Validateunitid(beverageItemEntity.unitid);
+                Validateven_code(beverageItemEntity.ven_code);
 
                 // Range checks run after the required-field checks. A value can therefore collect
                 // both a required-field rule and a range rule under the same property name.
@@ -783,10 +783,10 @@ namespace Synergy.WebData.Business
         {
             // The same cast precondition applies as in CheckRulesHook: a non-matching entity type
             // gives null here.
-            EventBeverageItemEntity eventbeveragebitementity = currentEntity as EventBeverageItemEntity;
+            EventBeverageItemEntity beverageItemEntity = currentEntity as EventBeverageItemEntity;
 
-            Validatepbi_qyValue (eventbeveragebitementity.pbi_qy);
-            ValidatesequenceValue (eventbeveragebitementity.sequence);
+            Validatepbi_qyValue (beverageItemEntity.pbi_qy);
+            ValidatesequenceValue (beverageItemEntity.sequence);
         }
 
         /// <summary>
