@@ -12,9 +12,9 @@ namespace Synergy.WebData.Business
     {
         private OrderItem GetCommonOrderItemByDataReader(SqlDataReader reader, DepartmentType department)
         {
-            // A package row is "exploded" only when SubPackage is exactly "Y". Any other value,
-            // including null or a lower-case "y", counts as not exploded.
-            var packageIsExploded = ((string)mmType.GetNullableDbValue(reader["SubPackage"]) == "Y");
+            // A package row is sub-packaged only when SubPackage is exactly "Y". Any other value,
+            // including null or a lower-case "y", counts as exploded.
+            var isSubPackaged = ((string)mmType.GetNullableDbValue(reader["SubPackage"]) == "Y");
             var packageColumnValue = (string)mmType.GetNullableDbValue(reader["PackageCode"]);
 
             var packageNumberColumnValue = 0;
@@ -26,9 +26,9 @@ namespace Synergy.WebData.Business
                 Int32.TryParse(packageColumnValue, out packageNumberColumnValue);
             }
 
-            // A row counts as a package item either when it is exploded or when its PackageCode
+            // A row counts as a package item either when it is sub-packaged or when its PackageCode
             // parses to a positive number. A code of "0" or "-3" alone does not make it one.
-            var isPackageItem = packageIsExploded || packageNumberColumnValue > 0;
+            var isPackageItem = isSubPackaged || packageNumberColumnValue > 0;
 
             // Columns that are null in the database fall back to 0, false or null as written
             // below. The exception is PrintItem, which defaults to true, so an item with no
@@ -53,7 +53,7 @@ namespace Synergy.WebData.Business
                 #region Package stuff
 
                 IsPackageItem = isPackageItem,
-                PackageItemIsExploded = !packageIsExploded,
+                PackageItemIsExploded = !isSubPackaged,
                 PackageItemPk = (isPackageItem ? packageNumberColumnValue : (int?)null),
 
                 PackageName = (string)mmType.GetNullableDbValue(reader["PackageName"]),
