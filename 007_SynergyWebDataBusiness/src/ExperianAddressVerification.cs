@@ -19,11 +19,11 @@ namespace Synergy.WebData.Business
         /// The argument is sent as the Auth-Token header value. The base URL always comes from app
         /// settings, not from this argument.
         /// </summary>
-        public ExperianAddressVerification(string experianUrl)
+        public ExperianAddressVerification(string authToken)
         {
             _baseUrl = Utility.GetAppSetting("ExperianAddressUrl");
             _httpClient = new HttpClient();
-            _httpClient.DefaultRequestHeaders.Add("Auth-Token", experianUrl);
+            _httpClient.DefaultRequestHeaders.Add("Auth-Token", authToken);
         }
 
         public ExperianAddressVerification() : this(Utility.GetAppSetting("ExperianAuthKey"))
