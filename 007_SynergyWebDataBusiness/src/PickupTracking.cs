@@ -79,7 +79,7 @@ namespace Synergy.WebData.Business
             // RemoteDataAccessClass; otherwise it is created locally.
             if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService))
             {
-                return (mmDataAccessBase)mmAppBase.Factory.CreateDataAccessObject((string)(dataAccessClassName));
+                return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
             else
             {
@@ -114,7 +114,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         public PickupTrackingEntity GetByPk(int pickupTrackingPk)
         {
-            return this.GetEntity((string)("dbo.usp_PickupTrackingSelectByPK"), new System.Data.IDbDataParameter[] { this.CreateParameter((string)("@PickupTrackingPk"), (object)(pickupTrackingPk)) });
+            return this.GetEntity("dbo.usp_PickupTrackingSelectByPK", new System.Data.IDbDataParameter[] { this.CreateParameter("@PickupTrackingPk", pickupTrackingPk) });
         }
     }
 }

@@ -74,7 +74,7 @@ namespace Synergy.WebData.Business
         {
             if ((mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WebService))
             {
-                return (mmDataAccessBase)mmAppBase.Factory.CreateDataAccessObject((string)(dataAccessClassName));
+                return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
             }
             else
             {
@@ -108,7 +108,7 @@ namespace Synergy.WebData.Business
         
         public ProposalLayoutEntity GetByPk(int proposalLayoutPk)
         {
-            return this.GetEntity((string)("dbo.usp_ProposalLayoutSelectByPK"), new System.Data.IDbDataParameter[] { this.CreateParameter((string)("@ProposalLayoutPk"), (object)(proposalLayoutPk)) });
+            return this.GetEntity("dbo.usp_ProposalLayoutSelectByPK", new System.Data.IDbDataParameter[] { this.CreateParameter("@ProposalLayoutPk", proposalLayoutPk) });
         }
         
         /// <summary>
@@ -116,7 +116,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         public mmBindingList<ProposalLayoutEntity> GetByEvent(int eventId)
         {
-            return this.GetEntityList((string)("dbo.usp_ProposalLayoutSelectByEvent"), new System.Data.IDbDataParameter[] { this.CreateParameter((string)("@EventId"), (object)(eventId)) });
+            return this.GetEntityList("dbo.usp_ProposalLayoutSelectByEvent", new System.Data.IDbDataParameter[] { this.CreateParameter("@EventId", eventId) });
         }
         
         /// <summary>
@@ -125,7 +125,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         public void DeleteByEvent(int eventId)
         {
-            this.ExecNonQuery("DELETE FROM ProposalLayout WHERE EventId = @EventId", CommandType.Text, DatabaseKey, new System.Data.IDbDataParameter[] { this.CreateParameter((string)("@EventId"), (object)(eventId)) });
+            this.ExecNonQuery("DELETE FROM ProposalLayout WHERE EventId = @EventId", CommandType.Text, DatabaseKey, new System.Data.IDbDataParameter[] { this.CreateParameter("@EventId", eventId) });
         }
     }
 }

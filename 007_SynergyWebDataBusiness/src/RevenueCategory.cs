@@ -96,35 +96,35 @@ namespace Synergy.WebData.Business
 		{
 			entity.AllowRounding = true;
 			entity.Category = "";
-			entity.comm_pct = (decimal)(0);
+			entity.comm_pct = 0;
 			entity.CommissionMethod = "";
 			entity.def_pkg = "";
-			entity.fuel_pct = (decimal)(0);
-			entity.grat_pct = (decimal)(0);
+			entity.fuel_pct = 0;
+			entity.grat_pct = 0;
 			entity.inv_brkdn = "";
-			entity.IsActive = ((bool)(true));
+			entity.IsActive = true;
 			// A new category allows discounts up to 100 percent, so discounts are not capped
 			// unless this is changed.
-			entity.MaxDiscountPct = ((decimal)(100));
-			entity.non_appl = ((bool)(false));
-			entity.non_subtot = (decimal)(0);
-			entity.non_totals = ((bool)(false));
+			entity.MaxDiscountPct = 100;
+			entity.non_appl = false;
+			entity.non_subtot = 0;
+			entity.non_totals = false;
 			entity.prop_name = "";
-			entity.prop_seq = (decimal)(0);
+			entity.prop_seq = 0;
 			entity.rev_code = "";
 			// The creation time comes from Utility.Now, not from the database, at the moment
 			// defaults are applied.
 			entity.rev_create = Utility.Now;
 			entity.rev_cuser = "";
 			entity.rev_name = "";
-			entity.RewardFactor = ((decimal)(0.0M));
-			entity.Rewards = ((bool)(false));
-			entity.rpt_seq = (decimal)(0);
-			entity.rpt_seq2 = (decimal)(0);
-			entity.serv_pct = (decimal)(0);
+			entity.RewardFactor = 0.0M;
+			entity.Rewards = false;
+			entity.rpt_seq = 0;
+			entity.rpt_seq2 = 0;
+			entity.serv_pct = 0;
 			entity.short_name = "";
 			entity.spec_order = "";
-			entity.waiv_pct = (decimal)(0);
+			entity.waiv_pct = 0;
 		}
 		protected override void HookConstructor()
 		{

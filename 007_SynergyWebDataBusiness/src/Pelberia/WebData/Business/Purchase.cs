@@ -102,7 +102,7 @@ namespace Pelberia.WebData.Business
 			// name, so RemoteDataAccessClass has to name a class the factory can create.
 			if(mmAppBase.DefaultDataAccessMode == MiraLix.MM.Main.mmDataAccessMode.WCF)
 			{
-				return (mmDataAccessBase)mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
+				return mmAppBase.Factory.CreateDataAccessObject(dataAccessClassName);
 			}
 			else
 			{
@@ -125,34 +125,34 @@ namespace Pelberia.WebData.Business
 		{
 			// Text fields start as string.Empty and amounts start at zero, so a new row never
 			// carries nulls in these columns.
-			entity.adr1_bill = (string)string.Empty;
-			entity.adr1_ship = (string)string.Empty;
-			entity.adr2_bill = (string)string.Empty;
-			entity.adr2_ship = (string)string.Empty;
+			entity.adr1_bill = string.Empty;
+			entity.adr1_ship = string.Empty;
+			entity.adr2_bill = string.Empty;
+			entity.adr2_ship = string.Empty;
 			entity.all_recvd = false;
-			entity.city_bill = (string)string.Empty;
-			entity.city_ship = (string)string.Empty;
-			entity.costcenter = (string)string.Empty;
-			entity.desc = (string)string.Empty;
+			entity.city_bill = string.Empty;
+			entity.city_ship = string.Empty;
+			entity.costcenter = string.Empty;
+			entity.desc = string.Empty;
 			entity.IsActive = true;
-			entity.itemtype = (string)string.Empty;
-			entity.po_recvd = (string)string.Empty;
-			entity.po_sent = (string)string.Empty;
-			entity.prod_cstcn = (string)string.Empty;
-			entity.pur_arefno = (string)string.Empty;
+			entity.itemtype = string.Empty;
+			entity.po_recvd = string.Empty;
+			entity.po_sent = string.Empty;
+			entity.prod_cstcn = string.Empty;
+			entity.pur_arefno = string.Empty;
 			// pur_create and pur_date both take the time the default values are set.
 			entity.pur_create = Utility.Now;
-			entity.pur_cuser = (string)string.Empty;
+			entity.pur_cuser = string.Empty;
 			entity.pur_date = Utility.Now;
-			entity.pur_desc = (string)string.Empty;
-			entity.spec_proc = (string)string.Empty;
-			entity.stat_bill = (string)string.Empty;
-			entity.stat_ship = (string)string.Empty;
-			entity.total_pur = (decimal)0;
-			entity.ven_code = (decimal)0;
-			entity.veninvno = (string)string.Empty;
-			entity.zip_bill = (string)string.Empty;
-			entity.zip_ship = (string)string.Empty;
+			entity.pur_desc = string.Empty;
+			entity.spec_proc = string.Empty;
+			entity.stat_bill = string.Empty;
+			entity.stat_ship = string.Empty;
+			entity.total_pur = 0;
+			entity.ven_code = 0;
+			entity.veninvno = string.Empty;
+			entity.zip_bill = string.Empty;
+			entity.zip_ship = string.Empty;
 		}
 
 		/// <summary>
