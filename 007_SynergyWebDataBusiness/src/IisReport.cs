@@ -293,8 +293,7 @@ namespace Synergy.WebData.Business
 
         public DataSet GetComparisonReportData(string reportType)
         {
-            var dataSet = _utility.GetDataSetSP("dbo.usp_GetComparisonReportData", new[] { _utility.CreateSqlParameter("@ReportType", reportType) });
-            return dataSet;
+            return _utility.GetDataSetSP("dbo.usp_GetComparisonReportData", new[] { _utility.CreateSqlParameter("@ReportType", reportType) });
         }
 
         private static List<string> GetInstalledPrinters()

@@ -41,8 +41,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         public override System.Data.IDataAdapter CreateDataAdapter()
         {
-            IDataAdapter rtnDataAdapter = this.DataAdapter;
-            return rtnDataAdapter;
+            return this.DataAdapter;
         }
 
 

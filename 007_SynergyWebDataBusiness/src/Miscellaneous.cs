@@ -168,8 +168,7 @@ namespace Synergy.WebData.Business
 
         public MiscellaneousEntity GetByPk(int miscellaneousPk)
         {
-            var entity = GetEntity("dbo.usp_miscSelectByPK", new[] { CreateParameter("@misid", miscellaneousPk) ,});
-            return entity;
+            return GetEntity("dbo.usp_miscSelectByPK", new[] { CreateParameter("@misid", miscellaneousPk) ,});
         }
 
         public mmBindingList<MiscellaneousEntity> GetByCostCenter(string userId = null)  

@@ -106,8 +106,7 @@ namespace Synergy.WebData.Business
         /// </summary>
         private async Task<List<QbSales>> GetQbSalesDataAsync( int eventId )
         {
-            var list = await Task.Run(()=> _eventBilling.GetQbSalesExportData( eventId ));
-            return list;
+            return await Task.Run(()=> _eventBilling.GetQbSalesExportData( eventId ));
         }
 
         public async Task<ProcessResult> ExportSalesDataAsync( List<QbSales> sales , int? eventId = null )
@@ -608,8 +607,7 @@ namespace Synergy.WebData.Business
         #region Customers Export methods
         private async Task<List<QuickBooksCustomerExportView>> GetQbCustomers()
         {
-            var list = await _accountingController.GetQuickBooksCustomerExportViewsAsync( string.Empty );
-            return list;
+            return await _accountingController.GetQuickBooksCustomerExportViewsAsync( string.Empty );
         }
 
 

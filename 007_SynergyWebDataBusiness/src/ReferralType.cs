@@ -83,20 +83,17 @@ namespace Synergy.WebData.Business
 		{
 			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF )
 			{
-				var mmTempVar = mmAppBase.Factory.CreateDataAccessObject( dataAccessClassName );
-				return mmTempVar;
+				return mmAppBase.Factory.CreateDataAccessObject( dataAccessClassName );
 			}
 			else
 			{
-				var mmTempVar2 = new ReferralTypeDataAccess();
-				return mmTempVar2;
+				return new ReferralTypeDataAccess();
 			}
 		}
 
 		protected override mmBusinessRule CreateBusinessRuleObject()
 		{
-			var mmTempVar = new ReferralTypeRules( this );
-			return mmTempVar;
+			return new ReferralTypeRules( this );
 		}
 
 		protected override void HookSetDefaultValues( ReferralTypeEntity entity )

@@ -80,20 +80,17 @@ namespace Synergy.WebData.Business
 		{
 			if ( mmAppBase.DefaultDataAccessMode == mmDataAccessMode.WCF )
 			{
-				var mmTempVar = mmAppBase.Factory.CreateDataAccessObject( dataAccessClassName );
-				return mmTempVar;
+				return mmAppBase.Factory.CreateDataAccessObject( dataAccessClassName );
 			}
 			else
 			{
-				var mmTempVar2 = new ReferredByDataAccess();
-				return mmTempVar2;
+				return new ReferredByDataAccess();
 			}
 		}
 
 		protected override mmBusinessRule CreateBusinessRuleObject()
 		{
-			var mmTempVar = new ReferredByRules( this );
-			return mmTempVar;
+			return new ReferredByRules( this );
 		}
 
 		protected override void HookSetDefaultValues( ReferredByEntity entity )
