@@ -560,8 +560,8 @@ namespace Synergy.WebData.Business
         {
             foreach (var key in ReportParameters.AllKeys)
             {
-                var key2 = "<<" + key + ">>";
-                sql = sql.Replace(key2, ReportParameters[key]);
+                var placeholder = "<<" + key + ">>";
+                sql = sql.Replace(placeholder, ReportParameters[key]);
             }
             return sql;
         }

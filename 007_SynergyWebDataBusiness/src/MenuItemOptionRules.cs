@@ -45,33 +45,33 @@ namespace Synergy.WebData.Business
                 if (CurrentEntity.GetDataRow().RowState == DataRowState.Added || CurrentEntity.GetDataRow().RowState == DataRowState.Modified)
                 {
                     // The list is assumed to hold MenuItemOptionEntity items. Any other entity
-                    // type gives a null abe, and the first Validate call then throws.
-                    var abe = entity as MenuItemOptionEntity;
+                    // type gives a null menuItemOption, and the first Validate call then throws.
+                    var menuItemOption = entity as MenuItemOptionEntity;
 
                     // Every field is checked even after one fails, so all missing fields for an
                     // entity are reported together rather than one per save attempt.
-                    Validateadv_deliv(abe.adv_deliv);
-                    Validatemaster_id(abe.master_id);
-                    Validatemenid(abe.menid);
-                    Validatepage_break(abe.page_break);
-                    Validatepfi_crat(abe.pfi_crat);
-                    Validatepfi_fk(abe.pfi_fk);
-                    Validatepfi_lcos(abe.pfi_lcos);
-                    Validatepfi_port(abe.pfi_port);
-                    Validatepfi_qy(abe.pfi_qy);
-                    Validatepfi_rserv(abe.pfi_rserv);
-                    Validatepfi_runit(abe.pfi_runit);
-                    Validatepfi_ryield(abe.pfi_ryield);
-                    Validatepfi_scale(abe.pfi_scale);
-                    Validatepfi_serv(abe.pfi_serv);
-                    Validatepfi_subpkg(abe.pfi_subpkg);
-                    Validatepfi_ucos(abe.pfi_ucos);
-                    Validatepfi_unit(abe.pfi_unit);
-                    Validatepficode(abe.pficode);
-                    Validaterec_tsel(abe.rec_tsel);
-                    Validaterecdesc(abe.recdesc);
-                    Validatesequence(abe.sequence);
-                    Validatetsel_delta(abe.tsel_delta);
+                    Validateadv_deliv(menuItemOption.adv_deliv);
+                    Validatemaster_id(menuItemOption.master_id);
+                    Validatemenid(menuItemOption.menid);
+                    Validatepage_break(menuItemOption.page_break);
+                    Validatepfi_crat(menuItemOption.pfi_crat);
+                    Validatepfi_fk(menuItemOption.pfi_fk);
+                    Validatepfi_lcos(menuItemOption.pfi_lcos);
+                    Validatepfi_port(menuItemOption.pfi_port);
+                    Validatepfi_qy(menuItemOption.pfi_qy);
+                    Validatepfi_rserv(menuItemOption.pfi_rserv);
+                    Validatepfi_runit(menuItemOption.pfi_runit);
+                    Validatepfi_ryield(menuItemOption.pfi_ryield);
+                    Validatepfi_scale(menuItemOption.pfi_scale);
+                    Validatepfi_serv(menuItemOption.pfi_serv);
+                    Validatepfi_subpkg(menuItemOption.pfi_subpkg);
+                    Validatepfi_ucos(menuItemOption.pfi_ucos);
+                    Validatepfi_unit(menuItemOption.pfi_unit);
+                    Validatepficode(menuItemOption.pficode);
+                    Validaterec_tsel(menuItemOption.rec_tsel);
+                    Validaterecdesc(menuItemOption.recdesc);
+                    Validatesequence(menuItemOption.sequence);
+                    Validatetsel_delta(menuItemOption.tsel_delta);
                     // Extended rules run after the built-in checks for the same entity, so they
                     // can add their own broken rules on top of the required-field ones.
                     CheckExtendedRulesHook<EntityType>(entity);

@@ -36,31 +36,31 @@ namespace Synergy.WebData.Business
       {
           // Set before the checks so that broken rules added below are linked to this entity.
           this.CurrentEntity = currentEntity as mmBusinessEntity;
-        // If an entity is not a MenuEntity, eo is null and the first property read throws.
-        MenuEntity eo = currentEntity as MenuEntity;
+        // If an entity is not a MenuEntity, menu is null and the first property read throws.
+        MenuEntity menu = currentEntity as MenuEntity;
 
               // men_edit, men_euser and men_master have validators but are not called here, so
               // they are not required on save.
-              Validatechildmenu(eo.childmenu);
-      Validateevt_code(eo.evt_code);
-      ValidateIsActive(eo.IsActive);
-      Validatemarkup(eo.markup);
-      Validatemen_create(eo.men_create);
-      Validatemen_cuser(eo.men_cuser);
-      Validatemen_desc(eo.men_desc);
-      Validatemen_fixed(eo.men_fixed);
-      Validatemen_gcos(eo.men_gcos);
-      Validatemen_ggrs(eo.men_ggrs);
-      Validatemen_gpct(eo.men_gpct);
-      Validatemen_gsel(eo.men_gsel);
-      Validatemen_serv(eo.men_serv);
-      Validatemen_tcos(eo.men_tcos);
-      Validatemen_tgrs(eo.men_tgrs);
-      Validatemen_tpct(eo.men_tpct);
-      Validatemen_tsel(eo.men_tsel);
-      Validatemendesc(eo.mendesc);
-      Validatemen_web(eo.men_web);
-      Validatepct_markup(eo.pct_markup);
+              Validatechildmenu(menu.childmenu);
+      Validateevt_code(menu.evt_code);
+      ValidateIsActive(menu.IsActive);
+      Validatemarkup(menu.markup);
+      Validatemen_create(menu.men_create);
+      Validatemen_cuser(menu.men_cuser);
+      Validatemen_desc(menu.men_desc);
+      Validatemen_fixed(menu.men_fixed);
+      Validatemen_gcos(menu.men_gcos);
+      Validatemen_ggrs(menu.men_ggrs);
+      Validatemen_gpct(menu.men_gpct);
+      Validatemen_gsel(menu.men_gsel);
+      Validatemen_serv(menu.men_serv);
+      Validatemen_tcos(menu.men_tcos);
+      Validatemen_tgrs(menu.men_tgrs);
+      Validatemen_tpct(menu.men_tpct);
+      Validatemen_tsel(menu.men_tsel);
+      Validatemendesc(menu.mendesc);
+      Validatemen_web(menu.men_web);
+      Validatepct_markup(menu.pct_markup);
       
                 // Extended rules run after the required-field checks for the same entity.
                 CheckExtendedRulesHook(currentEntity);

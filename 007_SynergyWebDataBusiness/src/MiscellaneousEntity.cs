@@ -161,13 +161,13 @@ namespace Synergy.WebData.Business
 								Utility utility = new Utility();
 								// ExecScalar returns a database null when the column is null, so
 								// it is converted to a CLR null before the cast to byte[].
-								var oTempValue = (byte[]) mmType.GetNullableDbValue(ds.ExecScalar(strSql, utility.CreateSqlParameter("@StoredFilesPk", photoFk.Value)));
+								var fileData = (byte[]) mmType.GetNullableDbValue(ds.ExecScalar(strSql, utility.CreateSqlParameter("@StoredFilesPk", photoFk.Value)));
 								// A change is signalled only when the loaded bytes differ from the
 								// cache. This keeps a first read that finds no data from raising
 								// an event.
-								if (!Utility.ByteArrayCompare(oTempValue, _photograph))
+								if (!Utility.ByteArrayCompare(fileData, _photograph))
 								{
-									_photograph = oTempValue;
+									_photograph = fileData;
 									// This raises PropertyChanged from inside a getter. Listeners
 									// that read Photograph again will hit the now-filled cache
 									// rather than querying a second time.
@@ -224,10 +224,10 @@ namespace Synergy.WebData.Business
 						// The parameter is named @MiscellaneousPk but is matched against the
 						// MiscellaneousFk column. Its value comes from misid, so misid must be set
 						// before this getter is first read.
-						var oTempValue = (string) mmType.GetNullableDbValue(ds.ExecScalar("SELECT RentalTaxCode FROM MiscTaxCode WHERE MiscellaneousFk = @MiscellaneousPk", utility.CreateSqlParameter("@MiscellaneousPk", misid)));
+						var rentalTaxCode = (string) mmType.GetNullableDbValue(ds.ExecScalar("SELECT RentalTaxCode FROM MiscTaxCode WHERE MiscellaneousFk = @MiscellaneousPk", utility.CreateSqlParameter("@MiscellaneousPk", misid)));
 						// Storing string.Empty rather than null marks the lookup as done, which
 						// stops a repeat query on every read for items with no tax code.
-						_rentalTaxCode = oTempValue ?? string.Empty;
+						_rentalTaxCode = rentalTaxCode ?? string.Empty;
 					}
 				}
 				return _rentalTaxCode;

@@ -60,10 +60,10 @@ namespace Synergy.WebData.Business
                         this.CurrentEntity.GetDataRow().RowState == DataRowState.Modified)
                     {
                         // Check all of the 'broken' properties 
-                        NotesArchiveEntity cce = entity as NotesArchiveEntity;
+                        NotesArchiveEntity notesArchive = entity as NotesArchiveEntity;
                         // The message this returns is discarded here. The rule is instead recorded
                         // through AddErrorProviderBrokenRule inside the validator.
-                        this.Validatearc_fk(cce.arc_fk);
+                        this.Validatearc_fk(notesArchive.arc_fk);
 
                         // Call this hook method so the user can add
                         // more extended rule functionality (other than the rules created here)

@@ -306,13 +306,13 @@ namespace Synergy.WebData.Business
 		{
 			string issueText = null;
 
-			var resultOld = GetEventsXtInfoForTripDate(tripDate);
+			var eventsDataSet = GetEventsXtInfoForTripDate(tripDate);
 
-			if (resultOld != null && resultOld.Tables.Count > 0)
+			if (eventsDataSet != null && eventsDataSet.Tables.Count > 0)
 			{
 				// A null on both sides counts as a match for the driver id, and string.Equals
 				// treats two nulls as equal too. A null against a value is a mismatch.
-				var rowsInProblem = from row in resultOld.Tables[0].AsEnumerable()
+				var rowsInProblem = from row in eventsDataSet.Tables[0].AsEnumerable()
 													  where (row.Field<int?>("eqt_staid") != row.Field<int?>("driverId")
 													  || !string.Equals(row.Field<string>("eqt_truckno"), row.Field<string>("truckNo")))
 													  select row;
@@ -335,17 +335,17 @@ namespace Synergy.WebData.Business
 						}
 					}
 
-					var strTmp = new System.Text.StringBuilder("There is an Event and Dispatching synchronization issue.");
+					var message = new System.Text.StringBuilder("There is an Event and Dispatching synchronization issue.");
 
 					// Each route gets its own line after the heading sentence, so two flagged
 					// routes give three lines of text.
 					foreach (var item in routesWithProblem)
 					{
-						strTmp.AppendFormat("{0}Please review route {1} and update the schedule accordingly with a complete re-save to correct the problem.",
+						message.AppendFormat("{0}Please review route {1} and update the schedule accordingly with a complete re-save to correct the problem.",
 										Environment.NewLine, item);
 					}
 
-					issueText = strTmp.ToString();
+					issueText = message.ToString();
 				}
 			}
 
