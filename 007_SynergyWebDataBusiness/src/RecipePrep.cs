@@ -156,12 +156,12 @@ return GetEntityList(cmdProc, cmdParms);
 /// </summary>
 public int GetNextSequenceForRecipe (int recipePk)
 {
-// This is inline SQL passed to ExecScalar, not a stored procedure, despite the variable name. Two
+// This is inline SQL passed to ExecScalar, not a stored procedure. Two
 // callers asking at the same time can get the same number.
-string cmdProc = "SELECT MAX(Sequence) FROM RecipePrep WHERE RecipeFk = @RecipePk";
+string sqlText = "SELECT MAX(Sequence) FROM RecipePrep WHERE RecipeFk = @RecipePk";
 IDbDataParameter[] cmdParms = new IDbDataParameter[] {
 CreateParameter("@RecipePk", recipePk)};
-return ((System.Nullable<int>)mmType.GetNullableDbValue(this.ExecScalar(cmdProc, cmdParms))).GetValueOrDefault() + 10;
+return ((System.Nullable<int>)mmType.GetNullableDbValue(this.ExecScalar(sqlText, cmdParms))).GetValueOrDefault() + 10;
 }
 
 #endregion

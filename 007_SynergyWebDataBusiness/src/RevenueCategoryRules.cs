@@ -490,16 +490,16 @@ namespace Synergy.WebData.Business
 		/// </summary>
 		private bool IsSequenceValid(decimal? sequence)
 		{
-			// Despite the "GreaterThan" names, the lower bounds are inclusive (>=).
-			int seqGreaterThan = 1;
-			int seqLessThanOrEqualThan1 = 83;
-			int seqGreaterThan2 = 91;
-			int seqLessThanOrEqualThan2 = 93;
+			// All four bounds are inclusive.
+			int firstRangeMin = 1;
+			int firstRangeMax = 83;
+			int secondRangeMin = 91;
+			int secondRangeMax = 93;
 			bool isValidSeq = false;
 
 			if (sequence != null)
-				return ((sequence >= seqGreaterThan && sequence <= seqLessThanOrEqualThan1) ||
-					(sequence >= seqGreaterThan2 && sequence <= seqLessThanOrEqualThan2));
+				return ((sequence >= firstRangeMin && sequence <= firstRangeMax) ||
+					(sequence >= secondRangeMin && sequence <= secondRangeMax));
 
 			return isValidSeq;
 		}
