@@ -462,10 +462,10 @@ namespace Synergy.WebData.Business
         public string GetScheduleInfoByStaffID(int staffid)
         {
             // This is the second time-clock step, keyed by the staff id found in step 1.
-            var _var = ExecSprocScalar("dbo.usp_TimeClockStep2", CreateParameter("@staid", staffid));
+            var scheduleInfo = ExecSprocScalar("dbo.usp_TimeClockStep2", CreateParameter("@staid", staffid));
             // A DBNull scalar becomes null rather than causing a failed cast.
-            if (_var != DBNull.Value)
-                return (string)_var;
+            if (scheduleInfo != DBNull.Value)
+                return (string)scheduleInfo;
             else return null;
         }
 
