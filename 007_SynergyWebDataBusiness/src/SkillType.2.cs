@@ -112,8 +112,6 @@ namespace Synergy.WebData.Business
         protected override void HookSetDefaultValues(SkillTypeEntity entity)
         {
             // Rates, billing amounts and quantities all start at 0. Minimum hours starts at 1.
-            int zero = 0;
-            int one = 1;
 
 
             entity.addl_rate = 0;
@@ -138,16 +136,16 @@ namespace Synergy.WebData.Business
             entity.late_rate = 0;
             entity.late_start = "";
             entity.master = "";
-            entity.min_hours = one;
+            entity.min_hours = 1;
             entity.PayrollID = "";
-            entity.s_addl_rat = zero;
-            entity.s_bill_add = zero;
-            entity.s_bill_lat = zero;
-            entity.s_bill_reg = zero;
-            entity.s_extra = zero;
-            entity.s_late_rat = zero;
-            entity.s_skt_rate = zero;
-            entity.secondunit = zero;
+            entity.s_addl_rat = 0;
+            entity.s_bill_add = 0;
+            entity.s_bill_lat = 0;
+            entity.s_bill_reg = 0;
+            entity.s_extra = 0;
+            entity.s_late_rat = 0;
+            entity.s_skt_rate = 0;
+            entity.secondunit = 0;
             // Setup and TakeDown default to zero durations in text form. Note the two formats
             // differ ("0:00" and "0:0").
             entity.Setup = "0:00";
