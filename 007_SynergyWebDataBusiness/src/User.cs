@@ -164,7 +164,7 @@ namespace Synergy.WebData.Business
             entity.compu_name = "";
             entity.e_mail = "";
             entity.id = 0m;
-            entity.image = (double)0;
+            entity.image = 0;
             // A new user is active even though all permissions are off.
             entity.IsActive = true;
             entity.log_in = false;

@@ -129,9 +129,9 @@ namespace Synergy.WebData.Business
 			entity.IsModal = false;
 			entity.IsPageable = true;
 			entity.IsPublic = false;
-			entity.FromDateOffset = (int)0;
-			entity.MenuGroupSequence = (int)0;
-			entity.PageSize = (int)10;
+			entity.FromDateOffset = 0;
+			entity.MenuGroupSequence = 0;
+			entity.PageSize = 10;
 			entity.ShowAutoComplete = false;
 			entity.ShowEmailButton = false;
 			entity.ShowFromDate = false;
@@ -139,7 +139,7 @@ namespace Synergy.WebData.Business
 			entity.ShowReportSelector = true;
 			entity.ShowTextButton = false;
 			entity.ShowToDate = false;
-			entity.ToDateOffset = (int)0;
+			entity.ToDateOffset = 0;
 			entity.UseDateTime = false;
 		}
 
