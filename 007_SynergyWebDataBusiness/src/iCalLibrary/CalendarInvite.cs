@@ -169,7 +169,7 @@ namespace iCalLibrary
 		internal static string Format(string s)
 		{
 			var lineFeed = Environment.NewLine + " ";
-			var maxLines = 75;
+			var maxLineLength = 75;
 
 			if (s == null)
 			{
@@ -189,14 +189,14 @@ namespace iCalLibrary
 			// Folds at the last space at or before index 75 and drops that space. Example: a
 			// 100-character value with a space at index 60 gives a 60-character line, then 39
 			// characters.
-			while (s.Length > maxLines)
+			while (s.Length > maxLineLength)
 			{
-				var position = s.LastIndexOf(' ', maxLines);
+				var position = s.LastIndexOf(' ', maxLineLength);
 				if (position == -1)
 				{
 					// With no space in range, the value is cut at exactly 75 characters and
 					// nothing is dropped.
-					position = maxLines; // Simply split it
+					position = maxLineLength; // Simply split it
 					sb.Append(s.Substring(0, position) + lineFeed);
 					s = s.Substring(position); // Don't remove the first character
 				}
