@@ -592,13 +592,13 @@ namespace Synergy.WebData.Business
                 // The address is cleaned once, before either store is written, so the row column
                 // and the backing field always hold the same cleaned text and never the raw input.
                 // A getter therefore may not return exactly what was assigned.
-                string x = Utility.CleanEmailAddresses(value);
+                string cleanedEmail = Utility.CleanEmailAddresses(value);
 				if (Row != null)
 				{
-					Row["sal_email"] = mmType.SetNullableDbValue(x);
+					Row["sal_email"] = mmType.SetNullableDbValue(cleanedEmail);
 				}
 
-                _sal_email = x;
+                _sal_email = cleanedEmail;
 				OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("sal_email"));
 			}
 		}

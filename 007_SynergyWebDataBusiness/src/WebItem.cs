@@ -394,13 +394,13 @@ namespace Synergy.WebData.Business
 
         public mmBindingList<WebDetailsView> GetWebDetails()
         {
-            var ff = GetForDisplayWithWebDivisionAndDescriptionAndWebGroup();
+            var webDetailsDataSet = GetForDisplayWithWebDivisionAndDescriptionAndWebGroup();
             var details = new List<WebDetailsView>();
             // Rows are mapped only when exactly one table comes back; any other count, or a null
             // DataSet, yields an empty list.
-            if (ff != null && ff.Tables.Count == 1)
+            if (webDetailsDataSet != null && webDetailsDataSet.Tables.Count == 1)
             {
-                var dataTable = ff.Tables[0];
+                var dataTable = webDetailsDataSet.Tables[0];
                 details.AddRange(from row in dataTable.Rows.Cast<DataRow>() select PopulateWebDetailsView(row));
             }
 			// The views are copied into an mmBindingList so callers get a bindable list even when
