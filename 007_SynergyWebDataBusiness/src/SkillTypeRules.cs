@@ -46,12 +46,12 @@ namespace Synergy.WebData.Business
 		{
 			// The list is expected to hold SkillTypeEntity items. Every field rule runs for every
 			// entity, so one pass collects all broken rules instead of stopping at the first.
-			foreach (var x in entityList)
+			foreach (var listItem in entityList)
 			{
 				// CurrentEntity is set first so each broken rule added below is tied to this
 				// entity and not to the one from the previous pass.
-				CurrentEntity = x as mmBusinessEntity;
-				SkillTypeEntity entity = x as SkillTypeEntity;
+				CurrentEntity = listItem as mmBusinessEntity;
+				SkillTypeEntity entity = listItem as SkillTypeEntity;
 
 				// The order of these calls only sets the order of the messages. Each call
 				// overwrites EntityPropertyDisplayName, so that property reflects only the last
@@ -100,7 +100,7 @@ namespace Synergy.WebData.Business
 
 				// Runs after the per-field checks, so extended rules see an entity whose missing
 				// fields are already recorded.
-				CheckExtendedRulesHook(x);
+				CheckExtendedRulesHook(listItem);
 			} // foreach
 
 			// The count covers every entity in the list, so one empty field in any entity makes
