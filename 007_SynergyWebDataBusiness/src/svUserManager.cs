@@ -89,7 +89,7 @@ namespace Synergy.WebData.Business
                 if (authorizationTable.Rows.Count > 0)
                 {
                     var authorizationRow = authorizationTable.Rows[0];
-                    if ((bool)authorizationRow.Field<bool>("IsActive"))
+                    if (authorizationRow.Field<bool>("IsActive"))
                     {
                         UserID = userID;
                         Password = password;
