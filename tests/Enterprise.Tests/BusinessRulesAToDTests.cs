@@ -22,9 +22,9 @@ namespace Enterprise.Tests
     /// Rules of the A-D business objects, on entities built as the program builds them.
     /// </summary>
     [Collection("Framework globals")]
-    public class SliceADTests
+    public class BusinessRulesAToDTests
     {
-        public SliceADTests()
+        public BusinessRulesAToDTests()
         {
             if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
         }

@@ -15,7 +15,7 @@ namespace Enterprise.Tests
     /// Rules of the Q-R business objects on entities made by the business object's NewEntity, as the
     /// program makes them; the table schema is given in place of the database's.
     /// </summary>
-    public class SliceQRTests : IDisposable
+    public class BusinessRulesQToRTests : IDisposable
     {
         private readonly TestSettings _settings = new TestSettings();
 

@@ -16,9 +16,9 @@ namespace Enterprise.Tests
     /// Rules of the E business objects (email templates), on entities built as the program builds them;
     /// an equipment package's explosion into order lines and the events' pickup list.
     /// </summary>
-    public class SliceETests
+    public class BusinessRulesETests
     {
-        public SliceETests()
+        public BusinessRulesETests()
         {
             if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
         }

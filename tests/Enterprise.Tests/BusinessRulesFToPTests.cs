@@ -14,7 +14,7 @@ namespace Enterprise.Tests
     /// builds them, the order line copy that the sub-rental split relies on, and a menu's equipment
     /// needs.
     /// </summary>
-    public class SliceFPTests : IDisposable
+    public class BusinessRulesFToPTests : IDisposable
     {
         private readonly TestSettings _settings = new TestSettings();
 

@@ -17,7 +17,7 @@ namespace Enterprise.Tests
     /// its default values), as the program makes them; the table schema is given in place of the
     /// database's.
     /// </summary>
-    public class SliceSZTests
+    public class BusinessRulesSToZTests
     {
         // Answers the duplicate-date check as if every shipping date were already on record.
         private sealed class DatesOnRecord : ShippingCapacityDataAccess
@@ -34,7 +34,7 @@ namespace Enterprise.Tests
             protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return new DatesOnRecord(); }
         }
 
-        public SliceSZTests()
+        public BusinessRulesSToZTests()
         {
             if (mmAppBase.Factory == null) mmAppBase.Factory = new mmFactory();
         }
