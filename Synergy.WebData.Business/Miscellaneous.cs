@@ -293,13 +293,16 @@ namespace Synergy.WebData.Business
             if (userLanId == null) userLanId = mmAppBase.UserMgr.GetUserLanId();
             var entity = GetByPk(miscellaneousPk);
             decimal quantity;
-            // A failed parse leaves quantity at 0, and the division below then uses 1 instead.
-            decimal.TryParse(entity.iunit.Trim(), out quantity);
+            // A blank, non-numeric or zero iunit falls back to the default unit of 1.
+            if (!decimal.TryParse(entity.iunit.Trim(), out quantity) || quantity == 0)
+            {
+                quantity = 1;
+            }
             entity.mis_ccos = price;
             // mis_ucos is the case cost split over the units per case in iunit, rounded to 2
             // places. Example: price 24.00 with iunit "12" gives 2.00. If iunit is blank, not a
             // number or zero, the case cost is divided by 1.
-            entity.mis_ucos = Math.Round(entity.mis_ccos.GetValueOrDefault() / (quantity == 0 ? 1 : quantity), 2);
+            entity.mis_ucos = Math.Round(entity.mis_ccos.GetValueOrDefault() / quantity, 2);
             // The low and high costs only move outward, so a price between them leaves both
             // untouched. A null low or high is treated as unset and takes the new cost, and the
             // matching date is stamped with today.

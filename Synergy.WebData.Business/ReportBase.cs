@@ -231,9 +231,9 @@ namespace Synergy.WebData.Business
                         rdlcFilenameWithPath = filenameWithPath;
                     }
                 }
-                else
+                else if (rdlcFilenameWithPath.IsEmpty())
                 {
-                    rdlcFilenameWithPath = rdlcFilenameWithPath.IsEmpty() ? Path.Combine(Utility.GetAppSetting("FormsRDLCpath"), filename) : rdlcFilenameWithPath;
+                    rdlcFilenameWithPath = Path.Combine(Utility.GetAppSetting("FormsRDLCpath"), filename);
                 }
             }
 

@@ -158,17 +158,14 @@ namespace MiraLix.MM.Main.Managers
 				// user's password.
 				if (!m.Success || m.Success && CacheServerAuthConnections)
 				{
-					// Locking the synchronized wrapper's root guards the check-and-add against another thread
-					// inserting the same key, which would make Add throw.
+					// The synchronized wrapper makes each access thread-safe, and the indexer
+					// overwrites rather than throwing when another thread stored the key first.
 					Hashtable hash = Hashtable.Synchronized(ConnectionStrings);
 
 					// Insert into connection cache
-					lock (hash.SyncRoot)
+					if (mmString.Empty((string)hash[databaseSetKey + databaseKey]))
 					{
-						if (mmString.Empty((string)hash[databaseSetKey + databaseKey]))
-						{
-							hash[databaseSetKey + databaseKey] = connString;
-						}
+						hash[databaseSetKey + databaseKey] = connString;
 					}
 				}
 			}
