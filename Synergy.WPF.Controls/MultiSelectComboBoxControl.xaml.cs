@@ -27,14 +27,14 @@ namespace Synergy.WPF.Controls
         private void OnItemsSourceChanged(IList value)
         {
             SetText();
+            // The selection list is built with the same concrete type as the source list, so
+            // that type needs a public parameterless constructor.
+            if (value != null && SelectedItems == null)
+                SelectedItems = (IList) Activator.CreateInstance(value.GetType());
+
             if (SelectAllInitially && value != null)
             {
-                // The selection list is built with the same concrete type as the source list,
-                // so that type needs a public parameterless constructor.
-                if (SelectedItems == null)
-                    SelectedItems = (IList) Activator.CreateInstance(value.GetType());
-                else
-                    SelectedItems.Clear();
+                SelectedItems.Clear();
 
                 // With select-all, a source of three items leaves SelectedItems holding those
                 // three, and Text then lists their names.
@@ -43,8 +43,6 @@ namespace Synergy.WPF.Controls
 
                 SetText();
             }
-            else if (value != null && SelectedItems == null)
-                SelectedItems = (IList) Activator.CreateInstance(value.GetType());
         }
 
         public static readonly DependencyProperty DisplayMemberPathProperty = DependencyProperty.Register(
