@@ -99,6 +99,9 @@ namespace MiraLix.MM.Main.Data {
 					this.DataAdapter.InsertCommand.CommandType != CommandType.StoredProcedure &&
 					this.DataAdapter.InsertCommand.CommandText.Contains(this.PrimaryKeyName))
 			{
+				// Changed and deleted rows are saved first, while they still have their keys.
+				returnVal = DataAdapter.Update(ds.Tables[tableName].Select(null, null, DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted));
+
 				// The key constraint and typed key column are dropped so inserted rows can pass
 				// through Update without a key value; the column is re-added untyped.
 				ds.Tables[tableName].PrimaryKey = null;
@@ -107,7 +110,7 @@ namespace MiraLix.MM.Main.Data {
 
 				// This path never hooks HandleRowUpdated; keys are recovered only by the refill
 				// below.
-				returnVal = DataAdapter.Update(ds, tableName);
+				returnVal += DataAdapter.Update(ds, tableName);
 
 				// Local rows are discarded and reloaded from the table, so generated keys come
 				// back from the database rather than from each insert.
