@@ -300,12 +300,11 @@ namespace MiraLix.MM.Main
 		{
 			DataSet returnDataSet;
 
-			// execute the Get list of tables on the remote system ...
+			// execute the Get list of views on the remote system ...
 			System.IDisposable disp = proxy as System.IDisposable;
 			try
 			{
-				// This calls the table-list operation, so the result matches GetListOfDbcTables.
-				returnDataSet = proxy.GetListOfDbcTables(dataAccessClass, dao.DatabaseSetKey, dao.DatabaseKey);
+				returnDataSet = proxy.GetListOfDbcViews(dataAccessClass, dao.DatabaseSetKey, dao.DatabaseKey);
 				disp.Dispose();
 			}
 			catch(Exception ex)

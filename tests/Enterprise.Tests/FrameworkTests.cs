@@ -61,7 +61,8 @@ namespace Enterprise.Tests
         }
 
         // Data access answering from memory: a save logs each added or changed row, after giving
-        // new rows the next key when the key is retrieved.
+        // new rows the next key when the key is retrieved; a schema list is an empty table named
+        // after its collection.
         public class MemoryDataAccess : mmDataAccessSql
         {
             public List<string> Log;
@@ -78,6 +79,8 @@ namespace Enterprise.Tests
                 ds.Tables[tableName].AcceptChanges();
                 return rows.Length;
             }
+
+            protected override DataTable GetSchema(string collectionName, params string[] restrictions) { return new DataTable(collectionName); }
 
             public override void TransactionBegin(out IDbConnection conn, out IDbTransaction trx, out bool connOpen)
             {
@@ -269,6 +272,14 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { 1, 7, 8 }, new[] { saved[0]["OrderId"], saved[1]["OrderId"], saved[2]["OrderId"] });
             Assert.Equal(new[] { saved[1]["OrderId"], saved[2]["OrderId"] }, new[] { savedLines[0]["OrderId"], savedLines[1]["OrderId"] });
             Assert.True(lines.AutoSaveOnParentSaved);
+        }
+
+        [Fact]
+        public void Over_wcf_the_list_of_views_comes_from_the_views_of_the_database()
+        {
+            var client = new MemoryServiceClient(new MemoryDataService());
+            Assert.Equal("Views", client.GetListOfDbcViews().TableName);
+            Assert.Equal("Tables", client.GetListOfDbcTables().TableName);
         }
 
         // A decimal parameter with no value goes to the service as a database null.
