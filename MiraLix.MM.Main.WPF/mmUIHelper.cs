@@ -632,25 +632,25 @@ namespace MiraLix.MM.Main.WPF
             {
                 Guid controlID = mmBaseWindow.GetControlID(element);
 
-                // An element with no control ID stops the descent, so secured children under an
-                // unsecured parent are never processed.
+                // Elements with no control ID are left alone, but their children are still
+                // visited.
                 if (controlID != Guid.Empty)
                 {
                     SetElementAccess(element, controlID);
+                }
 
-                    FrameworkElement childElement;
+                FrameworkElement childElement;
 
 
-                    // Reached only after the parent's access has been applied, so each parent is
-                    // set before its children.
-                    for (int index = 0; index < VisualTreeHelper.GetChildrenCount(element);index++ )
+                // Reached only after the parent's access has been applied, so each parent is
+                // set before its children.
+                for (int index = 0; index < VisualTreeHelper.GetChildrenCount(element);index++ )
+                {
+                    childElement = VisualTreeHelper.GetChild(element, index) as FrameworkElement;
+
+                    if (childElement != null)
                     {
-                        childElement = VisualTreeHelper.GetChild(element, index) as FrameworkElement;
-
-                        if (childElement != null)
-                        {
-                            SetElementsAccess(childElement);
-                        }
+                        SetElementsAccess(childElement);
                     }
                 }
             }
