@@ -637,10 +637,9 @@ namespace Synergy.WebData.Business
         {
             get
             {
-                // Trim on a null row value throws, so a row with rev_code as DBNull cannot be read
-                // through this property.
+                // A row with rev_code as DBNull reads as null.
                 if (Row != null)
-                    return ((string)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["rev_code"])).Trim();
+                    return ((string)MiraLix.MM.Main.mmType.GetNullableDbValue(Row["rev_code"]))?.Trim();
                 else
                     return _rev_code;
 
@@ -651,8 +650,7 @@ namespace Synergy.WebData.Business
                 // the two can differ until the row is reloaded.
                 if (Row != null)
                     Row["rev_code"] = MiraLix.MM.Main.mmType.SetNullableDbValue(value);
-                // Setting null throws here, after the row has already been updated.
-                _rev_code = value.Trim();
+                _rev_code = value?.Trim();
 
                 OnPropertyChanged(new PropertyChangedEventArgs("rev_code"));
             }

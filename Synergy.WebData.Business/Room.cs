@@ -836,10 +836,9 @@ namespace Synergy.WebData.Business
 
       public string GetCostCenterByRoom(int roomPk)
       {
-         // Returns null when the room does not exist. If costcenter is NULL in the database, the
-         // cast receives DBNull.
+         // Returns null when the room does not exist or its costcenter is NULL in the database.
          return (string)ExecScalar(@"SELECT costcenter FROM rooms WHERE rom_code = @RoomPk",
-                                   CreateParameter("@RoomPk", roomPk));
+                                   CreateParameter("@RoomPk", roomPk)).GetNullableDbValue();
       }
 
       public bool RoomIsOffPremise(int roomPk)

@@ -127,5 +127,27 @@ namespace Enterprise.Tests
             Assert.Equal(broken.Length == 0 ? mmSaveDataResult.RulesPassed : mmSaveDataResult.RulesBroken, result);
             Assert.Equal(broken, RuleCheck.BrokenProperties(bo.Rules));
         }
+
+        // Answers every lookup as the database does for a NULL column.
+        private class NullColumnRoom : Room
+        {
+            public override object ExecScalar(string command, params IDbDataParameter[] cmdParams) { return DBNull.Value; }
+        }
+
+        // A NULL column in the database reads as null, and the null can be set back, not thrown on.
+        [Fact]
+        public void A_null_revenue_code_or_room_cost_center_reads_as_null()
+        {
+            var bo = new RevenueCategory();
+            bo.DataSet = Schema("Revenuct", typeof(RevenueCategoryEntity).GetProperties().Where(p => p.DeclaringType == typeof(RevenueCategoryEntity))
+                .Select(p => (p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType)).ToArray());
+            var revenue = bo.NewEntity();
+            revenue.GetDataRow()["rev_code"] = DBNull.Value;
+
+            Assert.Null(revenue.rev_code);
+            revenue.rev_code = revenue.rev_code;
+            Assert.Null(revenue.rev_code);
+            Assert.Null(new NullColumnRoom().GetCostCenterByRoom(4));
+        }
     }
 }
