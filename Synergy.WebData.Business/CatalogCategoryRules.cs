@@ -96,8 +96,7 @@ namespace Synergy.WebData.Business
         {
             String errorMessage = null;
         
-            // IsEmpty on a bool is treated as empty when false, so an inactive category could fail
-            // this required check.
+            // IsEmpty never counts a bool as empty, so an inactive category passes this check.
             if (mmType.IsEmpty(isActive))
             {
                 EntityPropertyDisplayName = "Is Active";

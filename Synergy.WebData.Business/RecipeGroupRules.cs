@@ -55,8 +55,7 @@ namespace Synergy.WebData.Business
 		public string ValidateIsActive(bool isActive)
 		{
 			string brokenRuleMessage = null;
-			// For a bool, the empty check is expected to treat false as empty, so an inactive
-			// group would fail this rule.
+			// IsEmpty never counts a bool as empty, so an inactive group passes this rule.
 			if (mmType.IsEmpty(isActive))
 			{
 				EntityPropertyDisplayName = "Is Active";

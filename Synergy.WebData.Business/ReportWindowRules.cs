@@ -44,8 +44,8 @@ namespace Synergy.WebData.Business
 						// is reported together.
 						ValidateCreated(currRec.Created);
 						ValidateCreatedBy(currRec.CreatedBy);
-						// IsEmpty treats false as empty, so a false IsActive, ShowFromDate or
-						// ShowToDate is reported as a missing required field and blocks the save.
+						// IsEmpty never counts a bool as empty, so a false IsActive, ShowFromDate
+						// or ShowToDate passes.
 						ValidateIsActive(currRec.IsActive);
 						ValidateShowFromDate(currRec.ShowFromDate);
 						ValidateShowToDate(currRec.ShowToDate);

@@ -450,8 +450,8 @@ namespace Synergy.WebData.Business
 		{
 			string returnValue = null;
 
-			// The true argument makes a zero Sequence count as empty, so the entry must have a
-			// nonzero position.
+			// The true argument makes only a null count as empty, so the default Sequence of 0
+			// passes.
 			if(mmType.IsEmpty((int?)sequence, true))
 			{
 				EntityPropertyDisplayName = "Sequence";
