@@ -668,7 +668,7 @@ namespace Synergy.WebData.Business
                 sql = "XToDBXSessionToEvents " + sbSql;
                 _utility.ExecSqlScalar("exec " + FixSql(sql));
                 sql = "SELECT max(eveid) AS eveid FROM XToDBXevents";
-                lsEventId = ((int)_utility.ExecSqlScalar(FixSql(sql))).ToString();
+                lsEventId = _toEventId > 0 ? _toEventId.ToString() : ((int)_utility.ExecSqlScalar(FixSql(sql))).ToString();
             }
             catch (Exception ex)
             {
