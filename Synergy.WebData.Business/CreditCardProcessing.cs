@@ -47,9 +47,9 @@ namespace Synergy.WebData.Business
         }
         public string ExpirationDate
         {
-            // Example: month 5 and a four-digit year ending in 27 give "0527". This requires
-            // SelectedYear to be set to a year with at least three digits first.
-            get { return $"{SelectedMonth:00}{SelectedYear.ToString().Substring(2)}"; }
+            // Example: month 5 and a four-digit year ending in 27 give "0527". Before a month and
+            // year are chosen this is "0000".
+            get { return $"{SelectedMonth:00}{SelectedYear % 100:00}"; }
             set
             {
                 // Takes MMYY. The two-digit year is placed in the current century, so "27" becomes

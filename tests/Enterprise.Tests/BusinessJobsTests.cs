@@ -44,6 +44,15 @@ namespace Enterprise.Tests
             Assert.NotEqual("4111111111111111", other);
         }
 
+        [Fact]
+        public void A_card_form_shows_its_expiration_date_before_and_after_a_year_is_chosen()
+        {
+            var processing = new CreditCardProcessing(null);
+            Assert.Equal("0000", processing.ExpirationDate);
+            processing.ExpirationDate = "0527";
+            Assert.Equal("0527", processing.ExpirationDate);
+        }
+
         // Neither the public key file nor the database's licence setting is in place.
         [Fact]
         public void The_licence_refuses_without_a_key()
