@@ -240,7 +240,8 @@ namespace Synergy.WebData.Business
             eve.event_cost -= amount;
             eve.balance_du -= amount;
             mmSaveDataResult eventResult = eventController.SaveEntity(eve);
-            // The caller's entity is given the new totals only when the save reports Added.
+            // The caller's entity is given the new totals only when the save passes, whether the
+            // row was added or updated.
             if (eventResult == mmSaveDataResult.RulesPassed)
             {
                 // Success
