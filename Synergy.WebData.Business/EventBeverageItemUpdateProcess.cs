@@ -19,7 +19,20 @@ namespace Synergy.WebData.Business
 
       public string Error { get; private set; }
 
-      public bool SuppressTransaction { get; set; }
+      private bool _suppressTransaction;
+
+      /// <summary>
+      /// True keeps the event out of the item's saves, and so out of their transaction.
+      /// </summary>
+      public bool SuppressTransaction
+      {
+         get { return _suppressTransaction; }
+         set
+         {
+            _suppressTransaction = value;
+            _eventController.AutoSaveOnParentSaved = !value;
+         }
+      }
 
       private Beverage BeverageController
       {
@@ -95,8 +108,8 @@ namespace Synergy.WebData.Business
       }
 
       /// <summary>
-      /// SuppressTransaction is read here, at construction time, so setting it after the
-      /// constructor has no effect on whether the event is registered as a child controller.
+      /// SuppressTransaction is still false here, at construction time, so the event is registered
+      /// as a child controller; setting it afterwards stops the event saving with its parent.
       /// </summary>
       private void SetupBusinessObjects()
       {

@@ -11,7 +11,17 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
     #endregion
     #region Public properties
     public string Error { get; private set; }
-    public bool SuppressTransaction { get; set; }
+    private bool _suppressTransaction;
+    /// <summary>
+    /// True keeps the event out of the item's saves, and so out of their transaction.
+    /// </summary>
+    public bool SuppressTransaction {
+        get { return _suppressTransaction; }
+        set {
+            _suppressTransaction = value;
+            _eventController.AutoSaveOnParentSaved = !value;
+        }
+    }
     #endregion
     #region BO and Controllers
     private Equipment _equipmentController;
@@ -83,7 +93,8 @@ public class EventEquipmentItemUpdateProcess : ABusinessProcess {
 
     /// <summary>
     /// The item controller is the main business object; the event controller is registered as a
-    /// child only when SuppressTransaction is false here, and always saves when its parent saves.
+    /// child only when SuppressTransaction is false here, and saves when its parent saves until
+    /// SuppressTransaction is set.
     /// </summary>
     private void SetupBusinessObjects() {
         PrimaryBusinessObject = RegisterBizObj(_eventEquipmentItemController);

@@ -33,7 +33,20 @@ namespace Synergy.WebData.Business
 		private readonly EventFoodItem _eventFoodItemController;
 
 		public string Error { get; private set; }
-		public bool SuppressTransaction { get; set; }
+		private bool _suppressTransaction;
+
+		/// <summary>
+		/// True keeps the event out of the item's saves, and so out of their transaction.
+		/// </summary>
+		public bool SuppressTransaction
+		{
+			get { return _suppressTransaction; }
+			set
+			{
+				_suppressTransaction = value;
+				_eventController.AutoSaveOnParentSaved = !value;
+			}
+		}
 
 		private EventEntity CurrentEvent { get; set; }
 
@@ -65,7 +78,7 @@ namespace Synergy.WebData.Business
 		private void SetupBusinessObjects()
 		{
 			// The food item controller is the primary object; the event controller rides on it and
-			// saves when its parent saves.
+			// saves when its parent saves until SuppressTransaction is set.
 			PrimaryBusinessObject = RegisterBizObj(_eventFoodItemController);
 
 			if (!SuppressTransaction)

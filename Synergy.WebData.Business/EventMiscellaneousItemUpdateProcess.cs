@@ -9,11 +9,20 @@ namespace Synergy.WebData.Business {
 	public class EventMiscellaneousItemUpdateProcess : ABusinessProcess {
 		public string Error {get; private set;}
 
+		private bool _suppressTransaction;
+
 		/// <summary>
-		/// This is read only inside SetupBusinessObjects, which runs in the constructor, so setting
-		/// it after construction has no effect on registration.
+		/// SetupBusinessObjects, which runs in the constructor, registers the event as a child while
+		/// this is still false; setting it true keeps the event out of the item's saves, and so out
+		/// of their transaction.
 		/// </summary>
-		public bool SuppressTransaction { get; set; }
+		public bool SuppressTransaction {
+			get { return _suppressTransaction; }
+			set {
+				_suppressTransaction = value;
+				_eventController.AutoSaveOnParentSaved = !value;
+			}
+		}
 
 		private string _userLanId;
 		private Miscellaneous _miscellaneousController;

@@ -112,6 +112,22 @@ namespace Enterprise.Tests
             }
         }
 
+        // An event order line process set to suppress the transaction no longer saves the event
+        // with the line.
+        [Fact]
+        public void An_event_line_process_that_suppresses_the_transaction_leaves_the_event_out_of_the_line_save()
+        {
+            var events = new[] { new Event(), new Event(), new Event(), new Event() };
+            var processes = new object[]
+            {
+                new EventBeverageItemUpdateProcess(null, null, null, events[0], null, new EventBeverageItem()) { SuppressTransaction = true },
+                new EventFoodItemUpdateProcess(null, null, null, events[1], null, new EventFoodItem()) { SuppressTransaction = true },
+                new EventMiscellaneousItemUpdateProcess(null, null, events[2], null, new EventMiscellaneousItem(), "jdoe") { SuppressTransaction = true },
+                new EventEquipmentItemUpdateProcess(null, null, null, events[3], null, new EventEquipmentItem()) { SuppressTransaction = true },
+            };
+            Assert.All(events, e => Assert.False(e.AutoSaveOnParentSaved));
+        }
+
         // Each fill gives the rows of one prepared table, as the procedure would.
         private sealed class FilledEventData : EventDataAccess
         {
