@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 namespace Synergy.WebData.Business
 {
     /// <summary>
@@ -171,7 +172,8 @@ namespace Synergy.WebData.Business
                     .Replace("[[Salesperson]]", eventEntity.cussper)
                     .Replace("[[DeliveryDate]]", pickupDate);
                 // Each CC source is applied only when it is non-empty, so a blank address never
-                // reaches CCAddresses.
+                // reaches CCAddresses. Each assignment adds to the message's CC list, so the
+                // customer and the salesperson are both copied.
                 if (eventEntity.e_mail.IsNotEmpty())
                 {
                     email.CCAddresses = eventEntity.e_mail;
@@ -188,7 +190,7 @@ namespace Synergy.WebData.Business
                     if (DoNotSendEmail)
                     {
                         EmailBody = email.EmailMessageBody;
-                        EmailCc = email.CCAddresses;
+                        EmailCc = string.Join(";", email.MailMessage.CC.Select(a => a.Address));
                     }
                     else
                     {
