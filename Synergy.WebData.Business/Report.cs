@@ -645,7 +645,8 @@ namespace Synergy.WebData.Business
 					if (m.Success && m.Groups.Count == 3) {
 						var method  = m.Groups[1].Value;
 						var argument = m.Groups[2].Value;
-						dataset = (DataSet)this.GetType().GetMethod(method).Invoke(this, new object[] { argument });
+						// Optional parameters after the argument, such as selectFields, take their defaults.
+						dataset = (DataSet)this.GetType().InvokeMember(method, BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.Instance | BindingFlags.OptionalParamBinding, null, this, new object[] { argument });
 					}
 				} catch (Exception ex) {
 					ReportError += Utility.GetFullExceptionMessage(ex) + "\n";
