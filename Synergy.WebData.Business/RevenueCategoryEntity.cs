@@ -689,10 +689,9 @@ namespace Synergy.WebData.Business
             }
             set
             {
-                // Compared against the private field, not the row, so a value equal to the field
-                // is skipped even if the row holds something else; unlike the other setters, no
-                // change event fires for an unchanged value.
-                if (_maxDiscountPct != value)
+                // Compared against the value read, from the row when there is one; unlike the
+                // other setters, no change event fires for an unchanged value.
+                if (MaxDiscountPct != value)
                 {
                     if (Row != null)
                         Row["MaxDiscountPct"] = MiraLix.MM.Main.mmType.SetNullableDbValue(value);

@@ -128,6 +128,22 @@ namespace Enterprise.Tests
             Assert.Equal(broken, RuleCheck.BrokenProperties(bo.Rules));
         }
 
+        // A discount limit is set on the row even when it equals a value set before the row changed.
+        [Fact]
+        public void A_revenue_category_takes_a_discount_limit_its_row_no_longer_holds()
+        {
+            var bo = new RevenueCategory();
+            bo.DataSet = Schema("Revenuct", typeof(RevenueCategoryEntity).GetProperties().Where(p => p.DeclaringType == typeof(RevenueCategoryEntity))
+                .Select(p => (p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType)).ToArray());
+            var revenue = bo.NewEntity();
+            revenue.MaxDiscountPct = 30;
+            revenue.GetDataRow()["MaxDiscountPct"] = 50m;
+
+            revenue.MaxDiscountPct = 30;
+
+            Assert.Equal(30m, revenue.MaxDiscountPct);
+        }
+
         // Answers every lookup as the database does for a NULL column.
         private class NullColumnRoom : Room
         {
