@@ -166,7 +166,7 @@ namespace MiraLix.MM.Main.Security
 			return base.LoadRow(pk);
 		}
 
-		public void CreateUser(string userID, string firstName, string lastName, string password,
+		public mmSaveDataResult CreateUser(string userID, string firstName, string lastName, string password,
 			string email, string securityQuestion, string securityAnswer)
 		{
 			NewRow();
@@ -178,7 +178,7 @@ namespace MiraLix.MM.Main.Security
 			dr[this.EmailField] = email;
 			dr[this.SecurityQuestionField] = securityQuestion;
 			dr[this.SecurityAnswerField] = securityAnswer;
-			mmSaveDataResult result = SaveRow();
+			return SaveRow();
 		}
 		
 		protected override mmBusinessRule CreateBusinessRuleObject()

@@ -354,5 +354,21 @@ namespace Enterprise.Tests
             Assert.Equal(mmSecurityAccessLevel.ReadOnly, security.ConvertAccessLevel((object)1));
             Assert.Equal("CustomerName", mmString.PascalCase("customer name"));
         }
+
+        public class MemoryUser : mmUser
+        {
+            public Func<mmDataAccessBase> Da;
+            protected override mmDataAccessBase CreateDataAccessObject(string dataAccessClassName) { return Da(); }
+        }
+
+        [Fact]
+        public void Creating_a_user_without_an_email_reports_the_broken_rule_and_saves_nothing()
+        {
+            var log = new List<string>();
+            var users = new MemoryUser { Da = () => new MemoryDataAccess { Log = log } };
+            users.SetCurrentDataSet(Table("Users", "UserPK", "UserID", "FirstName", "LastName", "Password", "Email", "SecurityQuestion", "SecurityAnswer"), "Users");
+            Assert.Equal(mmSaveDataResult.RulesBroken, users.CreateUser("ann", "Ann", "Lee", "secret", "", "Pet?", "Rex"));
+            Assert.Empty(log);
+        }
     }
 }
