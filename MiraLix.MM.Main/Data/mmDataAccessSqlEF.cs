@@ -666,10 +666,10 @@ public class mmDataAccessSqlEF : mmDataAccessSql, ImmDataAccessEF
 						businessObject.ObjectContextEF.TrackEntityObject(entity);
 
 
-						// Synced entities are marked Unchanged here whether SaveChanges succeeded
-						// or not. Deleted entities are not synced, so they stay out of the main
-						// context.
-						businessObject.ObjectContextEF.ObjectStateManager.ChangeObjectState(entity, System.Data.Entity.EntityState.Unchanged);
+						// Synced entities are marked Unchanged once SaveChanges has succeeded; after
+						// a failed save they keep their pending state, so a retry saves them again.
+						// Deleted entities are not synced, so they stay out of the main context.
+						businessObject.ObjectContextEF.ObjectStateManager.ChangeObjectState(entity, result == mmSaveDataResult.Exception ? origState : System.Data.Entity.EntityState.Unchanged);
 						stateItem = TransactionOriginalObjectStateEntries.Where(x => x.EntityKey == originalEntityKey).LastOrDefault();
 						if (stateItem != null)
 						{
