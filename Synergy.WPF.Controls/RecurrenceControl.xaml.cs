@@ -150,11 +150,10 @@ namespace Synergy.WPF.Controls
         }
 
         /// <summary>
-        /// On a validation failure a warning is shown and the method returns. BtnOk_OnClick still
-        /// raises RecurrenceCompleted with whatever Dates holds then: the earlier list if the
-        /// occurrences check failed, otherwise a new, possibly partial list.
+        /// On a validation failure or an exception a warning is shown and false is returned, so
+        /// BtnOk_OnClick raises no RecurrenceCompleted and the user can correct the entry.
         /// </summary>
-        private void BuildDates()
+        private bool BuildDates()
         {
             try
             {
@@ -166,7 +165,7 @@ namespace Synergy.WPF.Controls
                 if (!_useEndDate && occurrences == 0)
                 {
                     MessageBox.Show("occurrences is required", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                    return;
+                    return false;
                 }
 
                 // Dates must be a new, empty list before the loops, because Done compares
@@ -175,7 +174,7 @@ namespace Synergy.WPF.Controls
                 if (!DpStart.SelectedDate.HasValue)
                 {
                     MessageBox.Show("Start date is required", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                    return;
+                    return false;
                 }
                 var currentDate = DpStart.SelectedDate.Value;
 
@@ -185,14 +184,14 @@ namespace Synergy.WPF.Controls
                     if (!DpEnd.SelectedDate.HasValue)
                     {
                         MessageBox.Show("End by date is required", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                        return;
+                        return false;
                     }
                     endDate = DpEnd.SelectedDate.Value;
                     // An end date equal to the start date is accepted.
                     if (endDate < currentDate)
                     {
                         MessageBox.Show("End date must be after start date", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                        return;
+                        return false;
                     }
                 }
                 else
@@ -208,7 +207,7 @@ namespace Synergy.WPF.Controls
                         if (days == 0)
                         {
                             MessageBox.Show("day(s) is required", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                            return;
+                            return false;
                         }
 
                         // The start date is always added before Done is checked. Example: start on
@@ -240,7 +239,7 @@ namespace Synergy.WPF.Controls
                     if (weeks == 0)
                     {
                         MessageBox.Show("weeks(s) is required", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                        return;
+                        return false;
                     }
                     if (ChkSun.IsChecked != true &&
                         ChkMon.IsChecked != true &&
@@ -251,7 +250,7 @@ namespace Synergy.WPF.Controls
                         ChkSat.IsChecked != true)
                     {
                         MessageBox.Show("At least one day is required", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                        return;
+                        return false;
                     }
                     do
                     {
@@ -285,13 +284,13 @@ namespace Synergy.WPF.Controls
                         if (day == 0 || day > 31)
                         {
                             MessageBox.Show("Invalid day", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                            return;
+                            return false;
                         }
                         int.TryParse(TxtMonthlyMon.Text, out var months);
                         if (months == 0)
                         {
                             MessageBox.Show("month(s) is required", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                            return;
+                            return false;
                         }
                         var year = currentDate.Year;
                         var month = currentDate.Month;
@@ -327,7 +326,7 @@ namespace Synergy.WPF.Controls
                         if (months == 0)
                         {
                             MessageBox.Show("month(s) is required", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                            return;
+                            return false;
                         }
                         // The first candidate is in the start date's month. Only dates strictly
                         // after the start date are added, and a skipped candidate does not count
@@ -352,7 +351,7 @@ namespace Synergy.WPF.Controls
                     if (years == 0)
                     {
                         MessageBox.Show("years(s) is required", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                        return;
+                        return false;
                     }
 
                     if (RbYearlyDate.IsChecked == true)
@@ -363,7 +362,7 @@ namespace Synergy.WPF.Controls
                         if (date == 0)
                         {
                             MessageBox.Show("date is required", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                            return;
+                            return false;
                         }
                         // February 29 passes here. In a non-leap year GetAdjustedDay makes it Feb
                         // 28, and the re-adjustment after AddYears brings back Feb 29 in a leap
@@ -371,7 +370,7 @@ namespace Synergy.WPF.Controls
                         if (NotValidDate(month, date))
                         {
                             MessageBox.Show($"day {date} is not valid for {CboYearlyMonths.Text}", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Warning);
-                            return;
+                            return false;
                         }
                         var nextDate = new DateTime(currentDate.Year, month, GetAdjustedDay(currentDate.Year, month, date));
                         do
@@ -411,7 +410,9 @@ namespace Synergy.WPF.Controls
             {
                 // Dates keeps whatever was added before the exception.
                 MessageBox.Show($"Exception building date list: {ex}", "Determine Dates", MessageBoxButton.OK, MessageBoxImage.Error); 
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -527,8 +528,8 @@ namespace Synergy.WPF.Controls
 
         private void BtnOk_OnClick(object sender, RoutedEventArgs e)
         {
-            BuildDates();
-            OnRecurrenceCompleted();
+            if (BuildDates())
+                OnRecurrenceCompleted();
         }
 
         private void BtnCancel_OnClick(object sender, RoutedEventArgs e)
