@@ -186,12 +186,12 @@ namespace iCalLibrary
 				.Replace(";", @"\;");
 
 			var sb = new StringBuilder();
-			// Folds at the last space at or before index 75 and drops that space. Example: a
-			// 100-character value with a space at index 60 gives a 60-character line, then 39
-			// characters.
+			// Folds after the last space at or before index 74, which ends the line, so unfolding
+			// (the line break and one space go) keeps it. Example: a 100-character value with a
+			// space at index 60 gives a 61-character line, then 39 characters.
 			while (s.Length > maxLineLength)
 			{
-				var position = s.LastIndexOf(' ', maxLineLength);
+				var position = s.LastIndexOf(' ', maxLineLength - 1);
 				if (position == -1)
 				{
 					// With no space in range, the value is cut at exactly 75 characters and
@@ -202,8 +202,8 @@ namespace iCalLibrary
 				}
 				else
 				{
-					sb.Append(s.Substring(0, position) + lineFeed);
-					s = s.Substring(position + 1); // Remove the first space so the wrap doesn't take effect				
+					sb.Append(s.Substring(0, position + 1) + lineFeed);
+					s = s.Substring(position + 1); // The space stays on the line before the fold
 				}
 			}
 			sb.Append(s);

@@ -25,5 +25,18 @@ namespace Enterprise.Tests
             Assert.Equal(TimeSpan.FromMinutes(-10), Trigger(new iCalLibrary.iCalendar("Tasting", start, null, "Menu").ToString()));
             Assert.Equal(TimeSpan.FromMinutes(-15), Trigger(new ICalendarEvent { StartTime = start, EndTime = start.AddHours(1) }.Output));
         }
+
+        // A long description is folded onto continuation lines, and a client's unfolding (RFC 5545:
+        // the line break and one space go) gives back the words as written.
+        [Fact]
+        public void A_folded_description_unfolds_to_the_text_written()
+        {
+            var description = "Dinner for the Smith wedding party in the garden room, with a plated first course and a buffet after.";
+            var invite = new iCalLibrary.iCalendar("Tasting", new DateTime(2024, 5, 6, 18, 0, 0), null, description).ToString();
+
+            Assert.Contains(Environment.NewLine + " ", invite);
+            var unfolded = Regex.Replace(invite, @"\r?\n[ \t]", "");
+            Assert.Equal(description.Replace(",", @"\,"), Regex.Match(unfolded, @"DESCRIPTION:([^\r\n]*)").Groups[1].Value);
+        }
     }
 }
