@@ -177,13 +177,15 @@ namespace iCalLibrary
 			}
 
 			// Newlines become a placeholder before backslashes are doubled. Otherwise the
-			// backslash of a literal \n would be doubled too.
+			// backslash of a literal \n would be doubled too. The placeholder becomes \n before
+			// folding, so a fold never splits it.
 			s = s.Trim()
 				.Replace(@"\n", ">|<")
 				.Replace(@"\", @"\\")
 				.Replace(Environment.NewLine, ">|<")
 				.Replace(",", @"\,")
-				.Replace(";", @"\;");
+				.Replace(";", @"\;")
+				.Replace(">|<", @"\n");
 
 			var sb = new StringBuilder();
 			// Folds after the last space at or before index 74, which ends the line, so unfolding
@@ -208,7 +210,7 @@ namespace iCalLibrary
 			}
 			sb.Append(s);
 
-			return sb.ToString().Replace(">|<", @"\n");
+			return sb.ToString();
 		}
 
 		#endregion

@@ -38,5 +38,16 @@ namespace Enterprise.Tests
             var unfolded = Regex.Replace(invite, @"\r?\n[ \t]", "");
             Assert.Equal(description.Replace(",", @"\,"), Regex.Match(unfolded, @"DESCRIPTION:([^\r\n]*)").Groups[1].Value);
         }
+
+        // A line break at a fold in a description with no space to fold at is still written as \n.
+        [Fact]
+        public void A_line_break_at_a_fold_is_written_as_an_escaped_newline()
+        {
+            var link = "https://menus.example.com/2024/spring/tasting-menu-for-the-lee-wedding.pdf";
+            var invite = new iCalLibrary.iCalendar("Tasting", new DateTime(2024, 5, 6, 18, 0, 0), null, link + Environment.NewLine + "Menu").ToString();
+
+            var unfolded = Regex.Replace(invite, @"\r?\n[ \t]", "");
+            Assert.Equal(link + @"\nMenu", Regex.Match(unfolded, @"DESCRIPTION:([^\r\n]*)").Groups[1].Value);
+        }
     }
 }
