@@ -115,6 +115,7 @@ namespace PRIVALIN.TransVault.Controllers
 
         private static List<TransVaultProperty> Properties = new List<TransVaultProperty>();
         private static List<TransVaultProperty> ReadOnlyProperties = new List<TransVaultProperty>();
+        private static Thread _initialPropertiesThread = null;
         private static bool VerifyCoreHash = false;
         internal static bool WriteCore = true;
         internal static bool WriteGLS = true;
@@ -199,6 +200,7 @@ namespace PRIVALIN.TransVault.Controllers
                 Thread thread = new Thread(() => GetInitialProperties());
                 thread.IsBackground = true;
                 thread.Start();
+                _initialPropertiesThread = thread;
             }
         }
 
@@ -886,6 +888,9 @@ namespace PRIVALIN.TransVault.Controllers
                 PrivalinCommunicator privalinCommunicator = new PrivalinCommunicator(this);
                 if (SerializeToPrivalinGateway(ref privalinCommunicator, "API_GET_INITIAL_PROPERTIES"))
                     DeserializeInitialPropertiesFromPRIVALINGateway(privalinCommunicator.ResponseXML);
+                // with no properties from the gateway the next controller built asks again
+                if (Properties.Count == 0)
+                    _transVaultParentVersion = "";
             }
             catch (Exception e)
             {
@@ -959,6 +964,8 @@ namespace PRIVALIN.TransVault.Controllers
         {
             try
             {
+                // wait for the initial request to fill the property lists
+                _initialPropertiesThread?.Join();
                 TransVaultProperty transVaultProperty = Properties.Find(x => x.Property == property.ToLower());
                 if (transVaultProperty != null)
                     return transVaultProperty.Value;
