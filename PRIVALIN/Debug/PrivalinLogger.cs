@@ -570,6 +570,13 @@ namespace PRIVALIN.Debug
                 byte[] byteArray = new byte[fileStream.Length];
                 fileStream.Read(byteArray, 0, (int)fileStream.Length);
                 fileStream.Close();
+                // A file compressed on close is sent as its text, as the other log files are.
+                if (byteArray.Length > 1 && byteArray[0] == 0x1F && byteArray[1] == 0x8B)
+                {
+                    MemoryStream textStream = new MemoryStream();
+                    new GZipStream(new MemoryStream(byteArray), CompressionMode.Decompress).CopyTo(textStream);
+                    byteArray = textStream.ToArray();
+                }
                 String guid = Guid.NewGuid().ToString("D").ToUpper();
                 int chunkSize = 4096;
                 int record = 1;
