@@ -572,11 +572,7 @@ namespace PRIVALIN.Debug
                 fileStream.Close();
                 // A file compressed on close is sent as its text, as the other log files are.
                 if (byteArray.Length > 1 && byteArray[0] == 0x1F && byteArray[1] == 0x8B)
-                {
-                    MemoryStream textStream = new MemoryStream();
-                    new GZipStream(new MemoryStream(byteArray), CompressionMode.Decompress).CopyTo(textStream);
-                    byteArray = textStream.ToArray();
-                }
+                    byteArray = Controller.Decompress(new MemoryStream(byteArray));
                 String guid = Guid.NewGuid().ToString("D").ToUpper();
                 int chunkSize = 4096;
                 int record = 1;

@@ -1384,7 +1384,7 @@ namespace PRIVALIN.TransVault.Controllers
             return false;
         }
 
-        private byte[] Decompress(MemoryStream ms)
+        internal byte[] Decompress(MemoryStream ms)
         {
             byte[] buffer = new byte[4096];
             int numRead;
